@@ -349,7 +349,15 @@ namespace LORRINIA.Src
         public enum TransmitterType
         {
             MINT_VERSION = 0,
-            NON_MINT_VERSION = 1
+            NON_MINT_VERSION = 1,
+            // Names the views use for the same two kinds.
+            Standard = MINT_VERSION,
+            DTG_MINT = MINT_VERSION,
+            TT_FCX = MINT_VERSION,
+            FlowSensor = MINT_VERSION,
+            Ultrasonic = MINT_VERSION,
+            Sensor = MINT_VERSION,
+            HART = NON_MINT_VERSION
         }
 
         public static bool enumtxt = false;
@@ -2077,6 +2085,7 @@ namespace LORRINIA.Src
             _objSequenceManager.RegisterSequence("Upload_NoiseCheckValues", 0);
             _objSequenceManager.RegisterSequence("Upload_FingerPrintValues", 0);
             _objSequenceManager.RegisterSequence("Download", 0);
+            _objSequenceManager.RegisterSequence("Download_FCX1xx_Version", 0);
             _objSequenceManager.RegisterSequence("MaintenanceTimerReset", 0);
             _objSequenceManager.RegisterSequence("PresetMaintCycle", 0);
             _objSequenceManager.RegisterSequence("Parameterize_Download", 0);
@@ -2305,11 +2314,11 @@ namespace LORRINIA.Src
                             if ((_objCurrentSequence.Identifier == Constants.SEQUENCE_NAMURCONFIGURATION_DOWNLOAD || _objCurrentSequence.Identifier == Constants.WRITE_DIAG_MASKING) && UpdateNamurConfig != null)
                                 UpdateNamurConfig(this, new LoadArchiveArgs());
 
-                            // Download and EasySetup_Download release the frame callback here,
-                            // matching the requests accepted in Do.
+                            // Download, its FCX1xx variant and EasySetup_Download release the frame
+                            // callback here, matching the requests accepted in Do.
                             if (!_blnDownloadAdjustActive)
                             {
-                                if (_objCurrentSequence.Identifier == "Download" || _objCurrentSequence.Identifier == "EasySetup_Download")
+                                if (_objCurrentSequence.Identifier == "Download" || _objCurrentSequence.Identifier == "Download_FCX1xx_Version" || _objCurrentSequence.Identifier == "EasySetup_Download")
                                     SendCallBack();
                             }
                         }

@@ -14,5 +14,11 @@ namespace LORRINIA.Src
         Boolean = 2,
         String = 3,
         Octets = 4,
+        // Names the views use for the same types.
+        INT32 = UInt,
+        ULONG = UInt,
+        UNSIGNED_INT = UInt,
+        VT_BSTR = String,
+        DTG_FLOAT = Float,
     }
 }

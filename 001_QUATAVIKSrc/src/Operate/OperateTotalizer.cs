@@ -60,6 +60,7 @@ namespace QUATAVIK.Src.Operate
         /// <returns/>
         internal void RefreshUI(IAlwaysView objAlwaysView)
         {
+            _objAlwaysView = objAlwaysView;
             // A null view keeps the designer caption "Totalizer".
             if (objAlwaysView == null)
                 return;

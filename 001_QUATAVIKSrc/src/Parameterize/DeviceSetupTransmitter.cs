@@ -24,63 +24,6 @@ namespace QUATAVIK.Src.Parameterize
         #endregion
 
         #region Controls
-        private GroupBox grpUnits;
-        private DTGLblCmbUnit dtgLblCmbUnit3;
-        private DTGLblCmbUnit cboUnitMassTotalizer;
-        private GroupBox grpProgUnitVolTotalizer;
-        private DTGLabelTextUnit txtProgUnitFactorVolTot;
-        private DTGLabelTextUnit txtProgUnitNameVolTot;
-        private DTGLblCmbUnit cboUnitVolumeTotalizer;
-        private GroupBox grpProgUnitMassTotalizer;
-        private DTGLabelTextUnit txtProgUnitFactorMassTot;
-        private DTGLabelTextUnit txtProgUnitNameMassTot;
-        private GroupBox grpProgUnitQv;
-        private DTGLabelTextUnit txtProgUnitFactorQv;
-        private DTGLabelTextUnit txtProgUnitNameQv;
-        private GroupBox grpProgUnitQm;
-        private DTGLabelTextUnit txtProgUnitFactorQm;
-        private DTGLabelTextUnit txtProgUnitNameQm;
-        private DTGLblCmbUnit cboUnitQm;
-        private GroupBox grpCutOffs;
-        private DTGLabelTextUnit txtLowFlowHysteresis;
-        private DTGLabelTextUnit txtLowFlowCutOff;
-        private GroupBox grpFeatureSettings1;
-        private DTGLabelTextUnit dtgLabelTextUnit1;
-        private DTGLabelTextUnit txtSILCompCode;
-        private DTGLabelTextUnit txtExpertDiagnCode;
-        private DTGLblCmbUnit txtExpertDiagn;
-        private DTGLblCmbUnit txtBatchmode;
-        private DTGLabelTextUnit txtBatchmodeCode;
-        private DTGLblCmbUnit txtSILComp;
-        private DTGLblCmbUnit txtVerifyingCapab;
-        private DTGLblCmbUnit txtBackwardsComp;
-        private DTGLabelTextUnit txtBackwardsCompCode;
-        private GroupBox grpDamping;
-        private DTGLblCmbUnit cmbDampingOnOff;
-        private DTGLabelTextUnit txtDamping;
-        private DTGLabelTextUnit txtTXLocationTAG;
-        private GroupBox groupBox4;
-        private DTGLblCmbUnit cmbPlantDataSync;
-        private DTGLblCmbUnit cmbNoiseReduction;
-        private DTGLabelTextUnit txtTXTAG;
-        private GroupBox grpDensity;
-        private DTGLabelTextUnit txtDensityFixedValue;
-        private GroupBox groupBox1;
-        private Button btnReset;
-        private Button btnLoadFactorySettings;
-        private GroupBox groupBox2;
-        private DTGLblCmbUnit cmbFilterOnOff;
-        private DTGLabelTextUnit txtStrokesPerMin;
-        private DTGLabelTextUnit txtFilterLength;
-        private GroupBox grpTransmitter2;
-        private GroupBox grpSysZeroAdj;
-        private GroupBox grpTotalizer;
-        private DTGLabelTextUnit txtSystemZeroCorrection;
-        private Button btnWritesystemZero;
-        private FEX300EXT.BarControl barControlSysZeroAdj3;
-        private Label lblSysZero;
-        private Label lblSysZeroProgress;
-        private Button btnAutoAdjust;
         private DTGSVItems _dtgItems;
         #endregion
 
@@ -333,7 +276,7 @@ namespace QUATAVIK.Src.Parameterize
                 // notifications while DtgItems is null.
                 this.DtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 _objAppManager = clsAppletItemManager;
-                _objDlg = Dlg.GetInstance;
+                _objDlg = objDlg = Dlg.GetInstance;
 
                 // Subscribing here adds another handler on each call, so calling this method more
                 // than once runs each handler more than once.

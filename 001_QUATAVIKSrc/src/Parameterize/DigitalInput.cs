@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Xml.XPath;
 using DRAVEVIO.DTM500.Library;
 using LORRINIA.Src;
-using DRAVEVIO.DTM500.Library.Status;
 
 namespace QUATAVIK.Src.Parameterize
 {

@@ -584,7 +584,7 @@ namespace QUATAVIK.Src.Parameterize
         {
             // Without an always-view the resource id itself is returned, so callers still get
             // text.
-            return _objAlwaysView == null ? resourceId : _objAlwaysView.GetTextFromResource(resourceId);
+            return _objAlwaysView == null ? resourceId : ((IResource)_objAlwaysView).GetTextFromResource(resourceId);
         }
 
 
@@ -636,7 +636,7 @@ namespace QUATAVIK.Src.Parameterize
         /// <returns>Returns an Image from the Resource.</returns>
         Image IResource.GetImageFromResource(string resourceId)
         {
-            return _objAlwaysView == null ? null : _objAlwaysView.GetImageFromResource(resourceId);
+            return _objAlwaysView == null ? null : ((IResource)_objAlwaysView).GetImageFromResource(resourceId);
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace QUATAVIK.Src.Parameterize
         /// <returns>Returns an Icon from the Resource</returns>
         Icon IResource.GetIconFromResource(string resourceId)
         {
-            return _objAlwaysView == null ? null : _objAlwaysView.GetIconFromResource(resourceId);
+            return _objAlwaysView == null ? null : ((IResource)_objAlwaysView).GetIconFromResource(resourceId);
         }
 
         /// <summary>

@@ -3,14 +3,7 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO_MAG_IF_HART_SDK.Parameterize;
-using QUATAVIK.Src.Localization;
-using LORRINIA.DeviceDescription;
-using LORRINIA.Util;
 using LORRINIA.Src;
-using DRAVEVIO_MAG_IF_HART_SDK.Api;
-using DRAVEVIO_MAG_IF_HART_SDK.Helper;
-using QUATAVIK.Src.Helper.Import;
 
 namespace QUATAVIK.Src.Parameterize
 {

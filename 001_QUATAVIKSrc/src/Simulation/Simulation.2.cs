@@ -4,7 +4,6 @@ using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using LORRINIA.Src;
-using DRAVEVIO.DTM500.Library.FieldDeviceTypeManager;
 using System.Globalization;
 using Jigfdt.Fdt100;
 using QUATAVIK.Src.VarHandler;

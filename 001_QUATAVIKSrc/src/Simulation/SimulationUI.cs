@@ -5,12 +5,8 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
-using DRAVEVIO.EDD;
 using System.Runtime.InteropServices;
 using System.Resources;
-using DRAVEVIO.EDD.EDDManager;
-using DRAVEVIO.DTM500.Library.Exceptions;
-using QUATAVIK.Src.Files_Database;
 using Telerik.WinControls.UI;
 
 
@@ -19,7 +15,7 @@ using Telerik.WinControls.UI;
 /// </summary>
 namespace QUATAVIK.Src.Simulation
 {
-    public sealed partial class Simulation : IDtmActiveXControl
+    public sealed partial class Simulation
     {
         #region private function
         /// <summary>

@@ -1,0 +1,26 @@
+// Stand-in for the FDT frame application's start: creates the DTM object with the transmitter stand-in
+// behind it, starts it and shows the frame window. Function names given as arguments are opened at once.
+using System;
+using System.Windows.Forms;
+using DRAVEVIO.DTM500.Library;
+
+namespace Frame
+{
+    public static class Program
+    {
+        [STAThread]
+        public static void Main(string[] args)
+        {
+            Application.EnableVisualStyles();
+            var dtm = new Dtm(null);
+            dtm.Start();
+            var frame = new FrameForm(dtm);
+            frame.Shown += delegate
+            {
+                foreach (string function in args)
+                    frame.Open(function);
+            };
+            Application.Run(frame);
+        }
+    }
+}

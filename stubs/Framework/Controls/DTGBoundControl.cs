@@ -1,0 +1,279 @@
+// Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
+// DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
+// and writes it to the item only on Commit.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Globalization;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public abstract class DTGBoundControl : UserControl
+    {
+        private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
+        private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
+        private AppletItemManager _manager;
+
+        protected AppletItemManager Manager { get { return _manager; } }
+
+        public bool IsBound { get { return _manager != null; } }
+
+        /// <summary>Binds the control to the items named by its ObjectName* properties and shows their values.</summary>
+        public void Bind(AppletItemManager manager)
+        {
+            Unbind();
+            if (manager == null)
+                return;
+            _manager = manager;
+            OnBind();
+        }
+
+        public void Unbind()
+        {
+            foreach (IDisposable subscription in _subscriptions)
+                subscription.Dispose();
+            _subscriptions.Clear();
+            if (_manager == null)
+                return;
+            _manager = null;
+            DropPendingEdit();
+        }
+
+        /// <summary>True while the user's edit has not been committed or discarded.</summary>
+        public abstract bool HasPendingEdit { get; }
+
+        /// <summary>COMMITTED when nothing is pending, Changed for a valid pending edit, InvalidData otherwise.</summary>
+        public abstract DataState EditState { get; }
+
+        /// <summary>Writes a valid pending edit to its item; an invalid one stays pending.</summary>
+        public abstract void Commit();
+
+        /// <summary>Drops the pending edit and shows the item's value again.</summary>
+        public abstract void Discard();
+
+        protected abstract void OnBind();
+
+        protected abstract void DropPendingEdit();
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Unbind();
+            base.Dispose(disposing);
+        }
+
+        /// <summary>The item's definition, or null (logged) when the manager does not know it.</summary>
+        protected ItemDefinition Definition(string item)
+        {
+            if (_manager == null || string.IsNullOrEmpty(item))
+                return null;
+            ItemDefinition def = _manager.GetDefinition(item);
+            if (def == null)
+                Console.Error.WriteLine("unknown item " + item);
+            return def;
+        }
+
+        /// <summary>Runs changed on the UI thread whenever the item changes (and every cycleTime while bound).</summary>
+        protected void Watch(string item, int cycleTime, Action changed)
+        {
+            if (_manager == null || string.IsNullOrEmpty(item) || _manager.GetDefinition(item) == null)
+                return;
+            AppletItemManager manager = _manager;
+            _subscriptions.Add(manager.Subscribe(item, () =>
+            {
+                if (_manager == manager && !IsDisposed)
+                    changed();
+            }, (short)cycleTime));
+        }
+
+        protected object Value(string item)
+        {
+            return _manager == null || string.IsNullOrEmpty(item) ? null : _manager.GetValue(item);
+        }
+
+        /// <summary>The string table's text for key; fallback when the table has no such key.</summary>
+        protected string ResourceText(string key, string fallback)
+        {
+            if (string.IsNullOrEmpty(key))
+                return fallback ?? "";
+            string text = _manager == null ? key : _manager.GetText(key);
+            return text == key && !string.IsNullOrEmpty(fallback) ? fallback : text;
+        }
+
+        protected static bool HasOptions(ItemDefinition def)
+        {
+            return def != null && def.Options != null && def.Options.Count > 0;
+        }
+
+        protected string OptionText(ItemDefinition def, int code)
+        {
+            foreach (KeyValuePair<int, string> option in def.Options)
+                if (option.Key == code)
+                    return ResourceText(option.Value, option.Value);
+            return code.ToString(Inv);
+        }
+
+        protected string FormatValue(ItemDefinition def, object value, int precision)
+        {
+            if (value == null)
+                return "";
+            if (HasOptions(def) && IsIntegral(value))
+                return OptionText(def, Convert.ToInt32(value, Inv));
+            if (value is float && precision < 0)
+                return ((float)value).ToString(Inv);
+            if (value is float || value is double || value is decimal)
+            {
+                double d = Convert.ToDouble(value, Inv);
+                return precision < 0 ? d.ToString(Inv) : d.ToString("F" + precision, Inv);
+            }
+            int[] codes = value as int[];
+            if (codes != null && def != null && def.Type == DataTypeId.DATE && codes.Length == 3)
+                return string.Format(Inv, "{0:00}.{1:00}.{2:0000}", codes[0], codes[1], codes[2] + 1900);
+            if (codes != null && def != null && def.Type == DataTypeId.TYPE_OCTETVARIABLE)
+                return new string(Array.ConvertAll(codes, c => (char)c));
+            if (value is DateTime)
+                return ((DateTime)value).ToString("dd.MM.yyyy", Inv);
+            if (value is IEnumerable && !(value is string))
+            {
+                List<string> parts = new List<string>();
+                foreach (object part in (IEnumerable)value)
+                    parts.Add(Convert.ToString(part, Inv));
+                return string.Join(" ", parts);
+            }
+            return Convert.ToString(value, Inv);
+        }
+
+        /// <summary>Parses text into a value of the item's type (the type of its current value or default).</summary>
+        protected bool TryParse(ItemDefinition def, string text, out object value)
+        {
+            value = null;
+            text = (text ?? "").Trim();
+            object current = Value(def.Name) ?? def.Default;
+            Type type = current == null ? typeof(string) : current.GetType();
+            if (HasOptions(def))
+            {
+                foreach (KeyValuePair<int, string> option in def.Options)
+                    if (text == ResourceText(option.Value, option.Value) || text == option.Key.ToString(Inv))
+                        return TryConvert(option.Key, type, out value);
+                return false;
+            }
+            if (type == typeof(string))
+            {
+                value = text;
+                return true;
+            }
+            if (type == typeof(float) || type == typeof(double) || type == typeof(decimal))
+            {
+                double d;
+                if (!double.TryParse(text, NumberStyles.Float, Inv, out d) || double.IsNaN(d) || double.IsInfinity(d))
+                    return false;
+                if (type == typeof(float) && Math.Abs(d) > float.MaxValue)
+                    return false;
+                return TryConvert(d, type, out value);
+            }
+            if (IsIntegral(current))
+            {
+                decimal n;
+                return decimal.TryParse(text, NumberStyles.Integer, Inv, out n) && TryConvert(n, type, out value);
+            }
+            if (type == typeof(bool))
+            {
+                bool b;
+                if (text == "1" || text == "0")
+                    b = text == "1";
+                else if (!bool.TryParse(text, out b))
+                    return false;
+                value = b;
+                return true;
+            }
+            if (def.Type == DataTypeId.DATE || type == typeof(DateTime))
+            {
+                DateTime date;
+                if (!DateTime.TryParseExact(text, new[] { "dd.MM.yyyy", "d.M.yyyy", "yyyy-MM-dd" }, Inv, DateTimeStyles.None, out date))
+                    return false;
+                value = date.ToString("dd.MM.yyyy", Inv);
+                return true;
+            }
+            if (def.Type == DataTypeId.TYPE_OCTETVARIABLE)
+            {
+                value = text;
+                return true;
+            }
+            return TryConvert(text, type, out value);
+        }
+
+        /// <summary>False when a numeric value lies outside the item's own range or the limit items' values.</summary>
+        protected bool InLimits(ItemDefinition def, object value, string minItem, string maxItem)
+        {
+            if (value == null || value is string || value is bool || !(value is IConvertible) || value is DateTime)
+                return true;
+            double d = Convert.ToDouble(value, Inv);
+            double limit;
+            if (def.Min.HasValue && d < def.Min.Value)
+                return false;
+            if (def.Max.HasValue && d > def.Max.Value)
+                return false;
+            if (LimitValue(minItem, out limit) && d < limit)
+                return false;
+            if (LimitValue(maxItem, out limit) && d > limit)
+                return false;
+            return true;
+        }
+
+        private bool LimitValue(string item, out double limit)
+        {
+            limit = 0;
+            if (string.IsNullOrEmpty(item) || Definition(item) == null)
+                return false;
+            object value = Value(item);
+            if (value == null)
+                return false;
+            try
+            {
+                limit = Convert.ToDouble(value, Inv);
+                return true;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (InvalidCastException)
+            {
+                return false;
+            }
+        }
+
+        protected static bool IsIntegral(object value)
+        {
+            return value is int || value is uint || value is short || value is ushort || value is byte
+                   || value is sbyte || value is long || value is ulong || value is Enum;
+        }
+
+        protected static bool TryConvert(object source, Type type, out object value)
+        {
+            value = null;
+            try
+            {
+                value = type.IsEnum ? Enum.ToObject(type, source) : Convert.ChangeType(source, type, Inv);
+                return true;
+            }
+            catch (OverflowException)
+            {
+                return false;
+            }
+            catch (InvalidCastException)
+            {
+                return false;
+            }
+            catch (FormatException)
+            {
+                return false;
+            }
+            catch (ArgumentException)
+            {
+                return false;
+            }
+        }
+    }
+}

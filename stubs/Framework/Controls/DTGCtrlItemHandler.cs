@@ -1,0 +1,78 @@
+// Stand-in for the framework's DTGCtrlItemHandler: the invisible control that binds every item-bound control
+// (DTGLabelTextUnit, DTGLblCmbUnit) of a view to the applet item manager and commits or discards their edits.
+using System.Collections.Generic;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public class DTGCtrlItemHandler : Control
+    {
+        private readonly List<DTGBoundControl> _bound = new List<DTGBoundControl>();
+
+        public DTGCtrlItemHandler()
+        {
+            SetStyle(ControlStyles.SupportsTransparentBackColor, true);
+        }
+
+        public bool RegisterStatus { get; set; }
+
+        /// <summary>Binds the bound controls found under view (or under this control's parent).</summary>
+        public void Register(IAppletItemManager appletItemManager, object view)
+        {
+            UnRegister();
+            AppletItemManager manager = appletItemManager as AppletItemManager;
+            Control root = view as Control ?? Parent;
+            if (manager == null || root == null)
+                return;
+            Collect(root);
+            foreach (DTGBoundControl control in _bound)
+                control.Bind(manager);
+        }
+
+        public void UnRegister()
+        {
+            foreach (DTGBoundControl control in _bound)
+                control.Unbind();
+            _bound.Clear();
+        }
+
+        /// <summary>InvalidData if a pending edit is unparsable or out of limits, Changed if edits are pending, else COMMITTED.</summary>
+        public DataState ControlDataModifiedStatus()
+        {
+            DataState state = DataState.COMMITTED;
+            foreach (DTGBoundControl control in _bound)
+            {
+                DataState controlState = control.EditState;
+                if (controlState == DataState.InvalidData)
+                    return DataState.InvalidData;
+                if (controlState == DataState.Changed)
+                    state = DataState.Changed;
+            }
+            return state;
+        }
+
+        public void CommitDataChanges()
+        {
+            foreach (DTGBoundControl control in _bound)
+                control.Commit();
+        }
+
+        public void DiscardDataChanges()
+        {
+            foreach (DTGBoundControl control in _bound)
+                control.Discard();
+        }
+
+        private void Collect(Control parent)
+        {
+            foreach (Control child in parent.Controls)
+            {
+                DTGBoundControl bound = child as DTGBoundControl;
+                if (bound != null)
+                    _bound.Add(bound);
+                else
+                    Collect(child);
+            }
+        }
+    }
+}

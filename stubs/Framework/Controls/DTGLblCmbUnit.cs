@@ -1,0 +1,305 @@
+// Stand-in for the framework's DTGLblCmbUnit control: label, combo box listing the enumeration options of the
+// item ObjectNameCombo (only the positions that &&ObjectLimit&&<item> allows, when that item exists), unit.
+// A new selection stays pending until committed.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace DRAVEVIO.DTM500.Library
+{
+    public class DTGLblCmbUnit : DTGBoundControl
+    {
+        private const string LIMIT_PREFIX = "&&ObjectLimit&&";
+        private readonly Label _label = new Label();
+        private readonly ComboBox _combo = new ComboBox();
+        private readonly Label _unit = new Label();
+        private readonly Label _icon = new Label();
+        private readonly List<int> _codes = new List<int>();
+        private ToolTip _toolTip;
+        private int? _pendingCode;
+        private bool _updating;
+        private ItemDefinition _def;
+        private string _captionLabel, _captionUnit, _labelTextId, _unitTextId, _toolTipText;
+        private int _leftLabel, _leftCombo = 150, _leftUnit = 256, _widthLabel = 120, _comboWidth = 100, _widthUnit = 30;
+        private bool _visibleLabel = true, _visibleUnit = true, _showIcon = true;
+
+        public DTGLblCmbUnit()
+        {
+            _label.AutoSize = false;
+            _label.TextAlign = ContentAlignment.MiddleLeft;
+            _unit.AutoSize = false;
+            _unit.TextAlign = ContentAlignment.MiddleLeft;
+            _icon.AutoSize = false;
+            _icon.ForeColor = Color.Red;
+            _icon.Width = 12;
+            _combo.DropDownStyle = ComboBoxStyle.DropDownList;
+            _combo.SelectedIndexChanged += ComboSelectedIndexChanged;
+            Controls.Add(_label);
+            Controls.Add(_combo);
+            Controls.Add(_unit);
+            Controls.Add(_icon);
+            LayoutParts();
+            Size = new Size(_leftUnit + _widthUnit + _icon.Width, _combo.Height);
+        }
+
+        #region Binding
+        public string ObjectNameCombo { get; set; } = "";
+        public string ObjectNameUnit { get; set; } = "";
+        public int CycleTimeCombo { get; set; }
+        public bool RegisterStatusCombo { get; set; }
+        public bool RegisterStatusUnit { get; set; }
+        public ComboParameterIcon SetIcon { get; set; }
+
+        public bool Editable
+        {
+            get { return _combo.Enabled; }
+            set { _combo.Enabled = value; }
+        }
+
+        public int SelectedIndex
+        {
+            get { return _combo.SelectedIndex; }
+            set
+            {
+                if (value >= -1 && value < _combo.Items.Count)
+                    _combo.SelectedIndex = value;
+            }
+        }
+
+        /// <summary>The text of the selection: the pending one, else the item's current value.</summary>
+        public override string Text
+        {
+            get
+            {
+                if (_pendingCode.HasValue)
+                    return OptionText(_def, _pendingCode.Value);
+                if (_def != null && Value(ObjectNameCombo) != null)
+                    return FormatValue(_def, Value(ObjectNameCombo), -1);
+                return _combo.Text;
+            }
+            set { base.Text = value; }
+        }
+
+        protected override void OnBind()
+        {
+            _def = Definition(ObjectNameCombo);
+            if (!string.IsNullOrEmpty(ObjectNameUnit) && Manager.GetDefinition(ObjectNameUnit) != null)
+                Watch(ObjectNameUnit, 0, ShowTexts);
+            Watch(ObjectNameCombo, CycleTimeCombo, ShowValue);
+            Watch(LIMIT_PREFIX + ObjectNameCombo, 0, FillList);
+            ShowTexts();
+            FillList();
+        }
+
+        public override bool HasPendingEdit
+        {
+            get { return _pendingCode.HasValue; }
+        }
+
+        public override DataState EditState
+        {
+            get { return _pendingCode.HasValue ? DataState.Changed : DataState.COMMITTED; }
+        }
+
+        public override void Commit()
+        {
+            if (!_pendingCode.HasValue)
+                return;
+            object current = Value(ObjectNameCombo) ?? _def.Default;
+            object value;
+            if (!TryConvert(_pendingCode.Value, current == null ? typeof(int) : current.GetType(), out value))
+                return;
+            _pendingCode = null;
+            Manager.SetValue(ObjectNameCombo, value);
+            ShowValue();
+        }
+
+        public override void Discard()
+        {
+            DropPendingEdit();
+            ShowValue();
+        }
+
+        protected override void DropPendingEdit()
+        {
+            _pendingCode = null;
+            _icon.Text = "";
+        }
+
+        /// <summary>Lists the item's options, leaving out the positions the limit item marks 0.</summary>
+        private void FillList()
+        {
+            _codes.Clear();
+            _updating = true;
+            _combo.Items.Clear();
+            if (HasOptions(_def))
+            {
+                IList allowed = null;
+                if (Manager.GetDefinition(LIMIT_PREFIX + ObjectNameCombo) != null)
+                    allowed = Value(LIMIT_PREFIX + ObjectNameCombo) as IList;
+                for (int position = 0; position < _def.Options.Count; position++)
+                {
+                    if (allowed != null && position < allowed.Count && Convert.ToInt32(allowed[position]) == 0)
+                        continue;
+                    _codes.Add(_def.Options[position].Key);
+                    _combo.Items.Add(ResourceText(_def.Options[position].Value, _def.Options[position].Value));
+                }
+            }
+            _updating = false;
+            ShowValue();
+        }
+
+        private void ShowValue()
+        {
+            _updating = true;
+            if (_pendingCode.HasValue)
+                _combo.SelectedIndex = _codes.IndexOf(_pendingCode.Value);
+            else
+            {
+                object value = Value(ObjectNameCombo);
+                int index = -1;
+                if (value != null && IsIntegral(value))
+                    index = _codes.IndexOf(Convert.ToInt32(value));
+                _combo.SelectedIndex = index;
+            }
+            _updating = false;
+            _icon.Text = _pendingCode.HasValue ? "*" : "";
+        }
+
+        private void ShowTexts()
+        {
+            _label.Text = IsBound ? ResourceText(_labelTextId, _captionLabel) : _captionLabel ?? "";
+            if (!IsBound)
+                _unit.Text = _captionUnit ?? "";
+            else if (!string.IsNullOrEmpty(ObjectNameUnit) && Manager.GetDefinition(ObjectNameUnit) != null)
+                _unit.Text = FormatValue(Manager.GetDefinition(ObjectNameUnit), Value(ObjectNameUnit), -1);
+            else if (!string.IsNullOrEmpty(ObjectNameUnit))
+                _unit.Text = ResourceText(ObjectNameUnit, ObjectNameUnit);
+            else
+                _unit.Text = ResourceText(_unitTextId, _captionUnit);
+        }
+
+        private void ComboSelectedIndexChanged(object sender, EventArgs e)
+        {
+            if (_updating || !IsBound || _combo.SelectedIndex < 0)
+                return;
+            _pendingCode = _codes[_combo.SelectedIndex];
+            _icon.Text = "*";
+        }
+        #endregion
+
+        #region Texts
+        public string CaptionLabel
+        {
+            get { return _captionLabel; }
+            set { _captionLabel = value; ShowTexts(); }
+        }
+
+        public string CaptionUnit
+        {
+            get { return _captionUnit; }
+            set { _captionUnit = value; ShowTexts(); }
+        }
+
+        public string LabelTextId
+        {
+            get { return _labelTextId; }
+            set { _labelTextId = value; ShowTexts(); }
+        }
+
+        public string UnitTextId
+        {
+            get { return _unitTextId; }
+            set { _unitTextId = value; ShowTexts(); }
+        }
+
+        public string ToolTipText
+        {
+            get { return _toolTipText; }
+            set
+            {
+                _toolTipText = value;
+                if (string.IsNullOrEmpty(value) && _toolTip == null)
+                    return;
+                if (_toolTip == null)
+                    _toolTip = new ToolTip();
+                _toolTip.SetToolTip(_combo, value);
+            }
+        }
+
+        public object ToolTipIcon { get; set; }
+        #endregion
+
+        #region Layout
+        public bool ShowIcon
+        {
+            get { return _showIcon; }
+            set { _showIcon = value; LayoutParts(); }
+        }
+
+        public bool SuppressResize { get; set; }
+
+        public ContentAlignment AlignmentLabel
+        {
+            get { return _label.TextAlign; }
+            set { _label.TextAlign = value; }
+        }
+
+        public ContentAlignment AlignmentUnit
+        {
+            get { return _unit.TextAlign; }
+            set { _unit.TextAlign = value; }
+        }
+
+        public Color BackColorControl
+        {
+            get { return _combo.BackColor; }
+            set { _combo.BackColor = value; }
+        }
+
+        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; LayoutParts(); } }
+        public int LeftCombo { get { return _leftCombo; } set { _leftCombo = value; LayoutParts(); } }
+        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; LayoutParts(); } }
+        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; LayoutParts(); } }
+        public int ComboWidth { get { return _comboWidth; } set { _comboWidth = value; LayoutParts(); } }
+        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; LayoutParts(); } }
+        public bool VisibleLabel { get { return _visibleLabel; } set { _visibleLabel = value; LayoutParts(); } }
+        public bool VisibleUnit { get { return _visibleUnit; } set { _visibleUnit = value; LayoutParts(); } }
+
+        private void LayoutParts()
+        {
+            int height = _combo.Height;
+            _label.SetBounds(_leftLabel, 0, _widthLabel, height);
+            _combo.SetBounds(_leftCombo, 0, _comboWidth, height);
+            _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
+            _icon.SetBounds(_leftUnit + _widthUnit, 0, _icon.Width, height);
+            _label.Visible = _visibleLabel;
+            _unit.Visible = _visibleUnit;
+            _icon.Visible = _showIcon;
+        }
+        #endregion
+
+        #region ComboBox pass-through
+        public AutoCompleteMode AutoCompleteMode { get { return _combo.AutoCompleteMode; } set { _combo.AutoCompleteMode = value; } }
+        public AutoCompleteSource AutoCompleteSource { get { return _combo.AutoCompleteSource; } set { _combo.AutoCompleteSource = value; } }
+        public DrawMode DrawMode { get { return _combo.DrawMode; } set { _combo.DrawMode = value; } }
+        public int DropDownHeight { get { return _combo.DropDownHeight; } set { _combo.DropDownHeight = value; } }
+        public ComboBoxStyle DropDownStyle { get { return _combo.DropDownStyle; } set { _combo.DropDownStyle = value; } }
+        public int DropDownWidth { get { return _combo.DropDownWidth; } set { _combo.DropDownWidth = value; } }
+        public FlatStyle FlatStyle { get { return _combo.FlatStyle; } set { _combo.FlatStyle = value; } }
+        public IFormatProvider FormatInfo { get { return _combo.FormatInfo; } set { _combo.FormatInfo = value; } }
+        public bool FormattingEnabled { get { return _combo.FormattingEnabled; } set { _combo.FormattingEnabled = value; } }
+        public bool IntegralHeight { get { return _combo.IntegralHeight; } set { _combo.IntegralHeight = value; } }
+        public int ItemHeight { get { return _combo.ItemHeight; } set { _combo.ItemHeight = value; } }
+        public int MaxDropDownItems { get { return _combo.MaxDropDownItems; } set { _combo.MaxDropDownItems = value; } }
+        public int MaxLength { get { return _combo.MaxLength; } set { _combo.MaxLength = value; } }
+        public bool Sorted { get { return _combo.Sorted; } set { _combo.Sorted = value; } }
+        // The list is the item's options; a data source, item or value set from outside is only kept.
+        public object DataSource { get; set; }
+        public object SelectedItem { get; set; }
+        public object SelectedValue { get; set; }
+        #endregion
+    }
+}
