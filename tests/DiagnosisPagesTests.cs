@@ -41,6 +41,7 @@ namespace Tests
 
         private static void Open(string key)
         {
+            Dlg.Answer = text => DialogResult.OK;
             _dtm = Ui.NewDtm();
             _view = (Diagnosis)_dtm.OpenFunction("Diagnostics");
             _window = new Form { Size = new System.Drawing.Size(1000, 720) };
@@ -65,8 +66,17 @@ namespace Tests
         // The OK/Cancel/Apply/Close bar of the view (DTGButtonControl buttons 1..4).
         private static Button Bar(int number)
         {
-            return All(_view).OfType<DTGButtonControl>().Single().Controls.Cast<Control>()
-                .SelectMany(All).OfType<Button>().Single(b => b.Name == "Button" + number);
+            return Button(All(_view).OfType<DTGButtonControl>().Single(), "Button" + number);
+        }
+
+        // Types into a shown text box or picks a position in a shown combo box.
+        private static void Enter(string name, string input)
+        {
+            Control control = All(_view).Single(c => c.Name == name && c.Visible);
+            if (control is DTGLblCmbUnit)
+                ((DTGLblCmbUnit)control).SelectedIndex = int.Parse(input);
+            else
+                All(control).OfType<TextBox>().Single().Text = input;
         }
 
         private static double Device(string item)
@@ -74,17 +84,21 @@ namespace Tests
             return Convert.ToDouble(_dtm.Device.GetValue(item));
         }
 
-        [Fact]
-        public void Epd_adjust_runs_to_100_uploads_the_result_and_reports_success()
+        // The device's result item (0 = succeeded) picks the message AlwaysView shows after the upload.
+        [Theory]
+        [InlineData(0u, "EPDADJUSTCOMPLETED")]
+        [InlineData(1u, "EPDADJUSTFAILED")]
+        public void Epd_adjust_runs_to_100_uploads_the_result_and_shows_its_message(uint result, string message)
         {
             Ui.Run(() =>
             {
                 var page = Page<DiagnosisEPD>("DIAGNOSISEPD");
+                _dtm.Device.SetValue("Primarycalcs_EpdResults_diagnoseAveCalc", result);
                 Button start = Button(page, "btnStartEpdAdjust");
                 start.PerformClick();
                 Assert.False(start.Enabled);
-                string done = _dtm.Items.GetText("EPDADJUSTCOMPLETED");
-                Assert.True(Ui.WaitFor(() => Dlg.Messages.Contains(done), 30), "no result message");
+                string text = _dtm.Items.GetText(message);
+                Assert.True(Ui.WaitFor(() => Dlg.Messages.Contains(text), 30), "no result message");
                 Assert.True(start.Enabled);
                 Assert.Equal(100, All(page).OfType<FEX300EXT.BarControl>().Single().Value);
                 Assert.Equal(131.0, Convert.ToDouble(_dtm.Items.GetValue("Primarycalcs_ManualEpAdjust")));
@@ -97,7 +111,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 var page = Page<DiagnosisEPD>("DIAGNOSISEPD");
-                Assert.Equal(GeneralCodes.OK, _dtm.Items.SetValue("Primarycalcs_ThresholdEp", 2000u));
+                Enter("txtEpThreshold", "2000");
                 Button(page, "btnSetEpThreshold").PerformClick();
                 Assert.True(Ui.WaitFor(() => Device("Primarycalcs_ThresholdEp") == 2000));
             });
@@ -145,37 +159,38 @@ namespace Tests
             });
         }
 
-        // Apply writes the shown page's settings with that page's sequence; another page's setting stays unwritten.
+        // Apply writes what the user entered on the shown page with that page's sequence; another page's setting
+        // stays unwritten.
         [Theory]
-        [InlineData("ALARMLIMITS", "FrontendCalcs_QmMaxAlarm", 80f)]
-        [InlineData("GROUPMASKING", "Diag_alarmMaskingCheckFunction", 1u)]
-        [InlineData("DIAGINTERVAL", "PrimarCalcs_IntervalInSeconds", 120u)]
-        public void Apply_writes_the_settings_of_the_shown_page_only(string key, string item, object value)
+        [InlineData("ALARMLIMITS", "txtQmMaxAlarm", "80", "FrontendCalcs_QmMaxAlarm")]
+        [InlineData("GROUPMASKING", "cboCheckFunction", "1", "Diag_alarmMaskingCheckFunction")]
+        [InlineData("DIAGINTERVAL", "txtInterval", "120", "PrimarCalcs_IntervalInSeconds")]
+        public void Apply_writes_the_entry_of_the_shown_page_only(string key, string control, string input, string item)
         {
             Ui.Run(() =>
             {
                 Open(key);
-                Assert.Equal(GeneralCodes.OK, _dtm.Items.SetValue(item, value));
                 Assert.Equal(GeneralCodes.OK, _dtm.Items.SetValue(Sil, 1u));
+                Enter(control, input);
                 Bar(3).PerformClick();
-                Assert.True(Ui.WaitFor(() => Device(item) == Convert.ToDouble(value)));
+                Assert.True(Ui.WaitFor(() => Device(item) == double.Parse(input)));
                 Assert.Equal(0.0, Device(Sil));
             });
         }
 
         // SIL and conductivity have no Apply; OK writes them (conductivity with the TFE sequence).
         [Theory]
-        [InlineData("DIAGNOSISSIL", Sil, 1u)]
-        [InlineData("DIAGCONDUCTIVITY", "PrimaryCalcs_MAGIC_ConductivityAdjustPoint", 750f)]
-        public void Ok_writes_the_sil_and_conductivity_settings(string key, string item, object value)
+        [InlineData("DIAGNOSISSIL", "cboSILOnOff", "1", Sil)]
+        [InlineData("DIAGCONDUCTIVITY", "txtAdjustPoint", "750", "PrimaryCalcs_MAGIC_ConductivityAdjustPoint")]
+        public void Ok_writes_the_sil_and_conductivity_entries(string key, string control, string input, string item)
         {
             Ui.Run(() =>
             {
                 Open(key);
                 Assert.False(Bar(3).Visible);
-                Assert.Equal(GeneralCodes.OK, _dtm.Items.SetValue(item, value));
+                Enter(control, input);
                 Bar(1).PerformClick();
-                Assert.True(Ui.WaitFor(() => Device(item) == Convert.ToDouble(value)));
+                Assert.True(Ui.WaitFor(() => Device(item) == double.Parse(input)));
             });
         }
     }

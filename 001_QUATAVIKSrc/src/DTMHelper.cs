@@ -624,13 +624,17 @@ namespace QUATAVIK.Src
         }
 
         /// <summary>
-        /// The device buttons of the header bar follow the connection.
+        /// The device buttons of the header bar follow the connection. As in Parameterize's
+        /// ApplyUserAccess, the device data set needs a user level above NONE, and writing to the
+        /// device also needs a level above LIMITED and no FDT lock.
         /// </summary>
         public static void EnableDisableHeaderButton(bool connected, DTGHeaderBar headerBar)
         {
-            headerBar.EnableButtonDevice = connected;
             headerBar.EnableFromDeviceButton = connected;
-            headerBar.EnableToDeviceButton = connected;
+            headerBar.EnableButtonDevice = connected && _alwaysView.UserLevel != SV4USER.NONE;
+            headerBar.EnableToDeviceButton = connected && !_alwaysView.GetFDTLockStatus &&
+                                             _alwaysView.UserLevel != SV4USER.NONE &&
+                                             _alwaysView.UserLevel != SV4USER.LIMITED;
         }
 
         /// <summary>

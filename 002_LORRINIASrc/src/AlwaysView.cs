@@ -529,10 +529,8 @@ namespace LORRINIA.Src
         /// </summary>
         event EventHandler<CultureArgsEventArgs> IAlwaysView.OnCultureChanged
         {
-            // Subscribers are not stored. Every add and remove registers CultureChanged, which
-            // re-raises OnCultureChanged from this instance.
-            add { OnCultureChanged += new EventHandler<CultureArgsEventArgs>(CultureChanged); }
-            remove { OnCultureChanged -= new EventHandler<CultureArgsEventArgs>(CultureChanged); }
+            add { OnCultureChanged += value; }
+            remove { OnCultureChanged -= value; }
         }
 
         /// <summary>
@@ -1433,7 +1431,7 @@ namespace LORRINIA.Src
                 _objCurrentCulture = new CultureInfo(_intCountrycode);
                 if (OnCultureChanged != null)
                 {
-                    OnCultureChanged += new EventHandler<CultureArgsEventArgs>(CultureChanged);
+                    CultureChanged(this, new CultureArgsEventArgs());
                 }
             }
         }

@@ -653,6 +653,11 @@ namespace LORRINIA.Src
                 _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register Tag name for Frame");
                 bStatus = false;
             }
+            if (null == dtgItems.Register(DataTypeId.ASCII, "&&private_PM&&Descriptor", false, DTGSVItemType.HART))
+            {
+                _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register Descriptor for Frame");
+                bStatus = false;
+            }
             _objDebugger.DTGDebugMessage("jdoe END RegisterPRIV_AppletItem alwaysview", Severity.LEVEL_3, "!");
             return bStatus;
         }
@@ -711,6 +716,11 @@ namespace LORRINIA.Src
             if (null == dtgItems.Register(DataTypeId.PACKED, "TAG", false, DTGSVItemType.HART))
             {
                 _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register Tag name for DTM");
+                bStatus = false;
+            }
+            if (null == dtgItems.Register(DataTypeId.PACKED, "descriptor", false, DTGSVItemType.HART))
+            {
+                _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register descriptor for DTM");
                 bStatus = false;
             }
 

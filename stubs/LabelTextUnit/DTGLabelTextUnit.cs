@@ -61,8 +61,8 @@ namespace DRAVEVIO.DTM500.Library
         protected override void OnBind()
         {
             _def = Definition(ObjectNameText);
-            if (!string.IsNullOrEmpty(ObjectNameUnit))
-                Definition(ObjectNameUnit);
+            foreach (string item in new[] { ObjectNameUnit, MinLimt, MaxLimt })
+                Definition(item);
             Watch(ObjectNameText, CycleTimeText, ShowValue);
             Watch(ObjectNameUnit, CycleTimeUnit, ShowTexts);
             Watch(MinLimt, 0, ShowIconState);

@@ -76,9 +76,11 @@ namespace Tests.Support
         }
 
         /// <summary>A DTM object started as the frame starts it, connected to a fresh transmitter stand-in.</summary>
-        public static Dtm NewDtm()
+        public static Dtm NewDtm(Action<Transmitter> prepare = null)
         {
             var dtm = new Dtm(null);
+            if (prepare != null)
+                prepare(dtm.Device);
             dtm.Start();
             Assert.True(WaitFor(() => ((IAlwaysView)dtm.StartAlwaysView).IsConnected), "the DTM did not connect");
             Pump(0.3);

@@ -33,7 +33,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpAlarmLimits.Controls.Add(this.txtQvMaxAlarm);
             this.grpAlarmLimits.Location = new System.Drawing.Point(8, 4);
             this.grpAlarmLimits.Name = "grpAlarmLimits";
-            this.grpAlarmLimits.Size = new System.Drawing.Size(780, 140);
+            this.grpAlarmLimits.Size = new System.Drawing.Size(560, 140);
             this.grpAlarmLimits.TabIndex = 0;
             this.grpAlarmLimits.TabStop = false;
             this.grpAlarmLimits.Text = "Alarm Limits";
@@ -54,10 +54,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtQmMinAlarm.TextWidth = 100;
             this.txtQmMinAlarm.LeftUnit = 266;
             this.txtQmMinAlarm.WidthLabel = 150;
-            this.txtQmMinAlarm.WidthUnit = 50;
+            this.txtQmMinAlarm.WidthUnit = 40;
             this.txtQmMinAlarm.Location = new System.Drawing.Point(16, 24);
             this.txtQmMinAlarm.Name = "txtQmMinAlarm";
-            this.txtQmMinAlarm.Size = new System.Drawing.Size(320, 20);
+            this.txtQmMinAlarm.Size = new System.Drawing.Size(310, 20);
             this.txtQmMinAlarm.TabIndex = 0;
             this.txtQmMinAlarm.Tag = "1";
             // 
@@ -77,10 +77,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtQmMaxAlarm.TextWidth = 100;
             this.txtQmMaxAlarm.LeftUnit = 266;
             this.txtQmMaxAlarm.WidthLabel = 150;
-            this.txtQmMaxAlarm.WidthUnit = 50;
+            this.txtQmMaxAlarm.WidthUnit = 40;
             this.txtQmMaxAlarm.Location = new System.Drawing.Point(16, 52);
             this.txtQmMaxAlarm.Name = "txtQmMaxAlarm";
-            this.txtQmMaxAlarm.Size = new System.Drawing.Size(320, 20);
+            this.txtQmMaxAlarm.Size = new System.Drawing.Size(310, 20);
             this.txtQmMaxAlarm.TabIndex = 1;
             this.txtQmMaxAlarm.Tag = "1";
             // 
@@ -100,10 +100,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtQvMinAlarm.TextWidth = 100;
             this.txtQvMinAlarm.LeftUnit = 266;
             this.txtQvMinAlarm.WidthLabel = 150;
-            this.txtQvMinAlarm.WidthUnit = 50;
+            this.txtQvMinAlarm.WidthUnit = 40;
             this.txtQvMinAlarm.Location = new System.Drawing.Point(16, 80);
             this.txtQvMinAlarm.Name = "txtQvMinAlarm";
-            this.txtQvMinAlarm.Size = new System.Drawing.Size(320, 20);
+            this.txtQvMinAlarm.Size = new System.Drawing.Size(310, 20);
             this.txtQvMinAlarm.TabIndex = 2;
             this.txtQvMinAlarm.Tag = "1";
             // 
@@ -123,10 +123,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtQvMaxAlarm.TextWidth = 100;
             this.txtQvMaxAlarm.LeftUnit = 266;
             this.txtQvMaxAlarm.WidthLabel = 150;
-            this.txtQvMaxAlarm.WidthUnit = 50;
+            this.txtQvMaxAlarm.WidthUnit = 40;
             this.txtQvMaxAlarm.Location = new System.Drawing.Point(16, 108);
             this.txtQvMaxAlarm.Name = "txtQvMaxAlarm";
-            this.txtQvMaxAlarm.Size = new System.Drawing.Size(320, 20);
+            this.txtQvMaxAlarm.Size = new System.Drawing.Size(310, 20);
             this.txtQvMaxAlarm.TabIndex = 3;
             this.txtQvMaxAlarm.Tag = "1";
             // 

@@ -40,7 +40,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.lblClearAlarmHistory.Name = "lblClearAlarmHistory";
             this.lblClearAlarmHistory.Size = new System.Drawing.Size(490, 40);
             this.lblClearAlarmHistory.TabIndex = 0;
-            this.lblClearAlarmHistory.Text = "Clears the alarm history and the event history of the transmitter.";
+            this.lblClearAlarmHistory.Text = "Clears the alarm history in the transmitter: the count and the hours of each diagnosis condition.";
             // 
             // btnClearAlarmHistory
             // 

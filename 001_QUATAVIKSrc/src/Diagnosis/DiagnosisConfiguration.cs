@@ -108,19 +108,20 @@ namespace QUATAVIK.Src.Diagnosis
             };
             this.grpValues = new GroupBox();
             this.SuspendLayout();
+            // Two columns of seven rows, so the page fits the 286 pixels the Diagnosis designer gives it.
             for (int i = 0; i < values.GetLength(0); i++)
-                this.grpValues.Controls.Add(PageControls.Text("txtValue" + i, values[i, 0], values[i, 1], values[i, 2], 16, 22 + 26 * i, true, 10));
-            this.txtDCVoltageE1 = PageControls.Text("txtDCVoltageE1", "DC Voltage E1", "PrimaryCalcs_DCVoltageE1", "V", 16, 22 + 26 * 11, true, 10);
-            this.txtDCVoltageE2 = PageControls.Text("txtDCVoltageE2", "DC Voltage E2", "PrimaryCalcs_DCVoltageE2", "V", 16, 22 + 26 * 12, true, 10);
+                this.grpValues.Controls.Add(PageControls.Text("txtValue" + i, values[i, 0], values[i, 1], values[i, 2], 16 + 340 * (i / 7), 22 + 26 * (i % 7), true, 10));
+            this.txtDCVoltageE1 = PageControls.Text("txtDCVoltageE1", "DC Voltage E1", "PrimaryCalcs_DCVoltageE1", "V", 356, 22 + 26 * 4, true, 10);
+            this.txtDCVoltageE2 = PageControls.Text("txtDCVoltageE2", "DC Voltage E2", "PrimaryCalcs_DCVoltageE2", "V", 356, 22 + 26 * 5, true, 10);
             this.grpValues.Controls.Add(this.txtDCVoltageE1);
             this.grpValues.Controls.Add(this.txtDCVoltageE2);
             this.grpValues.Location = new Point(3, 3);
             this.grpValues.Name = "grpValues";
-            this.grpValues.Size = new Size(540, 370);
+            this.grpValues.Size = new Size(690, 210);
             this.grpValues.Text = "Diagnosis Values";
             this.Controls.Add(this.grpValues);
             this.Name = "DiagnosisConfiguration";
-            this.Size = new Size(560, 390);
+            this.Size = new Size(700, 220);
             this.ResumeLayout(false);
         }
     }

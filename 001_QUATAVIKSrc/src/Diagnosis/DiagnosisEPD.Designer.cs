@@ -44,7 +44,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpDiagnosisEPD.Controls.Add(this.groupBox1);
             this.grpDiagnosisEPD.Location = new System.Drawing.Point(17, 11);
             this.grpDiagnosisEPD.Name = "grpDiagnosisEPD";
-            this.grpDiagnosisEPD.Size = new System.Drawing.Size(878, 362);
+            this.grpDiagnosisEPD.Size = new System.Drawing.Size(740, 362);
             this.grpDiagnosisEPD.TabIndex = 0;
             this.grpDiagnosisEPD.TabStop = false;
             this.grpDiagnosisEPD.Text = "Empty Pipe Detector";
@@ -58,7 +58,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.groupBox1.Controls.Add(this.btnStartEpdAdjust);
             this.groupBox1.Location = new System.Drawing.Point(16, 19);
             this.groupBox1.Name = "groupBox1";
-            this.groupBox1.Size = new System.Drawing.Size(851, 159);
+            this.groupBox1.Size = new System.Drawing.Size(715, 159);
             this.groupBox1.TabIndex = 0;
             this.groupBox1.TabStop = false;
             // 
@@ -85,7 +85,7 @@ namespace QUATAVIK.Src.Diagnosis
             // 
             // btnWriteEpdOnOff
             // 
-            this.btnWriteEpdOnOff.Location = new System.Drawing.Point(591, 19);
+            this.btnWriteEpdOnOff.Location = new System.Drawing.Point(420, 19);
             this.btnWriteEpdOnOff.Name = "btnWriteEpdOnOff";
             this.btnWriteEpdOnOff.Size = new System.Drawing.Size(182, 23);
             this.btnWriteEpdOnOff.TabIndex = 1;
@@ -107,13 +107,13 @@ namespace QUATAVIK.Src.Diagnosis
             this.barControlEpdAdj.BarColor = System.Drawing.Color.DodgerBlue;
             this.barControlEpdAdj.Location = new System.Drawing.Point(96, 62);
             this.barControlEpdAdj.Name = "barControlEpdAdj";
-            this.barControlEpdAdj.Size = new System.Drawing.Size(446, 75);
+            this.barControlEpdAdj.Size = new System.Drawing.Size(300, 75);
             this.barControlEpdAdj.TabIndex = 3;
             this.barControlEpdAdj.Value = 0;
             // 
             // btnStartEpdAdjust
             // 
-            this.btnStartEpdAdjust.Location = new System.Drawing.Point(591, 81);
+            this.btnStartEpdAdjust.Location = new System.Drawing.Point(420, 81);
             this.btnStartEpdAdjust.Name = "btnStartEpdAdjust";
             this.btnStartEpdAdjust.Size = new System.Drawing.Size(182, 30);
             this.btnStartEpdAdjust.TabIndex = 4;
@@ -128,7 +128,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.groupBox2.Controls.Add(this.btnSetEpThreshold);
             this.groupBox2.Location = new System.Drawing.Point(16, 183);
             this.groupBox2.Name = "groupBox2";
-            this.groupBox2.Size = new System.Drawing.Size(851, 94);
+            this.groupBox2.Size = new System.Drawing.Size(715, 94);
             this.groupBox2.TabIndex = 1;
             this.groupBox2.TabStop = false;
             // 
@@ -179,9 +179,9 @@ namespace QUATAVIK.Src.Diagnosis
             // 
             // btnSetEpThreshold
             // 
-            this.btnSetEpThreshold.Location = new System.Drawing.Point(347, 60);
+            this.btnSetEpThreshold.Location = new System.Drawing.Point(420, 60);
             this.btnSetEpThreshold.Name = "btnSetEpThreshold";
-            this.btnSetEpThreshold.Size = new System.Drawing.Size(149, 23);
+            this.btnSetEpThreshold.Size = new System.Drawing.Size(182, 23);
             this.btnSetEpThreshold.TabIndex = 2;
             this.btnSetEpThreshold.Text = "Set Ep Threshold";
             this.btnSetEpThreshold.UseVisualStyleBackColor = true;
@@ -193,7 +193,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.groupBox3.Controls.Add(this.btnAdjustEp);
             this.groupBox3.Location = new System.Drawing.Point(16, 282);
             this.groupBox3.Name = "groupBox3";
-            this.groupBox3.Size = new System.Drawing.Size(851, 69);
+            this.groupBox3.Size = new System.Drawing.Size(715, 69);
             this.groupBox3.TabIndex = 2;
             this.groupBox3.TabStop = false;
             // 
@@ -221,9 +221,9 @@ namespace QUATAVIK.Src.Diagnosis
             // 
             // btnAdjustEp
             // 
-            this.btnAdjustEp.Location = new System.Drawing.Point(347, 19);
+            this.btnAdjustEp.Location = new System.Drawing.Point(420, 19);
             this.btnAdjustEp.Name = "btnAdjustEp";
-            this.btnAdjustEp.Size = new System.Drawing.Size(149, 23);
+            this.btnAdjustEp.Size = new System.Drawing.Size(182, 23);
             this.btnAdjustEp.TabIndex = 1;
             this.btnAdjustEp.Text = "Manual Adjust Ep";
             this.btnAdjustEp.UseVisualStyleBackColor = true;
@@ -236,7 +236,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.BackColor = System.Drawing.Color.FromArgb(240, 240, 240);
             this.Controls.Add(this.grpDiagnosisEPD);
             this.Name = "DiagnosisEPD";
-            this.Size = new System.Drawing.Size(930, 412);
+            this.Size = new System.Drawing.Size(780, 390);
             this.grpDiagnosisEPD.ResumeLayout(false);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();

@@ -51,7 +51,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpFingerprints.Controls.Add(this.grpFingerprinting);
             this.grpFingerprints.Location = new System.Drawing.Point(8, 4);
             this.grpFingerprints.Name = "grpFingerprints";
-            this.grpFingerprints.Size = new System.Drawing.Size(840, 380);
+            this.grpFingerprints.Size = new System.Drawing.Size(680, 380);
             this.grpFingerprints.TabIndex = 0;
             this.grpFingerprints.TabStop = false;
             this.grpFingerprints.Text = "Fingerprints";
@@ -66,7 +66,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpTransmitter.Controls.Add(this.txtTxCustomer10);
             this.grpTransmitter.Location = new System.Drawing.Point(10, 18);
             this.grpTransmitter.Name = "grpTransmitter";
-            this.grpTransmitter.Size = new System.Drawing.Size(820, 96);
+            this.grpTransmitter.Size = new System.Drawing.Size(660, 96);
             this.grpTransmitter.TabIndex = 0;
             this.grpTransmitter.TabStop = false;
             this.grpTransmitter.Text = "Transmitter";
@@ -86,10 +86,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxFactoryCmr.TextWidth = 100;
             this.txtTxFactoryCmr.LeftUnit = 266;
             this.txtTxFactoryCmr.WidthLabel = 150;
-            this.txtTxFactoryCmr.WidthUnit = 50;
+            this.txtTxFactoryCmr.WidthUnit = 40;
             this.txtTxFactoryCmr.Location = new System.Drawing.Point(16, 20);
             this.txtTxFactoryCmr.Name = "txtTxFactoryCmr";
-            this.txtTxFactoryCmr.Size = new System.Drawing.Size(320, 20);
+            this.txtTxFactoryCmr.Size = new System.Drawing.Size(310, 20);
             this.txtTxFactoryCmr.TabIndex = 0;
             this.txtTxFactoryCmr.Tag = "1";
             // 
@@ -108,10 +108,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxFactory1.TextWidth = 100;
             this.txtTxFactory1.LeftUnit = 266;
             this.txtTxFactory1.WidthLabel = 150;
-            this.txtTxFactory1.WidthUnit = 50;
+            this.txtTxFactory1.WidthUnit = 40;
             this.txtTxFactory1.Location = new System.Drawing.Point(16, 46);
             this.txtTxFactory1.Name = "txtTxFactory1";
-            this.txtTxFactory1.Size = new System.Drawing.Size(320, 20);
+            this.txtTxFactory1.Size = new System.Drawing.Size(310, 20);
             this.txtTxFactory1.TabIndex = 1;
             this.txtTxFactory1.Tag = "1";
             // 
@@ -130,10 +130,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxFactory10.TextWidth = 100;
             this.txtTxFactory10.LeftUnit = 266;
             this.txtTxFactory10.WidthLabel = 150;
-            this.txtTxFactory10.WidthUnit = 50;
+            this.txtTxFactory10.WidthUnit = 40;
             this.txtTxFactory10.Location = new System.Drawing.Point(16, 72);
             this.txtTxFactory10.Name = "txtTxFactory10";
-            this.txtTxFactory10.Size = new System.Drawing.Size(320, 20);
+            this.txtTxFactory10.Size = new System.Drawing.Size(310, 20);
             this.txtTxFactory10.TabIndex = 2;
             this.txtTxFactory10.Tag = "1";
             // 
@@ -152,10 +152,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxCustomerCmr.TextWidth = 100;
             this.txtTxCustomerCmr.LeftUnit = 266;
             this.txtTxCustomerCmr.WidthLabel = 150;
-            this.txtTxCustomerCmr.WidthUnit = 50;
-            this.txtTxCustomerCmr.Location = new System.Drawing.Point(420, 20);
+            this.txtTxCustomerCmr.WidthUnit = 40;
+            this.txtTxCustomerCmr.Location = new System.Drawing.Point(330, 20);
             this.txtTxCustomerCmr.Name = "txtTxCustomerCmr";
-            this.txtTxCustomerCmr.Size = new System.Drawing.Size(320, 20);
+            this.txtTxCustomerCmr.Size = new System.Drawing.Size(310, 20);
             this.txtTxCustomerCmr.TabIndex = 3;
             this.txtTxCustomerCmr.Tag = "1";
             // 
@@ -174,10 +174,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxCustomer1.TextWidth = 100;
             this.txtTxCustomer1.LeftUnit = 266;
             this.txtTxCustomer1.WidthLabel = 150;
-            this.txtTxCustomer1.WidthUnit = 50;
-            this.txtTxCustomer1.Location = new System.Drawing.Point(420, 46);
+            this.txtTxCustomer1.WidthUnit = 40;
+            this.txtTxCustomer1.Location = new System.Drawing.Point(330, 46);
             this.txtTxCustomer1.Name = "txtTxCustomer1";
-            this.txtTxCustomer1.Size = new System.Drawing.Size(320, 20);
+            this.txtTxCustomer1.Size = new System.Drawing.Size(310, 20);
             this.txtTxCustomer1.TabIndex = 4;
             this.txtTxCustomer1.Tag = "1";
             // 
@@ -196,10 +196,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtTxCustomer10.TextWidth = 100;
             this.txtTxCustomer10.LeftUnit = 266;
             this.txtTxCustomer10.WidthLabel = 150;
-            this.txtTxCustomer10.WidthUnit = 50;
-            this.txtTxCustomer10.Location = new System.Drawing.Point(420, 72);
+            this.txtTxCustomer10.WidthUnit = 40;
+            this.txtTxCustomer10.Location = new System.Drawing.Point(330, 72);
             this.txtTxCustomer10.Name = "txtTxCustomer10";
-            this.txtTxCustomer10.Size = new System.Drawing.Size(320, 20);
+            this.txtTxCustomer10.Size = new System.Drawing.Size(310, 20);
             this.txtTxCustomer10.TabIndex = 5;
             this.txtTxCustomer10.Tag = "1";
             // 
@@ -213,7 +213,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpSensor.Controls.Add(this.txtSeCustomerE2);
             this.grpSensor.Location = new System.Drawing.Point(10, 118);
             this.grpSensor.Name = "grpSensor";
-            this.grpSensor.Size = new System.Drawing.Size(820, 96);
+            this.grpSensor.Size = new System.Drawing.Size(660, 96);
             this.grpSensor.TabIndex = 1;
             this.grpSensor.TabStop = false;
             this.grpSensor.Text = "Sensor";
@@ -234,10 +234,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeFactoryCoil.TextWidth = 100;
             this.txtSeFactoryCoil.LeftUnit = 266;
             this.txtSeFactoryCoil.WidthLabel = 150;
-            this.txtSeFactoryCoil.WidthUnit = 50;
+            this.txtSeFactoryCoil.WidthUnit = 40;
             this.txtSeFactoryCoil.Location = new System.Drawing.Point(16, 20);
             this.txtSeFactoryCoil.Name = "txtSeFactoryCoil";
-            this.txtSeFactoryCoil.Size = new System.Drawing.Size(320, 20);
+            this.txtSeFactoryCoil.Size = new System.Drawing.Size(310, 20);
             this.txtSeFactoryCoil.TabIndex = 0;
             this.txtSeFactoryCoil.Tag = "1";
             // 
@@ -256,10 +256,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeFactoryE1.TextWidth = 100;
             this.txtSeFactoryE1.LeftUnit = 266;
             this.txtSeFactoryE1.WidthLabel = 150;
-            this.txtSeFactoryE1.WidthUnit = 50;
+            this.txtSeFactoryE1.WidthUnit = 40;
             this.txtSeFactoryE1.Location = new System.Drawing.Point(16, 46);
             this.txtSeFactoryE1.Name = "txtSeFactoryE1";
-            this.txtSeFactoryE1.Size = new System.Drawing.Size(320, 20);
+            this.txtSeFactoryE1.Size = new System.Drawing.Size(310, 20);
             this.txtSeFactoryE1.TabIndex = 1;
             this.txtSeFactoryE1.Tag = "1";
             // 
@@ -278,10 +278,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeFactoryE2.TextWidth = 100;
             this.txtSeFactoryE2.LeftUnit = 266;
             this.txtSeFactoryE2.WidthLabel = 150;
-            this.txtSeFactoryE2.WidthUnit = 50;
+            this.txtSeFactoryE2.WidthUnit = 40;
             this.txtSeFactoryE2.Location = new System.Drawing.Point(16, 72);
             this.txtSeFactoryE2.Name = "txtSeFactoryE2";
-            this.txtSeFactoryE2.Size = new System.Drawing.Size(320, 20);
+            this.txtSeFactoryE2.Size = new System.Drawing.Size(310, 20);
             this.txtSeFactoryE2.TabIndex = 2;
             this.txtSeFactoryE2.Tag = "1";
             // 
@@ -300,10 +300,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeCustomerCoil.TextWidth = 100;
             this.txtSeCustomerCoil.LeftUnit = 266;
             this.txtSeCustomerCoil.WidthLabel = 150;
-            this.txtSeCustomerCoil.WidthUnit = 50;
-            this.txtSeCustomerCoil.Location = new System.Drawing.Point(420, 20);
+            this.txtSeCustomerCoil.WidthUnit = 40;
+            this.txtSeCustomerCoil.Location = new System.Drawing.Point(330, 20);
             this.txtSeCustomerCoil.Name = "txtSeCustomerCoil";
-            this.txtSeCustomerCoil.Size = new System.Drawing.Size(320, 20);
+            this.txtSeCustomerCoil.Size = new System.Drawing.Size(310, 20);
             this.txtSeCustomerCoil.TabIndex = 3;
             this.txtSeCustomerCoil.Tag = "1";
             // 
@@ -322,10 +322,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeCustomerE1.TextWidth = 100;
             this.txtSeCustomerE1.LeftUnit = 266;
             this.txtSeCustomerE1.WidthLabel = 150;
-            this.txtSeCustomerE1.WidthUnit = 50;
-            this.txtSeCustomerE1.Location = new System.Drawing.Point(420, 46);
+            this.txtSeCustomerE1.WidthUnit = 40;
+            this.txtSeCustomerE1.Location = new System.Drawing.Point(330, 46);
             this.txtSeCustomerE1.Name = "txtSeCustomerE1";
-            this.txtSeCustomerE1.Size = new System.Drawing.Size(320, 20);
+            this.txtSeCustomerE1.Size = new System.Drawing.Size(310, 20);
             this.txtSeCustomerE1.TabIndex = 4;
             this.txtSeCustomerE1.Tag = "1";
             // 
@@ -344,10 +344,10 @@ namespace QUATAVIK.Src.Diagnosis
             this.txtSeCustomerE2.TextWidth = 100;
             this.txtSeCustomerE2.LeftUnit = 266;
             this.txtSeCustomerE2.WidthLabel = 150;
-            this.txtSeCustomerE2.WidthUnit = 50;
-            this.txtSeCustomerE2.Location = new System.Drawing.Point(420, 72);
+            this.txtSeCustomerE2.WidthUnit = 40;
+            this.txtSeCustomerE2.Location = new System.Drawing.Point(330, 72);
             this.txtSeCustomerE2.Name = "txtSeCustomerE2";
-            this.txtSeCustomerE2.Size = new System.Drawing.Size(320, 20);
+            this.txtSeCustomerE2.Size = new System.Drawing.Size(310, 20);
             this.txtSeCustomerE2.TabIndex = 5;
             this.txtSeCustomerE2.Tag = "1";
             // 
@@ -360,7 +360,7 @@ namespace QUATAVIK.Src.Diagnosis
             this.grpFingerprinting.Controls.Add(this.btnReadResults);
             this.grpFingerprinting.Location = new System.Drawing.Point(10, 218);
             this.grpFingerprinting.Name = "grpFingerprinting";
-            this.grpFingerprinting.Size = new System.Drawing.Size(820, 150);
+            this.grpFingerprinting.Size = new System.Drawing.Size(660, 150);
             this.grpFingerprinting.TabIndex = 2;
             this.grpFingerprinting.TabStop = false;
             this.grpFingerprinting.Text = "";
@@ -379,13 +379,13 @@ namespace QUATAVIK.Src.Diagnosis
             this.FPbarControl.BarColor = System.Drawing.Color.DodgerBlue;
             this.FPbarControl.Location = new System.Drawing.Point(90, 17);
             this.FPbarControl.Name = "FPbarControl";
-            this.FPbarControl.Size = new System.Drawing.Size(446, 60);
+            this.FPbarControl.Size = new System.Drawing.Size(340, 60);
             this.FPbarControl.TabIndex = 1;
             this.FPbarControl.Value = 0;
             // 
             // btnStartFingerprint
             // 
-            this.btnStartFingerprint.Location = new System.Drawing.Point(591, 30);
+            this.btnStartFingerprint.Location = new System.Drawing.Point(450, 30);
             this.btnStartFingerprint.Name = "btnStartFingerprint";
             this.btnStartFingerprint.Size = new System.Drawing.Size(182, 30);
             this.btnStartFingerprint.TabIndex = 2;
@@ -417,7 +417,7 @@ namespace QUATAVIK.Src.Diagnosis
             // 
             // btnReadResults
             // 
-            this.btnReadResults.Location = new System.Drawing.Point(591, 98);
+            this.btnReadResults.Location = new System.Drawing.Point(450, 98);
             this.btnReadResults.Name = "btnReadResults";
             this.btnReadResults.Size = new System.Drawing.Size(182, 23);
             this.btnReadResults.TabIndex = 4;

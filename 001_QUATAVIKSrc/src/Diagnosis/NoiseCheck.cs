@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using System.Diagnostics;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 using LORRINIA.Src;

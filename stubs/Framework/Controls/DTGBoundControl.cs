@@ -1,6 +1,7 @@
 // Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
-// and writes it to the item only on Commit.
+// and writes it to the item only on Commit - or when a sequence is about to write one of the control's items to
+// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -13,6 +14,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
+        private readonly List<string> _watched = new List<string>();
         private AppletItemManager _manager;
 
         protected AppletItemManager Manager { get { return _manager; } }
@@ -26,6 +28,7 @@ namespace DRAVEVIO.DTM500.Library
             if (manager == null)
                 return;
             _manager = manager;
+            _manager.BeforeWrite += CommitBeforeWrite;
             OnBind();
         }
 
@@ -34,8 +37,10 @@ namespace DRAVEVIO.DTM500.Library
             foreach (IDisposable subscription in _subscriptions)
                 subscription.Dispose();
             _subscriptions.Clear();
+            _watched.Clear();
             if (_manager == null)
                 return;
+            _manager.BeforeWrite -= CommitBeforeWrite;
             _manager = null;
             DropPendingEdit();
         }
@@ -80,11 +85,20 @@ namespace DRAVEVIO.DTM500.Library
             if (_manager == null || string.IsNullOrEmpty(item) || _manager.GetDefinition(item) == null)
                 return;
             AppletItemManager manager = _manager;
-            _subscriptions.Add(manager.Subscribe(item, () =>
+            IDisposable subscription = manager.Subscribe(item, () =>
             {
                 if (_manager == manager && !IsDisposed)
                     changed();
-            }, (short)cycleTime));
+            }, (short)cycleTime);
+            if (subscription != null)
+                _subscriptions.Add(subscription);
+            _watched.Add(item);
+        }
+
+        private void CommitBeforeWrite(ICollection<string> items)
+        {
+            if (!IsDisposed && EditState == DataState.Changed && _watched.Exists(items.Contains))
+                Commit();
         }
 
         protected object Value(string item)
@@ -224,7 +238,7 @@ namespace DRAVEVIO.DTM500.Library
         private bool LimitValue(string item, out double limit)
         {
             limit = 0;
-            if (string.IsNullOrEmpty(item) || Definition(item) == null)
+            if (string.IsNullOrEmpty(item) || _manager == null || _manager.GetDefinition(item) == null)
                 return false;
             object value = Value(item);
             if (value == null)

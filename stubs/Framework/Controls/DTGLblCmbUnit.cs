@@ -158,7 +158,7 @@ namespace DRAVEVIO.DTM500.Library
                 _combo.SelectedIndex = _codes.IndexOf(_pendingCode.Value);
             else
             {
-                object value = Value(ObjectNameCombo);
+                object value = _def == null ? null : Value(ObjectNameCombo);
                 int index = -1;
                 if (value != null && IsIntegral(value))
                     index = _codes.IndexOf(Convert.ToInt32(value));

@@ -86,6 +86,25 @@ namespace DRAVEVIO.DTM500.Library
             return new Unsubscriber(() => { lock (_lock) _registrations.Remove(registration); });
         }
 
+        /// <summary>Raised on the UI thread before a sequence step writes these items to the device (the run waits
+        /// meanwhile): bound controls commit their valid pending edits of them.</summary>
+        public event Action<ICollection<string>> BeforeWrite;
+
+        internal void RaiseBeforeWrite(ICollection<string> items)
+        {
+            Action<ICollection<string>> handler = BeforeWrite;
+            if (handler == null || _ui.IsDisposed)
+                return;
+            try
+            {
+                _ui.Invoke((MethodInvoker)delegate { handler(items); });
+            }
+            catch (Exception ex)
+            {
+                Console.Error.WriteLine("exception before a write: " + ex);
+            }
+        }
+
         private sealed class Unsubscriber : IDisposable
         {
             private Action _dispose;

@@ -59,7 +59,8 @@ namespace DRAVEVIO.DTM500.Library
 
         public static string DefaultDataFolder
         {
-            get { return Path.Combine(Path.GetDirectoryName(typeof(Dtm).Assembly.Location), "Data"); }
+            // CodeBase, not Location: test runners run a shadow copy of the assembly without its Data folder.
+            get { return Path.Combine(Path.GetDirectoryName(new Uri(typeof(Dtm).Assembly.CodeBase).LocalPath), "Data"); }
         }
 
         public string DataFolder { get; private set; }
@@ -160,7 +161,7 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             _store.Write(slot, value, true);
             if (both)
-                _store.Write(slot, value, false);
+                _store.Write(slot, value, false, false, true);
         }
 
         internal void SaveToDatabase()

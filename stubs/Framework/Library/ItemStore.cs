@@ -5,7 +5,8 @@
 //                          Type: UInt | Int | Float | Double | Bool | String | Octets | Date | Enum
 //                          Default: value text (invariant culture); Octets: text (stored as int[] of char codes)
 //                          or codes "65,66"; Date: "dd.MM.yyyy" (stored as int[] {day, month, year-1900}).
-//                          Options (Enum): 0=RES_KEY|1=RES_KEY2 or @ENUM_TABLE_NAME. Min/Max empty = none.
+//                          Options (Enum): 0=RES_KEY|1=RES_KEY2 or @ENUM_TABLE_NAME. Min/Max: a number, the name of
+//                          the item whose value is the limit (the DTM checks its value, the transmitter its own), or empty.
 //                          Group: empty, a group number (5 = the frame's item list changes with it) and/or the word
 //                          "local" (an item of the DTM only, not of the device: READ */WRITE * skip it), e.g. "local,5".
 //                          '#' starts a comment line. A name defined twice: the first wins.
@@ -13,7 +14,7 @@
 //   Data/Sequences/*.txt   see Sequences.cs.   Data/Strings/*.txt  see ResourceServer.cs.
 //   Data/Dtm.settings      key=value lines, see Dtm.cs.
 // Items whose name starts with "&&" are private items of the framework (never in the device).
-// Every item has a value (the DTM's data set) and a shadow (the device value as last read).
+// Every item has a value (the DTM's data set) and a shadow (the device value as last read; null before the first read).
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -32,6 +33,8 @@ namespace DRAVEVIO.DTM500.Library
         public string EnumTable;
         public double? Min;
         public double? Max;
+        public string MinItem;
+        public string MaxItem;
         public string Group;
 
         internal int GroupHandle
@@ -131,7 +134,9 @@ namespace DRAVEVIO.DTM500.Library
                 }
             double d;
             if (double.TryParse(at(4), NumberStyles.Float, CultureInfo.InvariantCulture, out d)) def.Min = d;
+            else if (at(4).Length > 0) def.MinItem = at(4);
             if (double.TryParse(at(5), NumberStyles.Float, CultureInfo.InvariantCulture, out d)) def.Max = d;
+            else if (at(5).Length > 0) def.MaxItem = at(5);
             object value;
             def.Default = Convert(def, at(2), out value) ? value : Convert(def, null, out value) ? value : null;
             return def;
@@ -161,7 +166,7 @@ namespace DRAVEVIO.DTM500.Library
                 ItemSlot slot;
                 if (_byName.TryGetValue(def.Name, out slot))
                     return slot;
-                slot = new ItemSlot { Def = def, Handle = _byHandle.Count, Value = def.Default, Shadow = def.Default };
+                slot = new ItemSlot { Def = def, Handle = _byHandle.Count, Value = def.Default, Shadow = def.IsDeviceItem ? null : def.Default };
                 _byHandle.Add(slot);
                 _byName.Add(def.Name, slot);
                 return slot;
@@ -213,13 +218,20 @@ namespace DRAVEVIO.DTM500.Library
                 return Copy(shadow ? slot.Shadow : slot.Value);
         }
 
-        /// <summary>Type and range check, then stores and notifies when the value changed (always when force).</summary>
-        public GeneralCodes Write(ItemSlot slot, object value, bool shadow, bool force = false)
+        /// <summary>Type and range check (values from the device only get converted), then stores and notifies when the
+        /// value changed (always when force). Shadow writes always come from the device.</summary>
+        public GeneralCodes Write(ItemSlot slot, object value, bool shadow, bool force = false, bool fromDevice = false)
         {
             object converted;
             // Private FDT items are requests to the frame: each write counts, even of the same text.
             force = force || slot.Def.Name.StartsWith("&&private_FDT&&", StringComparison.Ordinal);
-            GeneralCodes check = Check(slot.Def, value, out converted);
+            GeneralCodes check = shadow || fromDevice
+                ? (Convert(slot.Def, value, out converted) ? GeneralCodes.OK : GeneralCodes.InvalidType)
+                : Check(slot.Def, value, out converted, name =>
+                {
+                    ItemSlot limit = Get(name);
+                    return limit == null ? null : Read(limit, false);
+                });
             if (check != GeneralCodes.OK)
                 return check;
             bool changed;
@@ -235,19 +247,35 @@ namespace DRAVEVIO.DTM500.Library
         }
 
         /// <summary>Converts value to the item's type and checks limits and enumeration codes.</summary>
-        public static GeneralCodes Check(ItemDefinition def, object value, out object converted)
+        public static GeneralCodes Check(ItemDefinition def, object value, out object converted, Func<string, object> lookup)
         {
             if (!Convert(def, value, out converted))
                 return GeneralCodes.InvalidType;
             if (converted is uint || converted is int || converted is float || converted is double)
             {
                 double d = System.Convert.ToDouble(converted, CultureInfo.InvariantCulture);
-                if ((def.Min.HasValue && d < def.Min.Value) || (def.Max.HasValue && d > def.Max.Value))
+                double? min = Limit(def.Min, def.MinItem, lookup), max = Limit(def.Max, def.MaxItem, lookup);
+                if ((min.HasValue && d < min.Value) || (max.HasValue && d > max.Value))
                     return GeneralCodes.OutOfRange;
                 if (def.Type == DataTypeId.ENUM && def.Options.Count > 0 && !def.Options.Any(o => o.Key == d))
                     return GeneralCodes.OutOfRange;
             }
             return GeneralCodes.OK;
+        }
+
+        internal static double? Limit(double? limit, string limitItem, Func<string, object> lookup)
+        {
+            if (limit.HasValue || limitItem == null)
+                return limit;
+            object value = lookup(limitItem);
+            try
+            {
+                return value == null ? (double?)null : System.Convert.ToDouble(value, CultureInfo.InvariantCulture);
+            }
+            catch (FormatException)
+            {
+                return null;
+            }
         }
 
         internal static bool Convert(ItemDefinition def, object value, out object result)

@@ -3,7 +3,7 @@
 //
 // Data/Sequences/*.txt: "[SequenceName]" then one step a line ('#' = comment):
 //   READ item item ...   | READ *    read the items (* = every device item) from the transmitter into their shadows
-//   WRITE item item ...  | WRITE *   write the items' values to the transmitter
+//   WRITE item item ...  | WRITE *   write the items' values to the transmitter (AppletItemManager.BeforeWrite first)
 //   COMMAND name arg ... transmitter command (see Transmitter.cs: ADJUST, SET, COPY, DEFAULTS, RESET)
 // A step may start with "RecordName:command " to name the HART record (and command number) its reply is
 // reported through; otherwise the record is "<SequenceName>_<step number>" with command 0.
@@ -251,6 +251,8 @@ namespace DRAVEVIO.DTM500.Library
             Transmitter device = _dtm.Device;
             int code = 0;
             bool ok = device.Connected;
+            if (ok && step.Kind == "WRITE")
+                _dtm.Items.RaiseBeforeWrite(StepItems(step).Select(s => s.Def.Name).ToList());
             if (ok && step.Kind == "COMMAND")
                 code = device.Command(step.Args.FirstOrDefault() ?? "", step.Args.Skip(1).ToArray());
             else if (ok)
@@ -285,7 +287,7 @@ namespace DRAVEVIO.DTM500.Library
                 if (name == null || !_lastRuns.TryGetValue(name, out run))
                     return GeneralCodes.Error;
             foreach (ItemSlot slot in run.Read)
-                _store.Write(slot, _store.Read(slot, true), false);
+                _store.Write(slot, _store.Read(slot, true), false, false, true);
             foreach (ItemSlot slot in run.Written)
                 _dtm.ReadFromDevice(slot, false);
             return GeneralCodes.OK;

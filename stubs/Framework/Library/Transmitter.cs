@@ -7,6 +7,9 @@
 //   COPY from to                          copies a value inside the device (e.g. a preset to a totalizer)
 //   DEFAULTS                              factory defaults: every item back to its default
 //   RESET [item ...]                      device reset; the listed items (e.g. totalizers) go back to their default
+//   SIMULATE modeItem mode=source:target ...  simulation: the targets of the pairs whose mode is the device's value
+//                                         of modeItem report the value of their source; all other targets go back
+//                                         to their default (so a mode no pair names ends all simulation)
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -74,7 +77,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!_definitions.TryGetValue(item, out def))
                 return 64;
             object converted;
-            switch (ItemStore.Check(def, value, out converted))
+            switch (ItemStore.Check(def, value, out converted, GetValue))
             {
                 case GeneralCodes.OK:
                     lock (_values)
@@ -82,9 +85,10 @@ namespace DRAVEVIO.DTM500.Library
                     return 0;
                 case GeneralCodes.OutOfRange:
                     double d = Convert.ToDouble(converted, System.Globalization.CultureInfo.InvariantCulture);
-                    if (def.Max.HasValue && d > def.Max.Value)
+                    double? max = ItemStore.Limit(def.Max, def.MaxItem, GetValue), min = ItemStore.Limit(def.Min, def.MinItem, GetValue);
+                    if (max.HasValue && d > max.Value)
                         return 3;
-                    if (def.Min.HasValue && d < def.Min.Value)
+                    if (min.HasValue && d < min.Value)
                         return 4;
                     return 2;
                 default:
@@ -112,6 +116,16 @@ namespace DRAVEVIO.DTM500.Library
                     foreach (string arg in args)
                         if (_definitions.ContainsKey(arg))
                             SetValue(arg, _definitions[arg].Default);
+                    return 0;
+                case "SIMULATE":
+                    if (args.Length < 1)
+                        return 5;
+                    string mode = Convert.ToString(GetValue(args[0]), System.Globalization.CultureInfo.InvariantCulture);
+                    var pairs = args.Skip(1).Select(a => a.Split('=', ':')).Where(p => p.Length == 3 && _definitions.ContainsKey(p[2])).ToList();
+                    foreach (string[] pair in pairs.Where(p => p[0] != mode))
+                        SetValue(pair[2], _definitions[pair[2]].Default);
+                    foreach (string[] pair in pairs.Where(p => p[0] == mode))
+                        SetValue(pair[2], GetValue(pair[1]));
                     return 0;
                 case "ADJUST":
                     if (args.Length < 1)

@@ -193,6 +193,12 @@ namespace Telerik.WinControls.UI
             get { return Owner == null ? _treeView : Owner.TreeView; }
         }
 
+        public new RadTreeNode this[int index]
+        {
+            get { return index >= 0 && index < Count ? base[index] : null; }
+            set { base[index] = value; }
+        }
+
         public RadTreeNode Add(string text)
         {
             RadTreeNode node = new RadTreeNode(text);
