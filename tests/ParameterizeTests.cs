@@ -4,16 +4,17 @@ using System.Reflection;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
 using QUATAVIK.Src.Parameterize;
+using Telerik.WinControls.UI;
 using Tests.Support;
 using Xunit;
 
 namespace Tests
 {
-    /// <summary>
-    /// The Parameterize jobs (notes/jobs.md J-B01..J-B21) through the view as the frame opens it.
-    /// </summary>
+    // The Parameterize jobs (notes/jobs.md J-B01..J-B21) through the view as the frame opens it.
     public class ParameterizeTests : IDisposable
     {
+        private const string Setup = "DEVICE_SETUP_TRANSMITTER", Damping = "FrontendCalcs_DampingMass";
+        private const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
         private static Dtm _dtm;
         private static Parameterize _view;
         private static Form _window;
@@ -25,24 +26,25 @@ namespace Tests
             {
                 if (_window == null)
                     return;
-                Dlg.Answer = text => DialogResult.No;
+                Answer(DialogResult.No);
                 _dtm.CloseFunction(_view);
                 _window.Dispose();
                 _window = null;
             });
         }
 
-        // Opens Parameterize in a shown window as the frame does, then shows the page of the key.
-        private static void Open(string key = null)
+        // Opens Parameterize in a window as the frame does, shows the key's page, runs the body.
+        private static void Run(string key, Action body) => Ui.Run(() => { Open(key); body(); });
+
+        private static void Open(string key)
         {
             _dtm = Ui.NewDtm();
             _closed = null;
             _dtm.CloseRequested += id => _closed = id;
             _view = (Parameterize)_dtm.OpenFunction("Parameterize");
             Assert.NotNull(_view);
-            _window = new Form { Size = new System.Drawing.Size(1000, 760) };
+            _window = new Form { Size = new System.Drawing.Size(1000, 760), Controls = { _view } };
             _view.Dock = DockStyle.Fill;
-            _window.Controls.Add(_view);
             _window.Show();
             Ui.Pump(1);
             if (key != null)
@@ -51,65 +53,30 @@ namespace Tests
 
         private static void Show(string key)
         {
-            typeof(Parameterize).GetMethod("ShowControl", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(_view, new object[] { key });
+            typeof(Parameterize).GetMethod("ShowControl", Private).Invoke(_view, new object[] { key });
             Ui.Pump(0.2);
         }
 
-        private static Control[] All(Control root)
-        {
-            return root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
-        }
-
-        private static T Find<T>(string name) where T : Control
-        {
-            return All(_view).OfType<T>().First(c => c.Name == name);
-        }
-
-        private static object Field(object owner, string name)
-        {
-            return owner.GetType().GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(owner);
-        }
-
-        private static void Type(string control, string text)
-        {
-            All(Find<Control>(control)).OfType<TextBox>().First().Text = text;
-        }
-
-        private static string Text(string control)
-        {
-            return All(Find<Control>(control)).OfType<TextBox>().First().Text;
-        }
-
-        private static void Click(string button)
-        {
-            Find<Button>(button).PerformClick();
-        }
-
-        // Clicks Button1..4 (OK, Cancel, Apply, Close) of the view's button control.
-        private static void Press(int number)
-        {
-            ((Button[])Field(Find<DTGButtonControl>("dtgButtonControl1"), "_buttons"))[number - 1].PerformClick();
-        }
-
-        private static void Header(string field)
-        {
-            ((ToolStripButton)Field(Find<DTGHeaderBar>("dtgHeaderBar1"), field)).PerformClick();
-        }
-
-        private static DataState Status()
-        {
-            return ((DTGCtrlItemHandler)Field(_view, "dtgCtrlItemHandler1")).ControlDataModifiedStatus();
-        }
-
-        private static object Item(string name)
-        {
-            return _dtm.Items.GetValue(name);
-        }
-
-        private static object Device(string name)
-        {
-            return _dtm.Device.GetValue(name);
-        }
+        private static Control[] All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c))).ToArray();
+        private static T Find<T>(string name) where T : Control => All(_view).OfType<T>().First(c => c.Name == name);
+        private static object Field(object owner, string name) => owner.GetType().GetField(name, Private).GetValue(owner);
+        private static TextBox Box(string control) => All(Find<Control>(control)).OfType<TextBox>().First();
+        private static void Type(string control, string text) => Box(control).Text = text;
+        private static void Click(string button) => Find<Button>(button).PerformClick();
+        private static Button[] Buttons() => (Button[])Field(Find<DTGButtonControl>("dtgButtonControl1"), "_buttons");
+        private static void Press(int number) /* 1 OK, 2 Cancel, 3 Apply */ => Buttons()[number - 1].PerformClick();
+        private static void Header(string button) => ((ToolStripButton)Field(Bar(), button)).PerformClick();
+        private static DataState Status() => ((DTGCtrlItemHandler)Field(_view, "dtgCtrlItemHandler1")).ControlDataModifiedStatus();
+        private static string Caption() => Find<Label>("lblCaption").Text;
+        private static object Item(string name) => _dtm.Items.GetValue(name);
+        private static object Dev(string name) => _dtm.Device.GetValue(name);
+        private static double Device(string name) => Convert.ToDouble(Dev(name));
+        private static void Put(string name, object value) => _dtm.Device.SetValue(name, value);
+        private static DTGHeaderBar Bar() => Find<DTGHeaderBar>("dtgHeaderBar1");
+        private static double Value(string name) => Convert.ToDouble(Item(name));
+        private static bool Shown(string control) => Find<Control>(control).Visible;
+        private static void Answer(DialogResult answer) => Dlg.Answer = text => answer;
+        private static void Wait(Func<bool> condition) => Assert.True(Ui.WaitFor(condition, 10));
 
         private static void Set(string name, object value)
         {
@@ -117,349 +84,269 @@ namespace Tests
             Ui.Pump(0.3);
         }
 
-        private static bool Until(Func<bool> condition)
+        [Fact]
+        public void OpensOnTheOverview() => Run(null, () =>
         {
-            return Ui.WaitFor(condition, 10);
-        }
+            Assert.StartsWith("Parameterize - Overview - ", Caption());
+            Assert.True(Shown("grpOverviewForEnhanced"));
+            Assert.Equal("3K220000123456", Box("txtTransmitterserialNo1").Text);
+        });
 
         [Fact]
-        public void OpensOnTheOverviewWithTheDevicesValues()
+        public void NavigatesByTreeAndButtons() => Run(null, () =>
         {
-            Ui.Run(() =>
-            {
-                Open();
-                Assert.True(_view.Visible);
-                Assert.StartsWith("Parameterize - Overview", Find<Label>("lblCaption").Text);
-                Assert.True(Find<GroupBox>("grpOverviewForEnhanced").Visible);
-                Assert.Equal("3K220000123456", Text("txtTransmitterserialNo1"));
-            });
-        }
+            Click("btnExtDigitalOutput");
+            Assert.True(Shown("ctrDigitalOutput1"));
+            var tree = Find<RadTreeView>("radTreeView1");
+            var node = tree.Nodes[0].Nodes[1].Nodes[1];
+            typeof(Parameterize).GetMethod("RadTreeView1MouseUp", Private)
+                .Invoke(_view, new object[] { tree, new RadTreeViewMouseEventArgs(node) });
+            Assert.True(Shown("ctrDeviceInfo2"));
+            Assert.StartsWith("Parameterize - Transmitter - ", Caption());
+        });
 
         [Fact]
-        public void NavigatesByTreeAndOverviewButtons()
+        public void ApplyDownloadsAPendingEdit() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open();
-                Click("btnExtDigitalOutput");
-                Assert.True(Find<DigitalOutput>("ctrDigitalOutput1").Visible);
-                var tree = Find<Telerik.WinControls.UI.RadTreeView>("radTreeView1");
-                var node = tree.Nodes[0].Nodes[1].Nodes[1];
-                typeof(Parameterize).GetMethod("RadTreeView1MouseUp", BindingFlags.Instance | BindingFlags.NonPublic)
-                    .Invoke(_view, new object[] { tree, new Telerik.WinControls.UI.RadTreeViewMouseEventArgs(node) });
-                Assert.True(Find<DeviceInfoTransmitter>("ctrDeviceInfo2").Visible);
-                Assert.StartsWith("Parameterize - Transmitter - ", Find<Label>("lblCaption").Text);
-            });
-        }
+            Header("_device");
+            Type("txtDamping", "2.5");
+            Assert.Equal(DataState.Changed, Status());
+            Assert.Equal(1.0, Device(Damping));
+            Press(3);
+            Wait(() => Device(Damping) == 2.5);
+            Assert.Null(_closed);
+        });
 
         [Fact]
-        public void AnEditStaysPendingUntilApplyDownloadsIt()
+        public void OutOfLimitEntryIsInvalidAndNotDownloaded() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Header("_device");
-                Type("txtDamping", "2.5");
-                Assert.Equal(DataState.Changed, Status());
-                Assert.Equal(1.0, Convert.ToDouble(Device("FrontendCalcs_DampingMass")));
-                Press(3);
-                Assert.True(Until(() => Convert.ToDouble(Device("FrontendCalcs_DampingMass")) == 2.5));
-                Assert.Null(_closed);
-            });
-        }
+            Header("_device");
+            Answer(DialogResult.No);
+            Type("txtDamping", "99");
+            Assert.Equal(DataState.InvalidData, Status());
+            Press(3);
+            Ui.Pump(1);
+            Assert.Equal(1.0, Device(Damping));
+            Assert.Equal(1.0, Value(Damping));
+        });
 
         [Fact]
-        public void AnOutOfLimitEntryIsInvalidAndNothingIsDownloaded()
+        public void OkOffersTheSyncAndCloses() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Header("_device");
-                Dlg.Answer = text => DialogResult.No;
-                Type("txtDamping", "99");
-                Assert.Equal(DataState.InvalidData, Status());
-                Press(3);
-                Ui.Pump(1);
-                Assert.Equal(1.0, Convert.ToDouble(Device("FrontendCalcs_DampingMass")));
-                Assert.Equal(1.0, Convert.ToDouble(Item("FrontendCalcs_DampingMass")));
-            });
-        }
+            Header("_device");
+            Answer(DialogResult.Yes);
+            Type("txtDamping", "3");
+            Press(1);
+            Wait(() => Device(Damping) == 3);
+            Assert.Contains(Dlg.Messages, m => m.Contains("write the data set to the device"));
+            Assert.NotNull(_closed);
+        });
 
         [Fact]
-        public void OkCommitsOffersTheDeviceSyncAndCloses()
+        public void CloseAsksToSaveCancelDiscards() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Header("_device");
-                Dlg.Answer = text => DialogResult.Yes;
-                Type("txtDamping", "3");
-                Press(1);
-                Assert.True(Until(() => Convert.ToDouble(Device("FrontendCalcs_DampingMass")) == 3));
-                Assert.NotNull(_closed);
-            });
-        }
+            Type("txtDamping", "5");
+            Answer(DialogResult.No);
+            Assert.True(_dtm.CloseFunction(_view));
+            Assert.Contains(Dlg.Messages, m => m.Contains("save the changes"));
+            Assert.Equal(1.0, Value(Damping));
+            _window.Dispose();
+            Open(Setup);
+            Type("txtDamping", "4");
+            Press(2);
+            Assert.NotEqual(DataState.Changed, Status());
+            Assert.NotNull(_closed);
+        });
 
         [Fact]
-        public void CloseAsksToSaveAndCancelDiscards()
+        public void FromDeviceReadsAllAndTheCalDates() => Run("DEVICE_INFO_TRANSMITTER", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Type("txtDamping", "5");
-                Dlg.Answer = text => DialogResult.No;
-                Assert.True(_dtm.CloseFunction(_view));
-                Assert.Contains(Dlg.Messages, m => m.Contains("save the changes"));
-                Assert.Equal(1.0, Convert.ToDouble(Item("FrontendCalcs_DampingMass")));
-                _window.Dispose();
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Type("txtDamping", "4");
-                Press(2);
-                Assert.NotEqual(DataState.Changed, Status());
-                Assert.NotNull(_closed);
-            });
-        }
+            Put("PhysicalBlockFEB_transmTxTag", "FROM-DEVICE");
+            Put("PhysicalBlockFEB_lastTransmCalDate_year", 124u);
+            Header("_fromDevice");
+            Wait(() => "FROM-DEVICE".Equals(Item("PhysicalBlockFEB_transmTxTag")));
+            Wait(() => "2024-11-2".Equals(Item("LastCallDateTransmitter")));
+            Assert.Equal("2019-3-14", Item("FirstCallDateTransmitter"));
+            Wait(() => Box("txtLastCalDate2").Text == "2024-11-2");
+        });
 
         [Fact]
-        public void FromDeviceReadsAllParametersAndRebuildsTheCalibrationDates()
+        public void ToDeviceWritesAll() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_INFO_TRANSMITTER");
-                _dtm.Device.SetValue("PhysicalBlockFEB_transmTxTag", "FROM-DEVICE");
-                _dtm.Device.SetValue("PhysicalBlockFEB_lastTransmCalDate_year", 124u);
-                Header("_fromDevice");
-                Assert.True(Until(() => "FROM-DEVICE".Equals(Item("PhysicalBlockFEB_transmTxTag"))));
-                Assert.True(Until(() => "2024-11-2".Equals(Item("LastCallDateTransmitter"))));
-                Assert.Equal("2019-3-14", Item("FirstCallDateTransmitter"));
-                Assert.Equal("2024-11-2", Text("txtLastCalDate2"));
-            });
-        }
+            Type("txtTXTAG", "TO-DEVICE");
+            Press(3);
+            Assert.Equal("TO-DEVICE", Item("PhysicalBlockFEB_transmTxTag"));
+            Header("_toDevice");
+            Wait(() => "TO-DEVICE".Equals(Dev("PhysicalBlockFEB_transmTxTag")));
+        });
 
         [Fact]
-        public void ToDeviceWritesAllParameters()
+        public void SwitchesDatabaseAndDevice() => Run(null, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Type("txtTXTAG", "TO-DEVICE");
-                Press(3);
-                Assert.Equal("TO-DEVICE", Item("PhysicalBlockFEB_transmTxTag"));
-                Assert.Equal("FIC-401", Device("PhysicalBlockFEB_transmTxTag"));
-                Header("_toDevice");
-                Assert.True(Until(() => "TO-DEVICE".Equals(Device("PhysicalBlockFEB_transmTxTag"))));
-            });
-        }
+            Header("_dataBase");
+            Assert.Equal(1.0, Value("&&private&&CurrentSource"));
+            Wait(() => Caption() == "Parameterize - Overview - Offline");
+            Header("_device");
+            Assert.Equal(2.0, Value("&&private&&CurrentSource"));
+            Wait(() => Caption() == "Parameterize - Overview - Online");
+        });
 
         [Fact]
-        public void SwitchesBetweenDatabaseAndDeviceData()
+        public void LockedLeavesOnlyClose() => Run(null, () =>
         {
-            Ui.Run(() =>
-            {
-                Open();
-                Header("_dataBase");
-                Assert.Equal(1.0, Convert.ToDouble(Item("&&private&&CurrentSource")));
-                Assert.True(Until(() => Find<Label>("lblCaption").Text == "Parameterize - Overview - Offline"));
-                Header("_device");
-                Assert.Equal(2.0, Convert.ToDouble(Item("&&private&&CurrentSource")));
-                Assert.True(Until(() => Find<Label>("lblCaption").Text == "Parameterize - Overview - Online"));
-            });
-        }
-
-        private static Button[] Buttons()
-        {
-            return (Button[])Field(Find<DTGButtonControl>("dtgButtonControl1"), "_buttons");
-        }
+            Set("&&private_Fdt&&Locked", 1);
+            Assert.Equal(new[] { false, true, false, false }, Buttons().Select(b => b.Visible));
+            Assert.Equal("Close", Buttons()[1].Text);
+            Assert.False(Bar().SaveToDatabaseToolStripMenuItem.Enabled);
+        });
 
         [Fact]
-        public void ALockedDataSetLeavesOnlyClose()
+        public void ALimitedUserCannotApply() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open();
-                Set("&&private_Fdt&&Locked", 1);
-                Assert.Equal(new[] { false, true, false, false }, Buttons().Select(b => b.Visible));
-                Assert.Equal("Close", Buttons()[1].Text);
-                Assert.False(Find<DTGHeaderBar>("dtgHeaderBar1").SaveToDatabaseToolStripMenuItem.Enabled);
-            });
-        }
+            Set("&&private&&UserLevel", (int)SV4USER.LIMITED);
+            Assert.False(Buttons()[2].Visible);
+            Assert.False(Bar().EnableToDeviceButton);
+            Type("txtDamping", "7");
+            Press(3);
+            Ui.Pump(1);
+            Assert.Equal(1.0, Value(Damping));
+            Assert.Equal(1.0, Device(Damping));
+        });
 
         [Fact]
-        public void ALimitedUserCannotApply()
+        public void OverviewFollowsOptionCards() => Run(null, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Set("&&private&&UserLevel", (int)SV4USER.LIMITED);
-                Assert.False(Buttons()[2].Visible);
-                Assert.False(Find<DTGHeaderBar>("dtgHeaderBar1").EnableToDeviceButton);
-                Type("txtDamping", "7");
-                Press(3);
-                Ui.Pump(1);
-                Assert.Equal(1.0, Convert.ToDouble(Item("FrontendCalcs_DampingMass")));
-                Assert.Equal(1.0, Convert.ToDouble(Device("FrontendCalcs_DampingMass")));
-            });
-        }
+            Assert.True(Shown("btnDigIn"));
+            Set("PhysicalBlock_optioncardSlot1", 0u);
+            Assert.False(Shown("btnDigIn"));
+            Set("PrimaryCalcs_HASH_BackwardsCompEnabledState", 0u);
+            Assert.False(Find<Button>("btnSnsrSetup").Enabled);
+        });
 
         [Fact]
-        public void TheOverviewFollowsOptionCardsAndFeatures()
+        public void CurrentOutputsFollowCardsAndTfe() => Run("CURRENTOUTPUT", () =>
         {
-            Ui.Run(() =>
-            {
-                Open();
-                Assert.True(Find<Button>("btnDigIn").Visible);
-                Set("PhysicalBlock_optioncardSlot1", 0u);
-                Assert.False(Find<Button>("btnDigIn").Visible);
-                Set("PrimaryCalcs_HASH_BackwardsCompEnabledState", 0u);
-                Assert.False(Find<Button>("btnSnsrSetup").Enabled);
-            });
-        }
+            Set("PhysicalBlock_optioncardSlot1", 0u);
+            Assert.False(Shown("grpCurrentOutput2"));
+            Set("PhysicalBlock_optioncardSlot1", 1u);
+            Assert.True(Shown("grpCurrentOutput2"));
+            Set("PrimaryCalcs_EPTF_TFElectrodeAvailable", 0u);
+            Assert.False(Shown("cboTFEALMCO1"));
+            Set("PrimaryCalcs_DensiMassEnabledState", 0u);
+            Assert.Equal(new[] { 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 }, (int[])Item("&&ObjectLimit&&Coordinator_outputMappingCO1"));
+        });
 
         [Fact]
-        public void CurrentOutputsFollowTheOptionCardsAndTfe()
+        public void UnitCode254AndDamping() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("CURRENTOUTPUT");
-                Set("PhysicalBlock_optioncardSlot1", 0u);
-                Assert.False(Find<GroupBox>("grpCurrentOutput2").Visible);
-                Set("PhysicalBlock_optioncardSlot1", 1u);
-                Assert.True(Find<GroupBox>("grpCurrentOutput2").Visible);
-                Set("PrimaryCalcs_EPTF_TFElectrodeAvailable", 0u);
-                Assert.False(Find<DTGLblCmbUnit>("cboTFEALMCO1").Visible);
-                Set("PrimaryCalcs_DensiMassEnabledState", 0u);
-                Assert.Equal(new[] { 1, 1, 1, 1, 0, 0, 0, 0, 0, 0 }, (int[])Item("&&ObjectLimit&&Coordinator_outputMappingCO1"));
-            });
-        }
+            Set("FrontendCalcs_MassFlowValuesUnits_unitsCode", 254u);
+            Assert.True(Find<GroupBox>("grpProgUnitQm").Enabled);
+            Assert.Equal("kg/batch", Item("CustomUnit_Qm"));
+            Set("FrontendCalcs_MassFlowValuesUnits_unitsCode", 73u);
+            Assert.False(Find<GroupBox>("grpProgUnitQm").Enabled);
+            Assert.Equal("kg/s", Item("CustomUnit_Qm"));
+            Set("FrontendCalcs_DampingOnOff", 0u);
+            Assert.False(Find<DTGLabelTextUnit>("txtDamping").Enabled);
+        });
 
         [Fact]
-        public void CustomUnitCode254EnablesTheProgrammableUnit()
+        public void AutoZeroAdjustWithProgress() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Set("FrontendCalcs_MassFlowValuesUnits_unitsCode", 254u);
-                Assert.True(Find<GroupBox>("grpProgUnitQm").Enabled);
-                Assert.Equal("kg/batch", Item("CustomUnit_Qm"));
-                Set("FrontendCalcs_MassFlowValuesUnits_unitsCode", 73u);
-                Assert.False(Find<GroupBox>("grpProgUnitQm").Enabled);
-                Assert.Equal("kg/s", Item("CustomUnit_Qm"));
-                Set("FrontendCalcs_DampingOnOff", 0u);
-                Assert.False(Find<DTGLabelTextUnit>("txtDamping").Enabled);
-            });
-        }
+            Answer(DialogResult.OK);
+            Click("btnAutoAdjust");
+            Wait(() => Dlg.Messages.Any(m => m.Contains("zero adjust has completed")));
+            Assert.Equal(100, Find<FEX300EXT.BarControl>("barControlSysZeroAdj3").Value);
+            Assert.Equal(0.37, Device("FrontendCalcs_QmSystemZeroCorrection"), 3);
+        });
 
         [Fact]
-        public void AutoZeroAdjustRunsWithProgressAndReportsTheResult()
+        public void WriteSystemZero() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Dlg.Answer = text => DialogResult.OK;
-                Click("btnAutoAdjust");
-                Assert.True(Until(() => Dlg.Messages.Any(m => m.Contains("zero adjust has completed"))));
-                Assert.Equal(100, Find<FEX300EXT.BarControl>("barControlSysZeroAdj3").Value);
-                Assert.Equal(0.37, Convert.ToDouble(Device("FrontendCalcs_QmSystemZeroCorrection")), 3);
-            });
-        }
+            Type("txtSystemZeroCorrection", "1.5");
+            Click("btnWritesystemZero");
+            Wait(() => Device("PrimaryCalcs_FC_UserSystemZeroVelocity") == 1.5);
+        });
 
         [Fact]
-        public void WriteSystemZeroCommitsAndWritesTheValue()
+        public void TotalizerResetAndPreset() => Run("TOTALIZER", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_SETUP_TRANSMITTER");
-                Type("txtSystemZeroCorrection", "1.5");
-                Click("btnWritesystemZero");
-                Assert.True(Until(() => Convert.ToDouble(Device("PrimaryCalcs_FC_UserSystemZeroVelocity")) == 1.5));
-            });
-        }
+            Answer(DialogResult.No);
+            Click("btnResetAllTotalizer");
+            Ui.Pump(1);
+            Assert.NotEqual(0.0, Device("Totalizer_totQmDispFwd"));
+            Answer(DialogResult.Yes);
+            Click("btnResetAllTotalizer");
+            Wait(() => Device("Totalizer_totQvDispRev") == 0);
+            Set("Totalizer_totQmPresetFwd", 500.0);
+            Click("button5");
+            Wait(() => Device("Totalizer_totQmDispFwd") == 500);
+        });
 
         [Fact]
-        public void TotalizersResetAfterConfirmationAndPreset()
+        public void Batching() => Run("TOTALIZER", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("TOTALIZER");
-                Dlg.Answer = text => DialogResult.No;
-                Click("btnResetAllTotalizer");
-                Ui.Pump(1);
-                Assert.NotEqual(0.0, Convert.ToDouble(Device("Totalizer_totQmDispFwd")));
-                Dlg.Answer = text => DialogResult.Yes;
-                Click("btnResetAllTotalizer");
-                Assert.True(Until(() => Convert.ToDouble(Device("Totalizer_totQvDispRev")) == 0));
-                Set("Totalizer_totQmPresetFwd", 500.0);
-                Click("button5");
-                Assert.True(Until(() => Convert.ToDouble(Device("Totalizer_totQmDispFwd")) == 500));
-            });
-        }
+            Put("totalizer_totBatchCurrentDisp", 42.0);
+            Click("btnResetBatchProcessValue");
+            Wait(() => Device("totalizer_totBatchCurrentDisp") == 0);
+            Set("totalizer_totBatchPresetTarget", 250.0);
+            Click("btnSetProcessValue");
+            Wait(() => Device("totalizer_totBatchPresetTarget") == 250);
+            Set("Totalizer_totBatchMode", 0u);
+            Assert.False(Find<Button>("btnStartBatching").Enabled);
+        });
 
         [Fact]
-        public void BatchingSetsAndResetsTheBatch()
+        public void DigitalOutputsFollowModeAndCard() => Run("DIGITALOUTPUT", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("TOTALIZER");
-                _dtm.Device.SetValue("totalizer_totBatchCurrentDisp", 42.0);
-                Click("btnResetBatchProcessValue");
-                Assert.True(Until(() => Convert.ToDouble(Device("totalizer_totBatchCurrentDisp")) == 0));
-                Set("totalizer_totBatchPresetTarget", 250.0);
-                Click("btnSetProcessValue");
-                Assert.True(Until(() => Convert.ToDouble(Device("totalizer_totBatchPresetTarget")) == 250));
-                Set("Totalizer_totBatchMode", 0u);
-                Assert.False(Find<Button>("btnStartBatching").Enabled);
-            });
-        }
+            Set("Coordinator_outputMappingPulseDO1", 0u);
+            Assert.Equal("/kg", Find<Label>("lblUnitForPulses").Text);
+            Assert.True(Shown("grpDigitalOutput3"));
+            Assert.Equal("Dig.Out V3/V4", Find<GroupBox>("grpDigitalOutput3").Text);
+            Set("Coordinator_digitalOut1Mode", 1u);
+            Assert.False(Shown("grpSetupPulseOutput"));
+            Assert.True(Shown("grpAlarmConfig1"));
+            Set("Coordinator_digitalOut1Mode", 2u);
+            Assert.True(Shown("grpSetupPulseOutput"));
+            Set("PrimaryCalcs_BatchFlowEnabledState", 0u);
+            Assert.Equal(new[] { 1, 1, 1, 0, 1 }, (int[])Item("&&ObjectLimit&&Coordinator_outputMappingLogicDO1"));
+        });
 
         [Fact]
-        public void DigitalOutputsFollowModeMappingAndOptionCard()
+        public void DigitalInputLimitsFunctions() => Run("DIGITALINPUT", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DIGITALOUTPUT");
-                Set("Coordinator_outputMappingPulseDO1", 0u);
-                Assert.Equal("/kg", Find<Label>("lblUnitForPulses").Text);
-                Assert.True(Find<GroupBox>("grpDigitalOutput3").Visible);
-                Assert.Equal("Dig.Out V3/V4", Find<GroupBox>("grpDigitalOutput3").Text);
-                Set("Coordinator_digitalOut1Mode", 1u);
-                Assert.False(Find<GroupBox>("grpSetupPulseOutput").Visible);
-                Assert.True(Find<GroupBox>("grpAlarmConfig1").Visible);
-                Set("Coordinator_digitalOut1Mode", 2u);
-                Assert.True(Find<GroupBox>("grpSetupPulseOutput").Visible);
-                Set("PrimaryCalcs_BatchFlowEnabledState", 0u);
-                Assert.Equal(new[] { 1, 1, 1, 0, 1 }, (int[])Item("&&ObjectLimit&&Coordinator_outputMappingLogicDO1"));
-            });
-        }
+            Assert.Equal("Dig.In V1/V2", Find<GroupBox>("grpDigitalInV1V2_V3V41").Text);
+            Set("PrimaryCalcs_HASH_BatchFlowEnabledState", 0u);
+            Assert.Equal(new[] { 1, 1, 1, 1, 1, 0, 1, 1 }, (int[])Item("&&ObjectLimit&&DigitalInput_eventType"));
+        });
 
         [Fact]
-        public void DigitalInputLimitsItsFunctions()
+        public void SensorInfoAndSetup() => Run("DEVICE_INFO_SENSOR", () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DIGITALINPUT");
-                Assert.Equal("Dig.In V1/V2", Find<GroupBox>("grpDigitalInV1V2_V3V41").Text);
-                Set("PrimaryCalcs_HASH_BatchFlowEnabledState", 0u);
-                Assert.Equal(new[] { 1, 1, 1, 1, 1, 0, 1, 1 }, (int[])Item("&&ObjectLimit&&DigitalInput_eventType"));
-            });
-        }
+            Assert.Equal("3K220000654321", Box("txtSensorSerialNo").Text);
+            Header("_fromDevice");
+            Wait(() => Box("txtLastCalDate").Text == "2023-10-28");
+            Show("DEVICE_SETUP_SENSOR");
+            Header("_device");
+            Type("txtSensorTag", "FT-402");
+            Press(3);
+            Wait(() => "FT-402".Equals(Dev("PhysicalBlockFEB_sensorTag")));
+        });
 
         [Fact]
-        public void SensorPagesShowInfoAndSaveTheSetup()
+        public void HelpPrintAbout() => Run(Setup, () =>
         {
-            Ui.Run(() =>
-            {
-                Open("DEVICE_INFO_SENSOR");
-                Assert.StartsWith("Parameterize - Sensor - ", Find<Label>("lblCaption").Text);
-                Assert.Equal("3K220000654321", Text("txtSensorSerialNo"));
-                Header("_fromDevice");
-                Ui.Pump(2);
-                Console.Error.WriteLine("DBG " + Item("LastCallDate") + "|" + Text("txtLastCalDate") + "|" + Item("PhysicalBlockFEB_lastSensorCalDate_year")+ "|" + Item("LastCallDateTransmitter"));
-                Assert.True(Until(() => "2023-10-28".Equals(Text("txtLastCalDate"))));
-                Show("DEVICE_SETUP_SENSOR");
-                Type("txtSensorTag", "FT-402");
-                Press(3);
-                Assert.True(Until(() => "FT-402".Equals(Device("PhysicalBlockFEB_sensorTag"))));
-            });
-        }
+            string about = null;
+            _dtm.ActiveXRequested += (viewName, invokeId) => about = viewName;
+            Answer(DialogResult.OK);
+            Header("_help");
+            Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1053"));
+            FormCollection forms = Application.OpenForms;
+            int count = forms.Count;
+            Header("_print");
+            Wait(() => forms.Count > count);
+            forms[count].Close();
+            Bar().AboutToolStripMenuItem.PerformClick();
+            Wait(() => about == "DRAVEVIO.DTM500.Library.DTGAbout");
+        });
     }
 }

@@ -1,46 +1,30 @@
 // Stand-in for the framework's DTGLabelTextUnit control (assembly DTGLblTextUnit): label, text box bound to the
 // item ObjectNameText, unit (item ObjectNameUnit or text UnitTextId). Edits stay pending until committed.
 using System;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
 {
     public class DTGLabelTextUnit : DTGBoundControl, IRegUnregister
     {
-        private readonly Label _label = new Label();
         private readonly TextBox _box = new TextBox();
-        private readonly Label _unit = new Label();
-        private readonly Label _icon = new Label();
-        private ToolTip _toolTip;
         private string _pendingText;
         private bool _updating;
         private ItemDefinition _def;
-        private string _captionLabel, _captionUnit, _labelTextId, _unitTextId, _toolTipText;
-        private int _leftLabel, _leftText = 150, _leftUnit = 256, _widthLabel = 120, _textWidth = 100, _widthUnit = 30;
-        private bool _visibleLabel = true, _visibleUnit = true, _showIcon = true;
 
         public DTGLabelTextUnit()
         {
-            _label.AutoSize = false;
-            _label.TextAlign = ContentAlignment.MiddleLeft;
-            _unit.AutoSize = false;
-            _unit.TextAlign = ContentAlignment.MiddleLeft;
-            _icon.AutoSize = false;
-            _icon.ForeColor = Color.Red;
-            _icon.Width = 12;
             _box.TextChanged += BoxTextChanged;
-            Controls.Add(_label);
-            Controls.Add(_box);
-            Controls.Add(_unit);
-            Controls.Add(_icon);
-            LayoutParts();
-            Size = new Size(_leftUnit + _widthUnit + _icon.Width, _box.Height);
+            AddParts();
+        }
+
+        protected override Control Inner
+        {
+            get { return _box; }
         }
 
         #region Binding
         public string ObjectNameText { get; set; } = "";
-        public string ObjectNameUnit { get; set; } = "";
         public string ObjectNameDispVal { get; set; } = "";
         public int CycleTimeText { get; set; }
         public int CycleTimeUnit { get; set; }
@@ -132,23 +116,10 @@ namespace DRAVEVIO.DTM500.Library
             ShowIconState();
         }
 
-        private void ShowTexts()
-        {
-            _label.Text = IsBound ? ResourceText(_labelTextId, _captionLabel) : _captionLabel ?? "";
-            if (!IsBound)
-                _unit.Text = _captionUnit ?? "";
-            else if (!string.IsNullOrEmpty(ObjectNameUnit) && Manager.GetDefinition(ObjectNameUnit) != null)
-                _unit.Text = FormatValue(Manager.GetDefinition(ObjectNameUnit), Value(ObjectNameUnit), -1);
-            else if (!string.IsNullOrEmpty(ObjectNameUnit))
-                _unit.Text = ResourceText(ObjectNameUnit, ObjectNameUnit);
-            else
-                _unit.Text = ResourceText(_unitTextId, _captionUnit);
-        }
-
         private void ShowIconState()
         {
             DataState state = EditState;
-            _icon.Text = state == DataState.InvalidData ? "!" : state == DataState.Changed ? "*" : "";
+            ShowStateMark(state == DataState.InvalidData ? "!" : state == DataState.Changed ? "*" : "");
         }
 
         private void SetBoxText(string text)
@@ -168,94 +139,12 @@ namespace DRAVEVIO.DTM500.Library
         #endregion
 
         #region Texts
-        public string CaptionLabel
-        {
-            get { return _captionLabel; }
-            set { _captionLabel = value; ShowTexts(); }
-        }
-
-        public string CaptionUnit
-        {
-            get { return _captionUnit; }
-            set { _captionUnit = value; ShowTexts(); }
-        }
-
-        public string LabelTextId
-        {
-            get { return _labelTextId; }
-            set { _labelTextId = value; ShowTexts(); }
-        }
-
-        public string UnitTextId
-        {
-            get { return _unitTextId; }
-            set { _unitTextId = value; ShowTexts(); }
-        }
-
-        public string ToolTipText
-        {
-            get { return _toolTipText; }
-            set
-            {
-                _toolTipText = value;
-                if (string.IsNullOrEmpty(value) && _toolTip == null)
-                    return;
-                if (_toolTip == null)
-                    _toolTip = new ToolTip();
-                _toolTip.SetToolTip(_box, value);
-            }
-        }
-
         public string ToolTipIcon { get; set; }
         #endregion
 
         #region Layout
-        public bool ShowIcon
-        {
-            get { return _showIcon; }
-            set { _showIcon = value; LayoutParts(); }
-        }
-
-        public bool SuppressResize { get; set; }
-
-        public ContentAlignment AlignmentLabel
-        {
-            get { return _label.TextAlign; }
-            set { _label.TextAlign = value; }
-        }
-
-        public ContentAlignment AlignmentUnit
-        {
-            get { return _unit.TextAlign; }
-            set { _unit.TextAlign = value; }
-        }
-
-        public Color BackColorControl
-        {
-            get { return _box.BackColor; }
-            set { _box.BackColor = value; }
-        }
-
-        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; LayoutParts(); } }
-        public int LeftText { get { return _leftText; } set { _leftText = value; LayoutParts(); } }
-        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; LayoutParts(); } }
-        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; LayoutParts(); } }
-        public int TextWidth { get { return _textWidth; } set { _textWidth = value; LayoutParts(); } }
-        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; LayoutParts(); } }
-        public bool VisibleLabel { get { return _visibleLabel; } set { _visibleLabel = value; LayoutParts(); } }
-        public bool VisibleUnit { get { return _visibleUnit; } set { _visibleUnit = value; LayoutParts(); } }
-
-        private void LayoutParts()
-        {
-            int height = _box.Height;
-            _label.SetBounds(_leftLabel, 0, _widthLabel, height);
-            _box.SetBounds(_leftText, 0, _textWidth, height);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
-            _icon.SetBounds(_leftUnit + _widthUnit, 0, _icon.Width, height);
-            _label.Visible = _visibleLabel;
-            _unit.Visible = _visibleUnit;
-            _icon.Visible = _showIcon;
-        }
+        public int LeftText { get { return LeftInner; } set { LeftInner = value; } }
+        public int TextWidth { get { return InnerWidth; } set { InnerWidth = value; } }
         #endregion
 
         #region TextBox pass-through

@@ -1,4 +1,3 @@
-using System;
 using System.Drawing;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -59,6 +58,8 @@ namespace QUATAVIK.Src.Parameterize
             txtPulseWidth.MaxLimt = "DigitalOutput_DO1_PulseWidth_Max";
             txtPulseWidthMin = PageLayout.NewText("txtPulseWidthMin", "MIN", "DigitalOutput_DO1_PulseWidth_Min", "ms", 6, 124, 7);
             txtPulseWidthMax = PageLayout.NewText("txtPulseWidthMax", "MAX", "DigitalOutput_DO1_PulseWidth_Max", "ms", 345, 124, 8);
+            txtPulsesPerUnit.SetPrecision = 3;
+            txtPulsesPerUnitMin.SetPrecision = 3;
             txtPulsesPerUnitMin.ReadOnly = true;
             txtPulsesPerUnitMax.ReadOnly = true;
             txtPulseWidthMin.ReadOnly = true;
@@ -70,7 +71,8 @@ namespace QUATAVIK.Src.Parameterize
             lblUnitForMin.SetBounds(282, 75, 60, 13);
             lblUnitForMax.Name = "lblUnitForMax";
             lblUnitForMax.SetBounds(621, 75, 60, 13);
-            grpSetupPulseOutput.Controls.AddRange(new Control[] { cboDO1PulseOutputValue, txtPulsesPerUnit, lblUnitForPulses, txtPulsesPerUnitMin, lblUnitForMin, txtPulsesPerUnitMax, lblUnitForMax, txtPulseWidth, txtPulseWidthMin, txtPulseWidthMax });
+            // The unit labels come first so that they lie above the value fields they sit next to.
+            grpSetupPulseOutput.Controls.AddRange(new Control[] { lblUnitForPulses, lblUnitForMin, lblUnitForMax, cboDO1PulseOutputValue, txtPulsesPerUnit, txtPulsesPerUnitMin, txtPulsesPerUnitMax, txtPulseWidth, txtPulseWidthMin, txtPulseWidthMax });
             PageLayout.PlaceGroup(grpSetupFrequencyOutput, "grpSetupFrequencyOutput", "Setup Frequency Output", 6, 75, 690, 74);
             cboDO1FrequencyOutputValue = PageLayout.NewCombo("cboDO1FrequencyOutputValue", "OUTPUT_VALUE_FREQUENCY", "Coordinator_outputMappingFreqDO1", 6, 20, 9);
             txtUpperFrequency = PageLayout.NewText("txtUpperFrequency", "UPPER_FREQUENCY", "DigitalOutput_DO1_MaxFrequency", "Hz", 6, 46, 10);
@@ -147,7 +149,6 @@ namespace QUATAVIK.Src.Parameterize
             groupBox1.Visible = false;
             groupBox1.Controls.AddRange(new Control[] { dtgLblCmbUnit1, dtgLblCmbUnit2, dtgLblCmbUnit3, dtgLblCmbUnit4, dtgLblCmbUnit5, dtgLblCmbUnit6, dtgLblCmbUnit7, dtgLblCmbUnit8 });
 
-            AutoScaleMode = AutoScaleMode.Font;
             AutoScroll = true;
             Controls.AddRange(new Control[] { grpDigitalOutput1, grpDigitalOutput2, grpDigitalOutput3, groupBox1 });
             Name = "DigitalOutput";
@@ -191,6 +192,12 @@ namespace QUATAVIK.Src.Parameterize
 
             grpDigitalOutput1.Text = objAlwaysView.LoadResString("DIGITALOUTPUT1");
             grpDigitalOutput2.Text = objAlwaysView.LoadResString("DIGITALOUTPUT2");
+            // The page is laid out from the current values each time it is shown, not only on changes.
+            DigitalOutputMode1Changed(DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false));
+            DigitalOutputMode2Changed(DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false));
+            DigitalOutputMode3Changed(DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false));
+            PulseOutputValueChanged();
+            TfeEnabled();
             OptionCardSlotChanged();
         }
 

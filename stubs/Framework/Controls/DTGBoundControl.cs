@@ -1,10 +1,12 @@
 // Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
 // and writes it to the item only on Commit - or when a sequence is about to write one of the control's items to
-// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first.
+// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. It lays out one row:
+// label, the inner text box or combo box (Inner), unit label and state mark.
 using System;
 using System.Collections;
 using System.Collections.Generic;
+using System.Drawing;
 using System.Globalization;
 using System.Windows.Forms;
 
@@ -15,7 +17,39 @@ namespace DRAVEVIO.DTM500.Library
         private static readonly CultureInfo Inv = CultureInfo.InvariantCulture;
         private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
         private readonly List<string> _watched = new List<string>();
+        private readonly Label _label = new Label();
+        private readonly Label _unit = new Label();
+        private readonly Label _icon = new Label();
         private AppletItemManager _manager;
+        private ToolTip _toolTip;
+        private string _captionLabel, _captionUnit, _labelTextId, _unitTextId, _toolTipText;
+        private int _leftLabel, _leftInner = 150, _leftUnit = 256, _widthLabel = 120, _innerWidth = 100, _widthUnit = 30;
+        private bool _visibleLabel = true, _visibleUnit = true, _showIcon = true;
+
+        protected DTGBoundControl()
+        {
+            _label.AutoSize = false;
+            _label.TextAlign = ContentAlignment.MiddleLeft;
+            _unit.AutoSize = false;
+            _unit.TextAlign = ContentAlignment.MiddleLeft;
+            _icon.AutoSize = false;
+            _icon.ForeColor = Color.Red;
+            _icon.Width = 12;
+        }
+
+        /// <summary>The text box or combo box between label and unit.</summary>
+        protected abstract Control Inner { get; }
+
+        /// <summary>Adds label, inner control, unit and state mark and sizes the control to them (end of a constructor).</summary>
+        protected void AddParts()
+        {
+            Controls.Add(_label);
+            Controls.Add(Inner);
+            Controls.Add(_unit);
+            Controls.Add(_icon);
+            LayoutParts();
+            Size = new Size(_leftUnit + _widthUnit + _icon.Width, Inner.Height);
+        }
 
         protected AppletItemManager Manager { get { return _manager; } }
 
@@ -60,6 +94,28 @@ namespace DRAVEVIO.DTM500.Library
         protected abstract void OnBind();
 
         protected abstract void DropPendingEdit();
+
+        /// <summary>Item whose value is the unit text; when no such item exists, the unit's text id.</summary>
+        public string ObjectNameUnit { get; set; } = "";
+
+        protected void ShowTexts()
+        {
+            _label.Text = IsBound ? ResourceText(_labelTextId, _captionLabel) : _captionLabel ?? "";
+            if (!IsBound)
+                _unit.Text = _captionUnit ?? "";
+            else if (!string.IsNullOrEmpty(ObjectNameUnit) && Manager.GetDefinition(ObjectNameUnit) != null)
+                _unit.Text = FormatValue(Manager.GetDefinition(ObjectNameUnit), Value(ObjectNameUnit), -1);
+            else if (!string.IsNullOrEmpty(ObjectNameUnit))
+                _unit.Text = ResourceText(ObjectNameUnit, ObjectNameUnit);
+            else
+                _unit.Text = ResourceText(_unitTextId, _captionUnit);
+        }
+
+        /// <summary>Shows mark ("*" changed, "!" invalid, "" committed) beside the unit.</summary>
+        protected void ShowStateMark(string mark)
+        {
+            _icon.Text = mark;
+        }
 
         protected override void Dispose(bool disposing)
         {
@@ -289,5 +345,94 @@ namespace DRAVEVIO.DTM500.Library
                 return false;
             }
         }
+
+        #region Texts
+        public string CaptionLabel
+        {
+            get { return _captionLabel; }
+            set { _captionLabel = value; ShowTexts(); }
+        }
+
+        public string CaptionUnit
+        {
+            get { return _captionUnit; }
+            set { _captionUnit = value; ShowTexts(); }
+        }
+
+        public string LabelTextId
+        {
+            get { return _labelTextId; }
+            set { _labelTextId = value; ShowTexts(); }
+        }
+
+        public string UnitTextId
+        {
+            get { return _unitTextId; }
+            set { _unitTextId = value; ShowTexts(); }
+        }
+
+        public string ToolTipText
+        {
+            get { return _toolTipText; }
+            set
+            {
+                _toolTipText = value;
+                if (string.IsNullOrEmpty(value) && _toolTip == null)
+                    return;
+                if (_toolTip == null)
+                    _toolTip = new ToolTip();
+                _toolTip.SetToolTip(Inner, value);
+            }
+        }
+        #endregion
+
+        #region Layout
+        public bool ShowIcon
+        {
+            get { return _showIcon; }
+            set { _showIcon = value; LayoutParts(); }
+        }
+
+        public bool SuppressResize { get; set; }
+
+        public ContentAlignment AlignmentLabel
+        {
+            get { return _label.TextAlign; }
+            set { _label.TextAlign = value; }
+        }
+
+        public ContentAlignment AlignmentUnit
+        {
+            get { return _unit.TextAlign; }
+            set { _unit.TextAlign = value; }
+        }
+
+        public Color BackColorControl
+        {
+            get { return Inner.BackColor; }
+            set { Inner.BackColor = value; }
+        }
+
+        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; LayoutParts(); } }
+        protected int LeftInner { get { return _leftInner; } set { _leftInner = value; LayoutParts(); } }
+        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; LayoutParts(); } }
+        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; LayoutParts(); } }
+        protected int InnerWidth { get { return _innerWidth; } set { _innerWidth = value; LayoutParts(); } }
+        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; LayoutParts(); } }
+        public bool VisibleLabel { get { return _visibleLabel; } set { _visibleLabel = value; LayoutParts(); } }
+        public bool VisibleUnit { get { return _visibleUnit; } set { _visibleUnit = value; LayoutParts(); } }
+
+        private void LayoutParts()
+        {
+            int height = Inner.Height;
+            _label.SetBounds(_leftLabel, 0, _widthLabel, height);
+            Inner.SetBounds(_leftInner, 0, _innerWidth, height);
+            _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
+            _icon.SetBounds(_leftUnit + _widthUnit, 0, _icon.Width, height);
+            _label.Visible = _visibleLabel;
+            _unit.Visible = _visibleUnit;
+            _icon.Visible = _showIcon;
+        }
+        #endregion
     }
 }

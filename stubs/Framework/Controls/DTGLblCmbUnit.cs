@@ -4,7 +4,6 @@
 using System;
 using System.Collections;
 using System.Collections.Generic;
-using System.Drawing;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
@@ -12,41 +11,26 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGLblCmbUnit : DTGBoundControl
     {
         private const string LIMIT_PREFIX = "&&ObjectLimit&&";
-        private readonly Label _label = new Label();
         private readonly ComboBox _combo = new ComboBox();
-        private readonly Label _unit = new Label();
-        private readonly Label _icon = new Label();
         private readonly List<int> _codes = new List<int>();
-        private ToolTip _toolTip;
         private int? _pendingCode;
         private bool _updating;
         private ItemDefinition _def;
-        private string _captionLabel, _captionUnit, _labelTextId, _unitTextId, _toolTipText;
-        private int _leftLabel, _leftCombo = 150, _leftUnit = 256, _widthLabel = 120, _comboWidth = 100, _widthUnit = 30;
-        private bool _visibleLabel = true, _visibleUnit = true, _showIcon = true;
 
         public DTGLblCmbUnit()
         {
-            _label.AutoSize = false;
-            _label.TextAlign = ContentAlignment.MiddleLeft;
-            _unit.AutoSize = false;
-            _unit.TextAlign = ContentAlignment.MiddleLeft;
-            _icon.AutoSize = false;
-            _icon.ForeColor = Color.Red;
-            _icon.Width = 12;
             _combo.DropDownStyle = ComboBoxStyle.DropDownList;
             _combo.SelectedIndexChanged += ComboSelectedIndexChanged;
-            Controls.Add(_label);
-            Controls.Add(_combo);
-            Controls.Add(_unit);
-            Controls.Add(_icon);
-            LayoutParts();
-            Size = new Size(_leftUnit + _widthUnit + _icon.Width, _combo.Height);
+            AddParts();
+        }
+
+        protected override Control Inner
+        {
+            get { return _combo; }
         }
 
         #region Binding
         public string ObjectNameCombo { get; set; } = "";
-        public string ObjectNameUnit { get; set; } = "";
         public int CycleTimeCombo { get; set; }
         public bool RegisterStatusCombo { get; set; }
         public bool RegisterStatusUnit { get; set; }
@@ -125,7 +109,7 @@ namespace DRAVEVIO.DTM500.Library
         protected override void DropPendingEdit()
         {
             _pendingCode = null;
-            _icon.Text = "";
+            ShowStateMark("");
         }
 
         /// <summary>Lists the item's options, leaving out the positions the limit item marks 0.</summary>
@@ -165,20 +149,7 @@ namespace DRAVEVIO.DTM500.Library
                 _combo.SelectedIndex = index;
             }
             _updating = false;
-            _icon.Text = _pendingCode.HasValue ? "*" : "";
-        }
-
-        private void ShowTexts()
-        {
-            _label.Text = IsBound ? ResourceText(_labelTextId, _captionLabel) : _captionLabel ?? "";
-            if (!IsBound)
-                _unit.Text = _captionUnit ?? "";
-            else if (!string.IsNullOrEmpty(ObjectNameUnit) && Manager.GetDefinition(ObjectNameUnit) != null)
-                _unit.Text = FormatValue(Manager.GetDefinition(ObjectNameUnit), Value(ObjectNameUnit), -1);
-            else if (!string.IsNullOrEmpty(ObjectNameUnit))
-                _unit.Text = ResourceText(ObjectNameUnit, ObjectNameUnit);
-            else
-                _unit.Text = ResourceText(_unitTextId, _captionUnit);
+            ShowStateMark(_pendingCode.HasValue ? "*" : "");
         }
 
         private void ComboSelectedIndexChanged(object sender, EventArgs e)
@@ -186,99 +157,17 @@ namespace DRAVEVIO.DTM500.Library
             if (_updating || !IsBound || _combo.SelectedIndex < 0)
                 return;
             _pendingCode = _codes[_combo.SelectedIndex];
-            _icon.Text = "*";
+            ShowStateMark("*");
         }
         #endregion
 
         #region Texts
-        public string CaptionLabel
-        {
-            get { return _captionLabel; }
-            set { _captionLabel = value; ShowTexts(); }
-        }
-
-        public string CaptionUnit
-        {
-            get { return _captionUnit; }
-            set { _captionUnit = value; ShowTexts(); }
-        }
-
-        public string LabelTextId
-        {
-            get { return _labelTextId; }
-            set { _labelTextId = value; ShowTexts(); }
-        }
-
-        public string UnitTextId
-        {
-            get { return _unitTextId; }
-            set { _unitTextId = value; ShowTexts(); }
-        }
-
-        public string ToolTipText
-        {
-            get { return _toolTipText; }
-            set
-            {
-                _toolTipText = value;
-                if (string.IsNullOrEmpty(value) && _toolTip == null)
-                    return;
-                if (_toolTip == null)
-                    _toolTip = new ToolTip();
-                _toolTip.SetToolTip(_combo, value);
-            }
-        }
-
         public object ToolTipIcon { get; set; }
         #endregion
 
         #region Layout
-        public bool ShowIcon
-        {
-            get { return _showIcon; }
-            set { _showIcon = value; LayoutParts(); }
-        }
-
-        public bool SuppressResize { get; set; }
-
-        public ContentAlignment AlignmentLabel
-        {
-            get { return _label.TextAlign; }
-            set { _label.TextAlign = value; }
-        }
-
-        public ContentAlignment AlignmentUnit
-        {
-            get { return _unit.TextAlign; }
-            set { _unit.TextAlign = value; }
-        }
-
-        public Color BackColorControl
-        {
-            get { return _combo.BackColor; }
-            set { _combo.BackColor = value; }
-        }
-
-        public int LeftLabel { get { return _leftLabel; } set { _leftLabel = value; LayoutParts(); } }
-        public int LeftCombo { get { return _leftCombo; } set { _leftCombo = value; LayoutParts(); } }
-        public int LeftUnit { get { return _leftUnit; } set { _leftUnit = value; LayoutParts(); } }
-        public int WidthLabel { get { return _widthLabel; } set { _widthLabel = value; LayoutParts(); } }
-        public int ComboWidth { get { return _comboWidth; } set { _comboWidth = value; LayoutParts(); } }
-        public int WidthUnit { get { return _widthUnit; } set { _widthUnit = value; LayoutParts(); } }
-        public bool VisibleLabel { get { return _visibleLabel; } set { _visibleLabel = value; LayoutParts(); } }
-        public bool VisibleUnit { get { return _visibleUnit; } set { _visibleUnit = value; LayoutParts(); } }
-
-        private void LayoutParts()
-        {
-            int height = _combo.Height;
-            _label.SetBounds(_leftLabel, 0, _widthLabel, height);
-            _combo.SetBounds(_leftCombo, 0, _comboWidth, height);
-            _unit.SetBounds(_leftUnit, 0, _widthUnit, height);
-            _icon.SetBounds(_leftUnit + _widthUnit, 0, _icon.Width, height);
-            _label.Visible = _visibleLabel;
-            _unit.Visible = _visibleUnit;
-            _icon.Visible = _showIcon;
-        }
+        public int LeftCombo { get { return LeftInner; } set { LeftInner = value; } }
+        public int ComboWidth { get { return InnerWidth; } set { InnerWidth = value; } }
         #endregion
 
         #region ComboBox pass-through

@@ -163,17 +163,22 @@ namespace DRAVEVIO.DTM500.Library
                     Post(registration.Callback);
                     continue;
                 }
-                Post(() =>
-                {
-                    IView view;
-                    lock (_lock)
-                    {
-                        if (!_registrations.Contains(registration) || !_views.TryGetValue(registration.View, out view))
-                            return;
-                    }
-                    view.NotifyChanged(registration.Item, registration.Shadow, 0, registration.UserLong);
-                });
+                Notify(registration);
             }
+        }
+
+        private void Notify(Registration registration)
+        {
+            Post(() =>
+            {
+                IView view;
+                lock (_lock)
+                {
+                    if (!_registrations.Contains(registration) || !_views.TryGetValue(registration.View, out view))
+                        return;
+                }
+                view.NotifyChanged(registration.Item, registration.Shadow, 0, registration.UserLong);
+            });
         }
 
         private void CycleTick(object state)
@@ -270,12 +275,16 @@ namespace DRAVEVIO.DTM500.Library
             ItemSlot slot = Store.Find(itemName);
             if (slot == null)
                 return GeneralCodes.UnknownItem;
+            var registration = new Registration { View = viewHandle, Item = slot.Handle, Shadow = shadow, UserLong = userLong, Cycle = cycleTime };
             lock (_lock)
             {
                 _registrations.RemoveAll(r => r.View == viewHandle && r.Item == slot.Handle && r.Shadow == shadow && r.Callback == null);
-                _registrations.Add(new Registration { View = viewHandle, Item = slot.Handle, Shadow = shadow, UserLong = userLong, Cycle = cycleTime });
+                _registrations.Add(registration);
             }
             appletItemHandle = slot.Handle;
+            // A new registration learns the value the item already has.
+            if (Store.Read(slot, shadow) != null)
+                Notify(registration);
             return GeneralCodes.OK;
         }
 

@@ -109,10 +109,15 @@ namespace DRAVEVIO.DTM500.Library
                 return itemName != null && _registered.TryGetValue(itemName, out item) ? item : null;
         }
 
+        /// <summary>An item registered here, else any item of the manager (as registered without shadow), else null.</summary>
         public DTGSVItem GetItemByHandle(int itemHandle)
         {
             lock (_registered)
-                return _registered.Values.FirstOrDefault(i => i.ItemHandle == itemHandle);
+            {
+                DTGSVItem item = _registered.Values.FirstOrDefault(i => i.ItemHandle == itemHandle);
+                ItemSlot slot = item == null ? _items.Store.Get(itemHandle) : null;
+                return slot == null ? item : new DTGSVItem(itemHandle, slot.Def.Name, false, slot.Def.GroupHandle, DTGSVItemType.general_svd_item);
+            }
         }
 
         /// <summary>Registers the private FDT items a view writes to ask the frame for the About window.</summary>
@@ -142,9 +147,13 @@ namespace DRAVEVIO.DTM500.Library
             return item == null ? null : GetItemCurrentValue(item.ItemName, item.Shadow);
         }
 
+        /// <summary>The value of the kind the item is registered with here: the device value of a shadow registration
+        /// once it has been read, else the item value.</summary>
         public object GetItemCurrentValue(string itemName)
         {
-            return GetItemCurrentValue(itemName, false);
+            DTGSVItem item = GetItemByName(itemName);
+            object value = item != null && item.Shadow ? GetItemCurrentValue(itemName, true) : null;
+            return value ?? GetItemCurrentValue(itemName, false);
         }
 
         public object GetItemCurrentValue(string itemName, bool shadow)
