@@ -205,6 +205,25 @@ namespace Tests
         }
 
         [Fact]
+        public void Cancel_on_a_running_simulation_asks_and_yes_switches_it_off()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                TreeView overview = Find<TreeView>("treeOverview");
+                overview.SelectedNode = overview.Nodes[1];
+                _dtm.Items.SetValue("Diag_simulationMode", 1);
+                Bar(3).PerformClick();
+                Assert.True(Ui.WaitFor(() => Device("Diag_simulationMode") == 1, 10));
+                Dlg.Answer = text => DialogResult.Yes;
+                Bar(2).PerformClick();
+                Assert.Contains("Stop the diagnosis simulation and close?", Dlg.Messages);
+                Assert.True(Ui.WaitFor(() => Device("Diag_simulationMode") == 0, 10));
+                _dtm.Close();
+            });
+        }
+
+        [Fact]
         public void A_fdt_lock_leaves_only_close_and_disconnecting_disables_the_view()
         {
             Ui.Run(() =>

@@ -404,9 +404,8 @@ namespace QUATAVIK.Src.Diagnosis
 
         void dtgButtonControl1_CancelButtonClick(object sender, EventArgs e)
         {
-            // Cancel compares the page key with a localized resource string, while ShowControl
-            // stores the raw key, so this branch is taken only when the two strings are equal.
-            if (strControlName == objAlwaysView.LoadResString("DTM_DIAG_OVERVIEW"))
+            // ShowControl stores the raw page key.
+            if (strControlName == "DTM_DIAG_OVERVIEW")
             {
                 // While the simulation subtree is active, closing asks first; if the user answers
                 // no, the window stays open and the simulation keeps running.

@@ -127,27 +127,27 @@ namespace QUATAVIK.Src.Parameterize
             {
                 ReadOnlyCombo("cboSensorType", "QmaxDNType", "PrimaryCalcs_FC_SensorDescription_sensorType", 6, 20, 0),
                 ReadOnlyCombo("cboMeterSize", "METER_SIZE", "PrimaryCalcs_FC_SensorDescription_boreType", 6, 46, 1),
-                PageLayout.NewText("txtQmMaxDN", "QM_MAX_DN", "FrontendCalcs_QmMaxDN_value", "", 6, 72, 2, "CustomUnit_Qm"),
-                PageLayout.NewText("txtQvMaxDN", "QV_MAX_DN", "FrontendCalcs_QvMaxDN_value", "", 6, 98, 3, "CustomUnit_Qv"),
+                PageControls.Text("txtQmMaxDN", "QM_MAX_DN", "FrontendCalcs_QmMaxDN_value", "", 6, 72, tabIndex: 2, unitItem: "CustomUnit_Qm", precision: 2),
+                PageControls.Text("txtQvMaxDN", "QV_MAX_DN", "FrontendCalcs_QvMaxDN_value", "", 6, 98, tabIndex: 3, unitItem: "CustomUnit_Qv", precision: 2),
                 ReadOnlyCombo("cboMainsFrequency", "MAINS_FREQUENCY", "PrimaryCalcs_DR_LineFreq", 6, 124, 4),
                 ReadOnlyCombo("cboExcitationFreq", "EXCITATION_FREQ", "PrimaryCalcs_DR_ExcitationFreq", 6, 150, 5),
                 ReadOnlyCombo("cboCoilCurrentRegul", "COIL_CURRENT_REGUL", "PrimaryCalcs_DR_CoilCurrentRegulating", 6, 176, 6),
-                PageLayout.NewText("txtSetPointCurrent", "SET_POINT_CURRENT", "PrimaryCalcs_DR_SetPointCoilCurrent", "mA", 6, 202, 7),
+                PageControls.Text("txtSetPointCurrent", "SET_POINT_CURRENT", "PrimaryCalcs_DR_SetPointCoilCurrent", "mA", 6, 202, tabIndex: 7, precision: 2),
                 ReadOnlyCombo("cboDcFeedbackReg", "DC_FEEDBACK_REG", "PrimaryCalcs_VC_DiffAmpDCLevelRegulationMode", 6, 228, 8),
-                PageLayout.NewText("txtSensorId", "SENSOR_ID", "PhysicalBlockFEB_sensorId", "", 6, 254, 9),
-                PageLayout.NewText("txtSensorSerialNo", "SENSOR_SERIAL_NO", "PhysicalBlockFEB_sensorSapErpNo", "", 6, 280, 10),
-                PageLayout.NewText("txtSensorRunHours", "SENSOR_RUN_HOURS", "PhysicalBlockFEB_sensorRunHours_hoursCounted", "h", 6, 306, 11),
+                PageControls.Text("txtSensorId", "SENSOR_ID", "PhysicalBlockFEB_sensorId", "", 6, 254, tabIndex: 9, precision: 2),
+                PageControls.Text("txtSensorSerialNo", "SENSOR_SERIAL_NO", "PhysicalBlockFEB_sensorSapErpNo", "", 6, 280, tabIndex: 10, precision: 2),
+                PageControls.Text("txtSensorRunHours", "SENSOR_RUN_HOURS", "PhysicalBlockFEB_sensorRunHours_hoursCounted", "h", 6, 306, tabIndex: 11, precision: 2),
                 ReadOnlyCombo("cboSensorTfeFunction", "Sensor TFE Function", "PrimaryCalcs_EPTF_TFElectrodeAvailable", 6, 332, 12)
             };
             Control[] calibration =
             {
-                PageLayout.NewText("txtSeZero", "SE_ZERO", "PrimaryCalcs_FC_SensorZeroVelocity_value", "mm/s", 6, 20, 13),
-                PageLayout.NewText("txtSeSpan", "SE_SPAN", "PrimaryCalcs_FC_SensorSpanRatio_value", "%", 6, 46, 14),
-                PageLayout.NewText("txtFirstCalDate", "FIRST_CAL_DATE", "FirstCallDate", "", 6, 72, 15),
-                PageLayout.NewText("txtLastCalDate", "LAST_CAL_DATE", "LastCallDate", "", 6, 98, 16),
-                PageLayout.NewText("txtCalCertNo", "CAL_CERT_NO", "PhysicalBlockFEB_sensorCertNo", "", 6, 124, 17),
-                PageLayout.NewText("txtFirstCalLocation", "FIRST_CAL_LOCATION", "PhysicalBlockFEB_firstSensorCalLocation", "", 6, 150, 18),
-                PageLayout.NewText("txtLastCalLocation", "LAST_CAL_LOCATION", "PhysicalBlockFEB_lastSensorCalLocation", "", 6, 176, 19)
+                PageControls.Text("txtSeZero", "SE_ZERO", "PrimaryCalcs_FC_SensorZeroVelocity_value", "mm/s", 6, 20, tabIndex: 13, precision: 2),
+                PageControls.Text("txtSeSpan", "SE_SPAN", "PrimaryCalcs_FC_SensorSpanRatio_value", "%", 6, 46, tabIndex: 14, precision: 2),
+                PageControls.Text("txtFirstCalDate", "FIRST_CAL_DATE", "FirstCallDate", "", 6, 72, tabIndex: 15, precision: 2),
+                PageControls.Text("txtLastCalDate", "LAST_CAL_DATE", "LastCallDate", "", 6, 98, tabIndex: 16, precision: 2),
+                PageControls.Text("txtCalCertNo", "CAL_CERT_NO", "PhysicalBlockFEB_sensorCertNo", "", 6, 124, tabIndex: 17, precision: 2),
+                PageControls.Text("txtFirstCalLocation", "FIRST_CAL_LOCATION", "PhysicalBlockFEB_firstSensorCalLocation", "", 6, 150, tabIndex: 18, precision: 2),
+                PageControls.Text("txtLastCalLocation", "LAST_CAL_LOCATION", "PhysicalBlockFEB_lastSensorCalLocation", "", 6, 176, tabIndex: 19, precision: 2)
             };
             foreach (Control control in sensor)
             {
@@ -156,9 +156,9 @@ namespace QUATAVIK.Src.Parameterize
             }
             foreach (Control control in calibration)
                 ((DTGLabelTextUnit)control).ReadOnly = true;
-            PageLayout.PlaceGroup(grpCalibration, "grpCalibration", "Se Calibration", 6, 362, 690, 206);
+            PageControls.PlaceGroup(grpCalibration, "grpCalibration", "Se Calibration", 6, 362, 690, 206);
             grpCalibration.Controls.AddRange(calibration);
-            PageLayout.PlaceGroup(grpSensor, "grpSensor", "Sensor", 15, 4, 702, 578);
+            PageControls.PlaceGroup(grpSensor, "grpSensor", "Sensor", 15, 4, 702, 578);
             grpSensor.Controls.AddRange(sensor);
             grpSensor.Controls.Add(grpCalibration);
             AutoScroll = true;
@@ -170,7 +170,7 @@ namespace QUATAVIK.Src.Parameterize
 
         private static DTGLblCmbUnit ReadOnlyCombo(string name, string labelTextId, string item, int x, int y, int tabIndex)
         {
-            DTGLblCmbUnit combo = PageLayout.NewCombo(name, labelTextId, item, x, y, tabIndex);
+            DTGLblCmbUnit combo = PageControls.Combo(name, labelTextId, item, x, y, tabIndex);
             combo.Editable = false;
             return combo;
         }

@@ -73,26 +73,26 @@ namespace QUATAVIK.Src.Parameterize
             grpSensor = new GroupBox();
             grpOperatingMode = new GroupBox();
             SuspendLayout();
-            PageLayout.PlaceGroup(grpOperatingMode, "grpOperatingMode", "Operating Mode", 6, 336, 690, 74);
+            PageControls.PlaceGroup(grpOperatingMode, "grpOperatingMode", "Operating Mode", 6, 336, 690, 74);
             grpOperatingMode.Controls.AddRange(new Control[]
             {
-                PageLayout.NewCombo("cboFlowDirection", "FLOW_DIRECTION", "FrontendCalcs_MassFlowMeterMode", 6, 20, 12),
-                PageLayout.NewCombo("cboFlowIndication", "FLOW_INDICATION", "FrontendCalcs_MassFlowDirection", 6, 46, 13)
+                PageControls.Combo("cboFlowDirection", "FLOW_DIRECTION", "FrontendCalcs_MassFlowMeterMode", 6, 20, 12),
+                PageControls.Combo("cboFlowIndication", "FLOW_INDICATION", "FrontendCalcs_MassFlowDirection", 6, 46, 13)
             });
-            PageLayout.PlaceGroup(grpSensor, "grpSensor", "Sensor", 15, 4, 702, 418);
+            PageControls.PlaceGroup(grpSensor, "grpSensor", "Sensor", 15, 4, 702, 418);
             grpSensor.Controls.AddRange(new Control[]
             {
-                PageLayout.NewCombo("cboRangeModeConfig", "RANGE_MODE_CONFIG", "FrontendCalcs_DualScaleConfig", 6, 20, 0),
-                PageLayout.NewText("txtQmMaxDN", "QMMAXDN", "FrontendCalcs_QmMaxDN_value", "", 6, 46, 1, "CustomUnit_Qm"),
-                PageLayout.NewText("txtQmMax", "QMMAX", "FrontendCalcs_QmMax1_value", "", 6, 72, 2, "CustomUnit_Qm"),
-                PageLayout.NewText("txtQmMax2", "QMMAX2", "FrontendCalcs_QmMax2_value", "", 6, 98, 3, "CustomUnit_Qm"),
-                PageLayout.NewCombo("cboQmRangeMode", "QMRANGEMODE", "FrontendCalcs_DualScaleQMAXSelectionMass", 6, 124, 4),
-                PageLayout.NewText("txtQvMaxDN", "QVMAXDN", "FrontendCalcs_QvMaxDN_value", "", 6, 150, 5, "CustomUnit_Qv"),
-                PageLayout.NewText("txtQvMax", "Qv Max1", "FrontendCalcs_QvMax1_value", "", 6, 176, 6, "CustomUnit_Qv"),
-                PageLayout.NewText("txtQvMax2", "Qv Max2", "FrontendCalcs_QvMax2_value", "", 6, 202, 7, "CustomUnit_Qv"),
-                PageLayout.NewCombo("cboQvRangeMode", "QVRANGEMODE", "FrontendCalcs_DualScaleQMAXSelectionVolume", 6, 228, 8),
-                PageLayout.NewText("txtSensorLocTag", "SENSOR_LOC_TAG", "PhysicalBlockFEB_sensorLocTag", "", 6, 254, 9),
-                PageLayout.NewText("txtSensorTag", "SENSOR_TAG", "PhysicalBlockFEB_sensorTag", "", 6, 280, 10),
+                PageControls.Combo("cboRangeModeConfig", "RANGE_MODE_CONFIG", "FrontendCalcs_DualScaleConfig", 6, 20, 0),
+                PageControls.Text("txtQmMaxDN", "QMMAXDN", "FrontendCalcs_QmMaxDN_value", "", 6, 46, tabIndex: 1, unitItem: "CustomUnit_Qm", precision: 2),
+                PageControls.Text("txtQmMax", "QMMAX", "FrontendCalcs_QmMax1_value", "", 6, 72, tabIndex: 2, unitItem: "CustomUnit_Qm", precision: 2),
+                PageControls.Text("txtQmMax2", "QMMAX2", "FrontendCalcs_QmMax2_value", "", 6, 98, tabIndex: 3, unitItem: "CustomUnit_Qm", precision: 2),
+                PageControls.Combo("cboQmRangeMode", "QMRANGEMODE", "FrontendCalcs_DualScaleQMAXSelectionMass", 6, 124, 4),
+                PageControls.Text("txtQvMaxDN", "QVMAXDN", "FrontendCalcs_QvMaxDN_value", "", 6, 150, tabIndex: 5, unitItem: "CustomUnit_Qv", precision: 2),
+                PageControls.Text("txtQvMax", "Qv Max1", "FrontendCalcs_QvMax1_value", "", 6, 176, tabIndex: 6, unitItem: "CustomUnit_Qv", precision: 2),
+                PageControls.Text("txtQvMax2", "Qv Max2", "FrontendCalcs_QvMax2_value", "", 6, 202, tabIndex: 7, unitItem: "CustomUnit_Qv", precision: 2),
+                PageControls.Combo("cboQvRangeMode", "QVRANGEMODE", "FrontendCalcs_DualScaleQMAXSelectionVolume", 6, 228, 8),
+                PageControls.Text("txtSensorLocTag", "SENSOR_LOC_TAG", "PhysicalBlockFEB_sensorLocTag", "", 6, 254, tabIndex: 9, precision: 2),
+                PageControls.Text("txtSensorTag", "SENSOR_TAG", "PhysicalBlockFEB_sensorTag", "", 6, 280, tabIndex: 10, precision: 2),
                 grpOperatingMode
             });
             AutoScroll = true;

@@ -44,20 +44,20 @@ namespace QUATAVIK.Src.Parameterize
 
             // Dig.Out 41/42: mode and direction, then one setup group per mode, then the alarm
             // sources of the logic output.
-            cboDO1Mode = PageLayout.NewCombo("cboDO1Mode", "MODE", "Coordinator_digitalOut1Mode", 6, 20, 0);
-            cboDO1PulseOutputFlow = PageLayout.NewCombo("cboDO1PulseOutputFlow", "DIRECTION_FOR_OUTPUT", "DigitalOutput_DO1_Direction", 6, 46, 1);
-            PageLayout.PlaceGroup(grpSetupPulseOutput, "grpSetupPulseOutput", "Setup Pulse Output", 6, 75, 690, 152);
-            cboDO1PulseOutputValue = PageLayout.NewCombo("cboDO1PulseOutputValue", "OUTPUT_VALUE_PULSE", "Coordinator_outputMappingPulseDO1", 6, 20, 2);
-            txtPulsesPerUnit = PageLayout.NewText("txtPulsesPerUnit", "PULSES_PER_UNIT", "DigitalOutput_DO1_PulseFactor", "", 6, 46, 3);
+            cboDO1Mode = PageControls.Combo("cboDO1Mode", "MODE", "Coordinator_digitalOut1Mode", 6, 20, 0);
+            cboDO1PulseOutputFlow = PageControls.Combo("cboDO1PulseOutputFlow", "DIRECTION_FOR_OUTPUT", "DigitalOutput_DO1_Direction", 6, 46, 1);
+            PageControls.PlaceGroup(grpSetupPulseOutput, "grpSetupPulseOutput", "Setup Pulse Output", 6, 75, 690, 152);
+            cboDO1PulseOutputValue = PageControls.Combo("cboDO1PulseOutputValue", "OUTPUT_VALUE_PULSE", "Coordinator_outputMappingPulseDO1", 6, 20, 2);
+            txtPulsesPerUnit = PageControls.Text("txtPulsesPerUnit", "PULSES_PER_UNIT", "DigitalOutput_DO1_PulseFactor", "", 6, 46, tabIndex: 3, precision: 2);
             txtPulsesPerUnit.MinLimt = "DigitalOutput_DO1_PulseFactor_Min";
             txtPulsesPerUnit.MaxLimt = "DigitalOutput_DO1_PulseFactor_Max";
-            txtPulsesPerUnitMin = PageLayout.NewText("txtPulsesPerUnitMin", "MIN", "DigitalOutput_DO1_PulseFactor_Min", "", 6, 72, 4);
-            txtPulsesPerUnitMax = PageLayout.NewText("txtPulsesPerUnitMax", "MAX", "DigitalOutput_DO1_PulseFactor_Max", "", 345, 72, 5);
-            txtPulseWidth = PageLayout.NewText("txtPulseWidth", "PULSE_WIDTH", "DigitalOutput_DO1_PulseWidth", "ms", 6, 98, 6);
+            txtPulsesPerUnitMin = PageControls.Text("txtPulsesPerUnitMin", "MIN", "DigitalOutput_DO1_PulseFactor_Min", "", 6, 72, tabIndex: 4, precision: 2);
+            txtPulsesPerUnitMax = PageControls.Text("txtPulsesPerUnitMax", "MAX", "DigitalOutput_DO1_PulseFactor_Max", "", 345, 72, tabIndex: 5, precision: 2);
+            txtPulseWidth = PageControls.Text("txtPulseWidth", "PULSE_WIDTH", "DigitalOutput_DO1_PulseWidth", "ms", 6, 98, tabIndex: 6, precision: 2);
             txtPulseWidth.MinLimt = "DigitalOutput_DO1_PulseWidth_Min";
             txtPulseWidth.MaxLimt = "DigitalOutput_DO1_PulseWidth_Max";
-            txtPulseWidthMin = PageLayout.NewText("txtPulseWidthMin", "MIN", "DigitalOutput_DO1_PulseWidth_Min", "ms", 6, 124, 7);
-            txtPulseWidthMax = PageLayout.NewText("txtPulseWidthMax", "MAX", "DigitalOutput_DO1_PulseWidth_Max", "ms", 345, 124, 8);
+            txtPulseWidthMin = PageControls.Text("txtPulseWidthMin", "MIN", "DigitalOutput_DO1_PulseWidth_Min", "ms", 6, 124, tabIndex: 7, precision: 2);
+            txtPulseWidthMax = PageControls.Text("txtPulseWidthMax", "MAX", "DigitalOutput_DO1_PulseWidth_Max", "ms", 345, 124, tabIndex: 8, precision: 2);
             txtPulsesPerUnit.SetPrecision = 3;
             txtPulsesPerUnitMin.SetPrecision = 3;
             txtPulsesPerUnitMin.ReadOnly = true;
@@ -73,15 +73,15 @@ namespace QUATAVIK.Src.Parameterize
             lblUnitForMax.SetBounds(621, 75, 60, 13);
             // The unit labels come first so that they lie above the value fields they sit next to.
             grpSetupPulseOutput.Controls.AddRange(new Control[] { lblUnitForPulses, lblUnitForMin, lblUnitForMax, cboDO1PulseOutputValue, txtPulsesPerUnit, txtPulsesPerUnitMin, txtPulsesPerUnitMax, txtPulseWidth, txtPulseWidthMin, txtPulseWidthMax });
-            PageLayout.PlaceGroup(grpSetupFrequencyOutput, "grpSetupFrequencyOutput", "Setup Frequency Output", 6, 75, 690, 74);
-            cboDO1FrequencyOutputValue = PageLayout.NewCombo("cboDO1FrequencyOutputValue", "OUTPUT_VALUE_FREQUENCY", "Coordinator_outputMappingFreqDO1", 6, 20, 9);
-            txtUpperFrequency = PageLayout.NewText("txtUpperFrequency", "UPPER_FREQUENCY", "DigitalOutput_DO1_MaxFrequency", "Hz", 6, 46, 10);
+            PageControls.PlaceGroup(grpSetupFrequencyOutput, "grpSetupFrequencyOutput", "Setup Frequency Output", 6, 75, 690, 74);
+            cboDO1FrequencyOutputValue = PageControls.Combo("cboDO1FrequencyOutputValue", "OUTPUT_VALUE_FREQUENCY", "Coordinator_outputMappingFreqDO1", 6, 20, 9);
+            txtUpperFrequency = PageControls.Text("txtUpperFrequency", "UPPER_FREQUENCY", "DigitalOutput_DO1_MaxFrequency", "Hz", 6, 46, tabIndex: 10, precision: 2);
             grpSetupFrequencyOutput.Controls.AddRange(new Control[] { cboDO1FrequencyOutputValue, txtUpperFrequency });
-            PageLayout.PlaceGroup(grpSetupLogicalOutput1, "grpSetupLogicalOutput1", "Setup Logic Output", 6, 75, 690, 74);
-            cboDO1OutputValueLogic = PageLayout.NewCombo("cboDO1OutputValueLogic", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO1", 6, 20, 11);
-            cboDO1ActiveMode = PageLayout.NewCombo("cboDO1ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO1_LogicActiveState", 6, 46, 12);
+            PageControls.PlaceGroup(grpSetupLogicalOutput1, "grpSetupLogicalOutput1", "Setup Logic Output", 6, 75, 690, 74);
+            cboDO1OutputValueLogic = PageControls.Combo("cboDO1OutputValueLogic", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO1", 6, 20, 11);
+            cboDO1ActiveMode = PageControls.Combo("cboDO1ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO1_LogicActiveState", 6, 46, 12);
             grpSetupLogicalOutput1.Controls.AddRange(new Control[] { cboDO1OutputValueLogic, cboDO1ActiveMode });
-            PageLayout.PlaceGroup(grpAlarmConfig1, "grpAlarmConfig1", "Alarm Config", 6, 231, 690, 152);
+            PageControls.PlaceGroup(grpAlarmConfig1, "grpAlarmConfig1", "Alarm Config", 6, 231, 690, 152);
             cboDO1GeneralAlarm = AlarmCombo("cboDO1GeneralAlarm", "GENERAL_ALARM", "DO1_GeneralAlarmBehaviour", 0, 13);
             cboDO1MaxAlarm = AlarmCombo("cboDO1MaxAlarm", "QV_VOLUME_FLOW_MAX", "DO1_QvMaxAlarmBehaviour", 1, 14);
             cboDO1QmMinAlarm = AlarmCombo("cboDO1QmMinAlarm", "QV_VOLUME_FLOW_MIN", "DO1_QvMinAlarmBehaviour", 2, 15);
@@ -92,17 +92,17 @@ namespace QUATAVIK.Src.Parameterize
             cmbSnsrTemp1 = AlarmCombo("cmbSnsrTemp1", "SENSOR_TEMPERATURE", "DO1_SensorTempLimitsAlarmBehaviour", 7, 20);
             cmbInHouseTempDO4142 = AlarmCombo("cmbInHouseTempDO4142", "INHOUSE_TEMPERATURE", "DO1_InHouseTempAlarmBehaviour", 8, 21);
             grpAlarmConfig1.Controls.AddRange(new Control[] { cboDO1GeneralAlarm, cboDO1MaxAlarm, cboDO1QmMinAlarm, cmbEPD1, cmbDOTFE1, cmbGasBubble1, cmbConductivity1, cmbSnsrTemp1, cmbInHouseTempDO4142 });
-            PageLayout.PlaceGroup(grpDigitalOutput1, "grpDigitalOutput1", "Dig.Out 41/42", 3, 3, 702, 390);
+            PageControls.PlaceGroup(grpDigitalOutput1, "grpDigitalOutput1", "Dig.Out 41/42", 3, 3, 702, 390);
             grpDigitalOutput1.Controls.AddRange(new Control[] { cboDO1Mode, cboDO1PulseOutputFlow, grpSetupPulseOutput, grpSetupFrequencyOutput, grpSetupLogicalOutput1, grpAlarmConfig1 });
 
             // Dig.Out 51/52: logic output only.
-            cboDO2Mode = PageLayout.NewCombo("cboDO2Mode", "MODE", "DigitalOutput_DO2_Mode", 6, 20, 22);
-            cboDO2OutputFlow = PageLayout.NewCombo("cboDO2OutputFlow", "DIRECTION_FOR_OUTPUT", "DigitalOutput_DO2_Direction", 6, 46, 23);
-            PageLayout.PlaceGroup(grpSetupLogicalOutput2, "grpSetupLogicalOutput2", "Setup Logic Output", 6, 75, 690, 74);
-            cboDO2OutputValueLogic = PageLayout.NewCombo("cboDO2OutputValueLogic", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO2", 6, 20, 24);
-            cboDO2ActiveMode = PageLayout.NewCombo("cboDO2ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO2_LogicActiveState", 6, 46, 25);
+            cboDO2Mode = PageControls.Combo("cboDO2Mode", "MODE", "DigitalOutput_DO2_Mode", 6, 20, 22);
+            cboDO2OutputFlow = PageControls.Combo("cboDO2OutputFlow", "DIRECTION_FOR_OUTPUT", "DigitalOutput_DO2_Direction", 6, 46, 23);
+            PageControls.PlaceGroup(grpSetupLogicalOutput2, "grpSetupLogicalOutput2", "Setup Logic Output", 6, 75, 690, 74);
+            cboDO2OutputValueLogic = PageControls.Combo("cboDO2OutputValueLogic", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO2", 6, 20, 24);
+            cboDO2ActiveMode = PageControls.Combo("cboDO2ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO2_LogicActiveState", 6, 46, 25);
             grpSetupLogicalOutput2.Controls.AddRange(new Control[] { cboDO2OutputValueLogic, cboDO2ActiveMode });
-            PageLayout.PlaceGroup(grpAlarmConfig2, "grpAlarmConfig2", "Alarm Config", 6, 153, 690, 152);
+            PageControls.PlaceGroup(grpAlarmConfig2, "grpAlarmConfig2", "Alarm Config", 6, 153, 690, 152);
             cboDO2GeneralAlarm = AlarmCombo("cboDO2GeneralAlarm", "GENERAL_ALARM", "DO2_GeneralAlarmBehaviour", 0, 26);
             cboDO2MaxAlarm = AlarmCombo("cboDO2MaxAlarm", "QV_VOLUME_FLOW_MAX", "DO2_QvMaxAlarmBehaviour", 1, 27);
             cboDO2QmMinAlarm = AlarmCombo("cboDO2QmMinAlarm", "QV_VOLUME_FLOW_MIN", "DO2_QvMinAlarmBehaviour", 2, 28);
@@ -113,16 +113,16 @@ namespace QUATAVIK.Src.Parameterize
             cmbSnsrTemp2 = AlarmCombo("cmbSnsrTemp2", "SENSOR_TEMPERATURE", "DO2_SensorTempLimitsAlarmBehaviour", 7, 33);
             cmbInHouseTempDO5152 = AlarmCombo("cmbInHouseTempDO5152", "INHOUSE_TEMPERATURE", "DO2_InHouseTempAlarmBehaviour", 8, 34);
             grpAlarmConfig2.Controls.AddRange(new Control[] { cboDO2GeneralAlarm, cboDO2MaxAlarm, cboDO2QmMinAlarm, cmbEPD2, cmbTFE2, cmbGasBubble2, cmbConductivity2, cmbSnsrTemp2, cmbInHouseTempDO5152 });
-            PageLayout.PlaceGroup(grpDigitalOutput2, "grpDigitalOutput2", "Dig.Out 51/52", 3, 397, 702, 312);
+            PageControls.PlaceGroup(grpDigitalOutput2, "grpDigitalOutput2", "Dig.Out 51/52", 3, 397, 702, 312);
             grpDigitalOutput2.Controls.AddRange(new Control[] { cboDO2Mode, cboDO2OutputFlow, grpSetupLogicalOutput2, grpAlarmConfig2 });
 
             // Dig.Out V1/V2 or V3/V4, on a digital output option card.
-            cboDO3Mode = PageLayout.NewCombo("cboDO3Mode", "MODE", "DigitalOutput_DO3_Mode", 6, 20, 35);
-            PageLayout.PlaceGroup(grpSetupLogicalOutput3, "grpSetupLogicalOutput3", "Setup Logic Output", 6, 49, 690, 74);
-            cboDO3LogicOutputAction = PageLayout.NewCombo("cboDO3LogicOutputAction", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO3", 6, 20, 36);
-            cboDO3ActiveMode = PageLayout.NewCombo("cboDO3ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO3_LogicActiveState", 6, 46, 37);
+            cboDO3Mode = PageControls.Combo("cboDO3Mode", "MODE", "DigitalOutput_DO3_Mode", 6, 20, 35);
+            PageControls.PlaceGroup(grpSetupLogicalOutput3, "grpSetupLogicalOutput3", "Setup Logic Output", 6, 49, 690, 74);
+            cboDO3LogicOutputAction = PageControls.Combo("cboDO3LogicOutputAction", "LOGIC_OUT_ACTION", "Coordinator_outputMappingLogicDO3", 6, 20, 36);
+            cboDO3ActiveMode = PageControls.Combo("cboDO3ActiveMode", "ACTIVE_MODE", "DigitalOutput_DO3_LogicActiveState", 6, 46, 37);
             grpSetupLogicalOutput3.Controls.AddRange(new Control[] { cboDO3LogicOutputAction, cboDO3ActiveMode });
-            PageLayout.PlaceGroup(grpAlarmConfig3, "grpAlarmConfig3", "Alarm Config", 6, 127, 690, 152);
+            PageControls.PlaceGroup(grpAlarmConfig3, "grpAlarmConfig3", "Alarm Config", 6, 127, 690, 152);
             cboDO3GeneralAlarm = AlarmCombo("cboDO3GeneralAlarm", "GENERAL_ALARM", "DO3_GeneralAlarmBehaviour", 0, 38);
             cboDO3QmMaxAlarm = AlarmCombo("cboDO3QmMaxAlarm", "QV_VOLUME_FLOW_MAX", "DO3_QvMaxAlarmBehaviour", 1, 39);
             cboDO3QmMinAlarm = AlarmCombo("cboDO3QmMinAlarm", "QV_VOLUME_FLOW_MIN", "DO3_QvMinAlarmBehaviour", 2, 40);
@@ -133,7 +133,7 @@ namespace QUATAVIK.Src.Parameterize
             cmbSnsrTemp3 = AlarmCombo("cmbSnsrTemp3", "SENSOR_TEMPERATURE", "DO3_SensorTempLimitsAlarmBehaviour", 7, 45);
             cmbInHouseTempDOVxVy = AlarmCombo("cmbInHouseTempDOVxVy", "INHOUSE_TEMPERATURE", "DO3_InHouseTempAlarmBehaviour", 8, 46);
             grpAlarmConfig3.Controls.AddRange(new Control[] { cboDO3GeneralAlarm, cboDO3QmMaxAlarm, cboDO3QmMinAlarm, cmbEPD3, cmbTFE3, cmbGasBubble3, cmbConductivity3, cmbSnsrTemp3, cmbInHouseTempDOVxVy });
-            PageLayout.PlaceGroup(grpDigitalOutput3, "grpDigitalOutput3", "Dig.Out V1/V2", 3, 713, 702, 286);
+            PageControls.PlaceGroup(grpDigitalOutput3, "grpDigitalOutput3", "Dig.Out V1/V2", 3, 713, 702, 286);
             grpDigitalOutput3.Controls.AddRange(new Control[] { cboDO3Mode, grpSetupLogicalOutput3, grpAlarmConfig3 });
 
             // groupBox1 and its eight combos name no item; the group stays hidden and unbound.
@@ -145,7 +145,7 @@ namespace QUATAVIK.Src.Parameterize
             dtgLblCmbUnit6 = new DTGLblCmbUnit();
             dtgLblCmbUnit7 = new DTGLblCmbUnit();
             dtgLblCmbUnit8 = new DTGLblCmbUnit();
-            PageLayout.PlaceGroup(groupBox1, "groupBox1", "", 3, 1003, 702, 10);
+            PageControls.PlaceGroup(groupBox1, "groupBox1", "", 3, 1003, 702, 10);
             groupBox1.Visible = false;
             groupBox1.Controls.AddRange(new Control[] { dtgLblCmbUnit1, dtgLblCmbUnit2, dtgLblCmbUnit3, dtgLblCmbUnit4, dtgLblCmbUnit5, dtgLblCmbUnit6, dtgLblCmbUnit7, dtgLblCmbUnit8 });
 
@@ -161,7 +161,7 @@ namespace QUATAVIK.Src.Parameterize
         // Alarm sources sit in two columns: the left one is wider, as InitSize sets.
         private static DTGLblCmbUnit AlarmCombo(string name, string labelTextId, string itemSuffix, int index, int tabIndex)
         {
-            DTGLblCmbUnit combo = PageLayout.NewCombo(name, labelTextId, "DiagnosisServices_digitalOut_" + itemSuffix, index % 2 == 0 ? 6 : 400, 20 + index / 2 * 26, tabIndex);
+            DTGLblCmbUnit combo = PageControls.Combo(name, labelTextId, "DiagnosisServices_digitalOut_" + itemSuffix, index % 2 == 0 ? 6 : 400, 20 + index / 2 * 26, tabIndex);
             combo.WidthLabel = 140;
             combo.LeftCombo = 145;
             combo.Size = new Size(index % 2 == 0 ? 390 : 285, 21);

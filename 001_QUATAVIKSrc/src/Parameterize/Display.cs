@@ -62,8 +62,8 @@ namespace QUATAVIK.Src.Parameterize
         {
             grpDisplaySettings = new GroupBox();
             SuspendLayout();
-            PageLayout.PlaceGroup(grpDisplaySettings, "grpDisplaySettings", "Display Settings", 15, 4, 702, 52);
-            grpDisplaySettings.Controls.Add(PageLayout.NewCombo("cboLanguage", "LANGUAGE", "HMI_language", 6, 20, 0));
+            PageControls.PlaceGroup(grpDisplaySettings, "grpDisplaySettings", "Display Settings", 15, 4, 702, 52);
+            grpDisplaySettings.Controls.Add(PageControls.Combo("cboLanguage", "LANGUAGE", "HMI_language", 6, 20, 0));
             AutoScroll = true;
             Controls.Add(grpDisplaySettings);
             Name = "Display";

@@ -32,7 +32,7 @@ namespace QUATAVIK.Src.Parameterize
         {
             grpModbus = new GroupBox();
             SuspendLayout();
-            PageLayout.PlaceGroup(grpModbus, "grpModbus", "Modbus", 15, 4, 702, 52);
+            PageControls.PlaceGroup(grpModbus, "grpModbus", "Modbus", 15, 4, 702, 52);
             AutoScroll = true;
             Controls.Add(grpModbus);
             Name = "Modbus";
