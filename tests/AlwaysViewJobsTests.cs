@@ -27,7 +27,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 var dtm = Ui.NewDtm();
-                Assert.Contains("Diagnostics", dtm.Functions);
+                Assert.Contains("Diagnostics", dtm.Menus);
                 Assert.NotEqual(0, dtm.MenuState("Diagnostics") & 2);
                 dtm.Disconnect();
                 Assert.True(Ui.WaitFor(() => !((IAlwaysView)dtm.StartAlwaysView).IsConnected));

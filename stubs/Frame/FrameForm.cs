@@ -52,16 +52,16 @@ namespace Frame
 
         private string SelectedFunction()
         {
-            return _functions.SelectedIndex < 0 ? null : _dtm.Functions[_functions.SelectedIndex];
+            return _functions.SelectedIndex < 0 ? null : _dtm.Menus[_functions.SelectedIndex];
         }
 
-        // A function is listed with its menu state: bit 1 visible, bit 2 active.
+        // The DTM's menus are listed with their menu state: bit 1 visible, bit 2 active.
         private void ShowFunctions()
         {
             int selected = _functions.SelectedIndex;
             _functions.BeginUpdate();
             _functions.Items.Clear();
-            foreach (string function in _dtm.Functions)
+            foreach (string function in _dtm.Menus)
             {
                 int state = _dtm.MenuState(function);
                 _functions.Items.Add(function + ((state & 2) != 0 ? "" : (state & 1) != 0 ? "  (inactive)" : "  (hidden)"));
@@ -77,6 +77,11 @@ namespace Frame
             if (_windows.ContainsKey(function))
             {
                 _windows[function].Activate();
+                return;
+            }
+            if (!_dtm.Functions.Contains(function))
+            {
+                _status.Text = function + " has no view";
                 return;
             }
             Control view = _dtm.OpenFunction(function);

@@ -24,6 +24,7 @@ namespace DRAVEVIO.DTM500.Library
     {
         private readonly Dictionary<string, string> _settings = new Dictionary<string, string>(StringComparer.Ordinal);
         private readonly List<string> _functions = new List<string>();
+        private readonly List<string> _menus = new List<string>();
         private readonly Dictionary<Control, string> _openViews = new Dictionary<Control, string>();
         private readonly Control _ui;
         private readonly ItemStore _store;
@@ -79,6 +80,18 @@ namespace DRAVEVIO.DTM500.Library
         public IList<string> Functions
         {
             get { return _functions.AsReadOnly(); }
+        }
+
+        /// <summary>The menus the DTM registered (DTGMenuManager.AddMenu), in order.</summary>
+        public IList<string> Menus
+        {
+            get { return _menus.AsReadOnly(); }
+        }
+
+        internal void AddMenu(string menuName)
+        {
+            if (!_menus.Contains(menuName))
+                _menus.Add(menuName);
         }
 
         /// <summary>Item values saved by DTGSVItems.SaveToDatabase (the DTM's database copy).</summary>

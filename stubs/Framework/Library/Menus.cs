@@ -34,7 +34,10 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (_items.Register(DataTypeId.DOUBLE, "&&Menu_State&&" + menuName, false, DTGSVItemType.general_svd_item) != null
                 && GetMenu(menuName) == null)
+            {
                 _menus.Add(new DTGMenu(menuName, type));
+                _items.Dtm.AddMenu(menuName);
+            }
         }
 
         public void EnableDisableMenus(ConnectState state)
