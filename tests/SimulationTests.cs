@@ -211,5 +211,43 @@ namespace Tests
                 Assert.Equal(_dtm.Items.GetText("DTGBUTTONCONTROL_CLOSE"), buttons.Controls.Find("Button2", true).Single().Text);
             });
         }
+
+        [Fact]
+        public void An_operator_only_closes_and_an_observer_cannot_print()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                var buttons = _view.Controls.Find("dtgButtonControl1", true).Single();
+                DTGHeaderBar header = (DTGHeaderBar)_view.Controls.Find("dtgHeaderBar1", true).Single();
+                _dtm.Items.SetValue("&&private&&UserLevel", (int)SV4USER.SV4USER_OPERATOR);
+                Assert.True(Ui.WaitFor(() => !buttons.Controls.Find("Button3", true).Single().Visible, 5));
+                Assert.True(header.HeaderBarToolStripPrintButton.Enabled);
+                _dtm.Items.SetValue("&&private&&UserLevel", (int)SV4USER.SV4USER_VIEWONLY);
+                Assert.True(Ui.WaitFor(() => !header.HeaderBarToolStripPrintButton.Enabled, 5));
+                Assert.False(buttons.Controls.Find("Button1", true).Single().Visible);
+            });
+        }
+
+        [Fact]
+        public void Header_help_print_and_about()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                string about = null;
+                _dtm.ActiveXRequested += (name, id) => about = name;
+                DTGHeaderBar header = (DTGHeaderBar)_view.Controls.Find("dtgHeaderBar1", true).Single();
+                Dlg.Answer = text => DialogResult.OK;
+                header.HeaderBarToolStripHelpButton.PerformClick();
+                Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1090"));
+                int forms = Application.OpenForms.Count;
+                header.HeaderBarToolStripPrintButton.PerformClick();
+                Assert.Equal(forms + 1, Application.OpenForms.Count);
+                Application.OpenForms[forms].Dispose();
+                header.AboutToolStripMenuItem.PerformClick();
+                Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
+            });
+        }
     }
 }
