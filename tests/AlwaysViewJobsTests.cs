@@ -104,7 +104,7 @@ namespace Tests
                 dtm.Items.SetValue("&&private&&UserLevel", 3.0);
                 Assert.True(Ui.WaitFor(() => userLevels == 1 && view.UserLevel == (SV4USER)3));
                 dtm.Items.SetValue("&&private_Fdt&&Locked", true);
-                Assert.True(Ui.WaitFor(() => userLevels == 1 && view.UserLevel == (SV4USER)3));
+                Assert.True(Ui.WaitFor(() => lockValue == 1 && view.GetFDTLockStatus));
             });
         }
 

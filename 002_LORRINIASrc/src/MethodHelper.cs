@@ -632,6 +632,9 @@ namespace LORRINIA.Src
             if (null == dtgItems.Register(DataTypeId.ASCII, "&&private&&PRINT_FILE"
                 , false, DTGSVItemType.HART))
             _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register private applet item PrintFile");
+            if (null == dtgItems.Register(DataTypeId.BOOLEAN, "&&private_Fdt&&Locked"
+                , false, DTGSVItemType.HART))
+            _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "Failed to Register private applet item FDT lock");
 
             if (null == dtgItems.Register(DataTypeId.INTEGER, "&&private&&CountryCode",
                 false, DTGSVItemType.HART))
