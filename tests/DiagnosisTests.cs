@@ -137,7 +137,11 @@ namespace Tests
                 Assert.True(All(_view).OfType<SlotConfiguration>().Single().Visible);
                 Assert.Equal("Diagnostics - NAMUR Configuration", Find<Label>("lblWindowName").Text);
                 Assert.Equal(2, Value("NamurUpdated"));
-                RadTreeNodeCollection control = All(_view).OfType<RadTreeView>().Single().Nodes[0].Nodes[1].Nodes;
+                RadTreeView tree = All(_view).OfType<RadTreeView>().Single();
+                tree.PerformNodeMouseUp(tree.Nodes[0]);
+                Assert.True(Node(tree.Nodes, "DIA_NECONFIG").Selected);
+                Assert.True(All(_view).OfType<SlotConfiguration>().Single().Visible);
+                RadTreeNodeCollection control = tree.Nodes[0].Nodes[1].Nodes;
                 Assert.False(control[4].Visible);
                 Assert.True(control[7].Visible);
                 Nav("DIAGVALUES");

@@ -524,8 +524,7 @@ namespace QUATAVIK.Src.Diagnosis
             {
                 // The root node carries no page; clicking it puts the selection back on the
                 // previous node and opens nothing, so the shown page and the highlighted node stay
-                // in step. lastSelectedNode is never assigned in the shown code, so this line
-                // depends on it being set elsewhere.
+                // in step.
                 if (string.Equals(e.Node.Text, "Diagnostics"))
                 {
                     lastSelectedNode.Selected = true;
@@ -538,6 +537,7 @@ namespace QUATAVIK.Src.Diagnosis
                 // An empty key leaves the current page in place instead of hiding every page.
                 if (!String.IsNullOrEmpty(strCurrentControl))
                     ShowControl(strCurrentControl);
+                lastSelectedNode = e.Node;
             }
             catch (NullReferenceException NullError)
             {

@@ -88,9 +88,10 @@ namespace Telerik.WinControls.UI
             _tree.Invalidate();
         }
 
-        /// <summary>Raises NodeMouseUp for node, as a mouse-up over it does (stand-in: lets tests click a node).</summary>
+        /// <summary>Selects node and raises NodeMouseUp, as a click on it does (stand-in: lets tests click a node).</summary>
         public void PerformNodeMouseUp(RadTreeNode node)
         {
+            SelectedNode = node;
             if (NodeMouseUp != null)
                 NodeMouseUp(this, new RadTreeViewMouseEventArgs(node));
         }
