@@ -247,6 +247,8 @@ namespace Tests
             Assert.Equal("kg/s", Item("CustomUnit_Qm"));
             Set("FrontendCalcs_DampingOnOff", 0u);
             Assert.False(Find<DTGLabelTextUnit>("txtDamping").Enabled);
+            Set("PrimaryCalcs_HASH_BackwardsCompEnabledState", 0u);
+            Assert.False(Find<DTGLabelTextUnit>("txtBackwardsCompCode").Enabled);
         });
 
         [Fact]

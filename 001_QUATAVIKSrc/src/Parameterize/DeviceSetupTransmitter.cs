@@ -403,6 +403,14 @@ namespace QUATAVIK.Src.Parameterize
                 }
 
                 if (GeneralCodes.DTG_GC_OK !=
+                    _objAppManager.fncRegisterViewAtAppletItem("PrimaryCalcs_HASH_BackwardsCompEnabledState", false,
+                                                        lViewHandle, ref lAppletHandle, 0, (short)0))
+                {
+                    _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.Error, "Failed to Register SVD Object PrimaryCalcs_HASH_BackwardsCompEnabledState");
+                    blnResult = false;
+                }
+
+                if (GeneralCodes.DTG_GC_OK !=
                     _objAppManager.fncRegisterViewAtAppletItem("dummyobjectforregistration", false,
                                                         lViewHandle, ref lAppletHandle, 0, (short)0))
                 {
