@@ -94,33 +94,38 @@ namespace QUATAVIK.Src
             get { return _alwaysView == null ? null : _alwaysView.GetIAppletItemManager; }
         }
 
+        private delegate GeneralCodes ItemReader<T>(IAppletItemManager manager, int itemHandle, ref T value, bool shadow);
+
         /// <summary>
-        /// Fetch the UInt value of the item. Returns 0xFFFFFFFF (-1 as int) when the handle or the
-        /// value can't be fetched, as AlwaysView's reader does.
+        /// Reads the item with reader. A handle or value that can't be fetched is logged and leaves
+        /// the initial value, as AlwaysView's readers do.
         /// </summary>
-        public static uint GetUIntObjectValue(string objectName, bool shadow)
+        private static T ReadItem<T>(string objectName, bool shadow, T initial, ItemReader<T> reader)
         {
-            int result = -1;
-            GeneralCodes gRet;
+            T result = initial;
             try
             {
                 int itemHandle;
-                gRet = Manager.GetItemHandle(objectName, out itemHandle);
-                if (gRet != GeneralCodes.OK)
+                if (Manager.GetItemHandle(objectName, out itemHandle) != GeneralCodes.OK)
                     DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to get the Item Handle for " + objectName);
-                else
-                {
-                    gRet = Manager.GetUInt(itemHandle, ref result, shadow);
-                    if (gRet != GeneralCodes.OK)
-                        DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
-                }
-                return unchecked((uint)result);
+                else if (reader(Manager, itemHandle, ref result, shadow) != GeneralCodes.OK)
+                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
             }
             catch (NullReferenceException objnull)
             {
                 DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, objnull.Message + "           " + objnull.StackTrace);
-                return unchecked((uint)result);
             }
+            return result;
+        }
+
+        /// <summary>
+        /// Fetch the UInt value of the item. Returns 0xFFFFFFFF (-1 as int) when the handle or the
+        /// value can't be fetched.
+        /// </summary>
+        public static uint GetUIntObjectValue(string objectName, bool shadow)
+        {
+            return unchecked((uint)ReadItem(objectName, shadow, -1,
+                (IAppletItemManager m, int h, ref int v, bool s) => m.GetUInt(h, ref v, s)));
         }
 
         public static uint GetUIntObjectValue(string objectName)
@@ -141,27 +146,8 @@ namespace QUATAVIK.Src
         /// </summary>
         public static float GetFloatObjectValue(string objectName, bool shadow)
         {
-            float result = -1;
-            GeneralCodes gRet;
-            try
-            {
-                int itemHandle;
-                gRet = Manager.GetItemHandle(objectName, out itemHandle);
-                if (gRet != GeneralCodes.OK)
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to get the Item Handle for " + objectName);
-                else
-                {
-                    gRet = Manager.GetFloat(itemHandle, ref result, shadow);
-                    if (gRet != GeneralCodes.OK)
-                        DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
-                }
-                return result;
-            }
-            catch (NullReferenceException objnull)
-            {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, objnull.Message + "           " + objnull.StackTrace);
-                return result;
-            }
+            return ReadItem(objectName, shadow, -1f,
+                (IAppletItemManager m, int h, ref float v, bool s) => m.GetFloat(h, ref v, s));
         }
 
         public static float GetFloatObjectValue(string objectName)
@@ -174,27 +160,8 @@ namespace QUATAVIK.Src
         /// </summary>
         public static double GetDoubleObjectValue(string objectName)
         {
-            double result = -1;
-            GeneralCodes gRet;
-            try
-            {
-                int itemHandle;
-                gRet = Manager.GetItemHandle(objectName, out itemHandle);
-                if (gRet != GeneralCodes.OK)
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to get the Item Handle for " + objectName);
-                else
-                {
-                    gRet = Manager.GetDouble(itemHandle, ref result, false);
-                    if (gRet != GeneralCodes.OK)
-                        DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
-                }
-                return result;
-            }
-            catch (NullReferenceException objnull)
-            {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, objnull.Message + "           " + objnull.StackTrace);
-                return result;
-            }
+            return ReadItem(objectName, false, -1d,
+                (IAppletItemManager m, int h, ref double v, bool s) => m.GetDouble(h, ref v, s));
         }
 
         /// <summary>
@@ -202,28 +169,9 @@ namespace QUATAVIK.Src
         /// </summary>
         public static string GetStringObjectValue(string objectName, bool shadow)
         {
-            string result = string.Empty;
-            GeneralCodes gRet;
-            try
-            {
-                int itemHandle;
-                gRet = Manager.GetItemHandle(objectName, out itemHandle);
-                if (gRet != GeneralCodes.OK)
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to get the Item Handle for " + objectName);
-                else
-                {
-                    gRet = Manager.fncGetAsString(itemHandle, ref result, shadow);
-                    if (gRet != GeneralCodes.OK)
-                        DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
-                }
-                // The manager may leave the text null; callers use it as a string.
-                return result ?? string.Empty;
-            }
-            catch (NullReferenceException objnull)
-            {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, objnull.Message + "           " + objnull.StackTrace);
-                return result ?? string.Empty;
-            }
+            // The manager may leave the text null; callers use it as a string.
+            return ReadItem(objectName, shadow, string.Empty,
+                (IAppletItemManager m, int h, ref string v, bool s) => m.fncGetAsString(h, ref v, s)) ?? string.Empty;
         }
 
         public static string GetStringObjectValue(string objectName)
@@ -267,21 +215,8 @@ namespace QUATAVIK.Src
         /// </summary>
         public static void GetItemBooleanValue(string objectName, bool shadow, out bool value)
         {
-            int result = 0;
-            value = false;
-            try
-            {
-                int itemHandle;
-                if (Manager.GetItemHandle(objectName, out itemHandle) != GeneralCodes.OK)
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to get the Item Handle for " + objectName);
-                else if (Manager.GetUInt(itemHandle, ref result, shadow) != GeneralCodes.OK)
-                    DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, "Failed to update the value for " + objectName);
-                value = result != 0;
-            }
-            catch (NullReferenceException objnull)
-            {
-                DTGDebuggerHelper.GetInstance.DTGDebugMessage(COMPONENT_NAME, Severity.error, objnull.Message + "           " + objnull.StackTrace);
-            }
+            value = ReadItem(objectName, shadow, 0,
+                (IAppletItemManager m, int h, ref int v, bool s) => m.GetUInt(h, ref v, s)) != 0;
         }
 
         /// <summary>
