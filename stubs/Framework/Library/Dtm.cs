@@ -134,13 +134,8 @@ namespace DRAVEVIO.DTM500.Library
             Type type = Type.GetType(Setting("StartAlwaysView"), true);
             _startAlwaysView = Activator.CreateInstance(type);
             ((IDTMStartAlwaysCallback)_startAlwaysView).Initialize(this);
+            // Registering its items gives the view their start values (user level, country code).
             Items.fncRegisterView((IView)_startAlwaysView);
-            foreach (string item in new[] { "&&private&&UserLevel", "&&private&&CountryCode" })
-            {
-                ItemSlot slot = _store.Find(item);
-                if (slot != null)
-                    _store.Write(slot, _store.Read(slot, false), false, true);
-            }
             Connect();
         }
 
