@@ -602,8 +602,8 @@ namespace LORRINIA.Src
             _objDebugger.DTGDebugMessage("jdoe start RegisterPRIV_AppletItem alwaysview", Severity.LEVEL_3, "!");
            
             // The result turns false on failure for Connect, OperationState, CountryCode,
-            // UserLevel and TagName. Failures for Menu_State Connect, CommunicationActive and
-            // PRINT_FILE are only logged.
+            // UserLevel, TagName and Descriptor. Failures for Menu_State Connect, CommunicationActive,
+            // PRINT_FILE and the FDT lock are only logged.
             bool bStatus = true;
             // Register private Applet items.
             if (null == dtgItems.Register(DataTypeId.INTEGER,

@@ -9,7 +9,11 @@ using DRAVEVIO.DTM500.Library;
 using Jigfdt.Fdt100;
 using LORRINIA.Src;
 using System.Globalization;
+using QUATAVIK.Src.Diagnosis;
+using QUATAVIK.Src;
+using System.Diagnostics;
 using Telerik.WinControls.UI;
+using Telerik.WinControls;
 
 namespace QUATAVIK.Src.Diagnosis
 {

@@ -1,6 +1,9 @@
 using System;
+using System.Diagnostics;
+using System.Diagnostics.CodeAnalysis;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using System.Collections;
 using System.Globalization;
 
 

@@ -1,5 +1,6 @@
 using System;
 using System.Windows.Forms;
+using System.Diagnostics;
 using DRAVEVIO.DTM500.Library;
 using System.Globalization;
 using LORRINIA.Src;

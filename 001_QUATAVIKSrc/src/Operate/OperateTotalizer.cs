@@ -368,8 +368,6 @@ namespace QUATAVIK.Src.Operate
         /// <returns>The Icon object</returns>
         Icon IResource.GetIconFromResource(string ResourceId)
         {
-            // _objAlwaysView is never assigned in this class, so these resource lookups return
-            // null unless it is set elsewhere.
             return ((IResource)_objAlwaysView)?.GetIconFromResource(ResourceId);
         }
 

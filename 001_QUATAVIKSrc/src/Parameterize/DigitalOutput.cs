@@ -2,6 +2,7 @@ using DRAVEVIO.DTM500.Library;
 using System;
 using System.ComponentModel;
 using System.Windows.Forms;
+using Telerik.WinControls.UI;
 
 namespace QUATAVIK.Src.Parameterize
 {
