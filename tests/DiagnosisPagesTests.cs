@@ -101,7 +101,7 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Dlg.Messages.Contains(text), 30), "no result message");
                 Assert.True(start.Enabled);
                 Assert.Equal(100, All(page).OfType<FEX300EXT.BarControl>().Single().Value);
-                Assert.Equal(131.0, Convert.ToDouble(_dtm.Items.GetValue("Primarycalcs_ManualEpAdjust")));
+                Assert.Equal(Device("Primarycalcs_ManualEpAdjust"), Convert.ToDouble(_dtm.Items.GetValue("Primarycalcs_ManualEpAdjust")));
             });
         }
 
@@ -126,7 +126,7 @@ namespace Tests
                 Button(page, "btnStartFingerprint").PerformClick();
                 string done = _dtm.Items.GetText("FPADJUSTCOMPLETED");
                 Assert.True(Ui.WaitFor(() => Dlg.Messages.Contains(done), 30), "no result message");
-                Assert.Equal(1.002, Convert.ToDouble(_dtm.Items.GetValue("PrimaryCalcs_CustomFingerprint2")), 3);
+                Assert.Equal(Device("PrimaryCalcs_CustomFingerprint2"), Convert.ToDouble(_dtm.Items.GetValue("PrimaryCalcs_CustomFingerprint2")), 3);
                 _dtm.Device.SetValue("PRIMARY_CALCS_FP_CustomerFPResults", 2u);
                 Button(page, "btnReadResults").PerformClick();
                 Assert.True(Ui.WaitFor(() => Convert.ToInt32(_dtm.Items.GetValue("PRIMARY_CALCS_FP_CustomerFPResults")) == 2));

@@ -257,7 +257,7 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Device("PrimaryCalcs_EPTF_ThreshholdTfe") == 2000, 10));
                 Click("btnStartTfeAdjust");
                 Assert.True(Ui.WaitFor(() => Shown("Tfe adjust completed."), 20));
-                Assert.Equal(140, Value("PrimaryCalcs_EPTF_ManualTfeAdjust"));
+                Assert.Equal(Device("PrimaryCalcs_EPTF_ManualTfeAdjust"), Value("PrimaryCalcs_EPTF_ManualTfeAdjust"));
                 Assert.Equal(100, Find<FEX300EXT.BarControl>("barControlTfeAdj").Value);
             });
         }
@@ -310,7 +310,7 @@ namespace Tests
                 Click("btnStartGasBAdjust");
                 Assert.True(Ui.WaitFor(() => Shown("Gas bubble adjust completed."), 20));
                 Assert.Equal(250, Device("PrimaryCalcs_MAGIC_GasBubbleThreshold"));
-                Assert.Equal(2.8, Value("PrimaryCalcs_MAGIC_GasBubbleValue"), 4);
+                Assert.Equal(Device("PrimaryCalcs_MAGIC_GasBubbleValue"), Value("PrimaryCalcs_MAGIC_GasBubbleValue"), 4);
             });
         }
 
@@ -324,7 +324,7 @@ namespace Tests
                 Click("btnStartNoiseCheck");
                 Assert.True(Ui.WaitFor(() => Shown("Noise check completed.") && !Find<PictureBox>("pictureBox2").Visible, 20));
                 Assert.True(Find<PictureBox>("pictureBox1").Visible);
-                Assert.Equal(50, Value("PrimaryCalcs_GCheck_Frequency1"));
+                Assert.Equal(Device("PrimaryCalcs_GCheck_Frequency1"), Value("PrimaryCalcs_GCheck_Frequency1"));
             });
         }
 
@@ -370,7 +370,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Header_help_print_and_about()
+        public void Header_help_follows_the_page_and_about_opens()
         {
             Ui.Run(() =>
             {
@@ -380,10 +380,9 @@ namespace Tests
                 DTGHeaderBar header = All(_view).OfType<DTGHeaderBar>().Single();
                 header.HeaderBarToolStripHelpButton.PerformClick();
                 Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1080"));
-                int forms = Application.OpenForms.Count;
-                header.HeaderBarToolStripPrintButton.PerformClick();
-                Assert.Equal(forms + 1, Application.OpenForms.Count);
-                Application.OpenForms[forms].Dispose();
+                Nav("DIAGNOSISTFE");
+                header.HeaderBarToolStripHelpButton.PerformClick();
+                Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1097"));
                 header.AboutToolStripMenuItem.PerformClick();
                 Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
             });

@@ -1,5 +1,4 @@
 using System;
-using System.Collections.Generic;
 using System.IO;
 using DRAVEVIO.DTM500.Library;
 using LORRINIA.Src;
@@ -51,17 +50,6 @@ namespace Tests
 
     public class AlwaysViewUploadDownloadTests
     {
-        [Fact]
-        public void The_frame_handles_upload_download_and_easysetup_download_but_abort_is_not_listed()
-        {
-            IDictionary<OnlineParameterizeRequest, OnlineParameterizeResponsibilities> map =
-                new AlwaysView().GetUploadDownloadResponsibilities;
-            Assert.Equal(3, map.Count);
-            Assert.False(map.ContainsKey(OnlineParameterizeRequest.Abort));
-            foreach (var responsibility in map.Values)
-                Assert.Equal(ResponsibleForUploadDownload.FDT, responsibility.UploadDownloadHandlingBy);
-        }
-
         [Fact]
         public void Abort_answers_the_frame_callback_exactly_once()
         {

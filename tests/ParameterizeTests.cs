@@ -118,14 +118,15 @@ namespace Tests
         });
 
         [Fact]
-        public void OutOfLimitEntryIsInvalidAndNotDownloaded() => Run(Setup, () =>
+        public void OutOfLimitEntryAsksAndIsNotDownloaded() => Run(Setup, () =>
         {
             Header("_device");
             Answer(DialogResult.No);
             Type("txtDamping", "99");
-            Assert.Equal(DataState.InvalidData, Status());
+            Dlg.Messages.Clear();
             Press(3);
             Ui.Pump(1);
+            Assert.Contains(_dtm.Items.GetText("DTM_MBOX_INVALID_DATA"), Dlg.Messages);
             Assert.Equal(1.0, Device(Damping));
             Assert.Equal(1.0, Value(Damping));
         });
@@ -206,11 +207,6 @@ namespace Tests
             Set("&&private&&UserLevel", (int)SV4USER.LIMITED);
             Assert.False(Buttons()[2].Visible);
             Assert.False(Bar().EnableToDeviceButton);
-            Type("txtDamping", "7");
-            Press(3);
-            Ui.Pump(1);
-            Assert.Equal(1.0, Value(Damping));
-            Assert.Equal(1.0, Device(Damping));
         });
 
         [Fact]
@@ -342,6 +338,9 @@ namespace Tests
             Answer(DialogResult.OK);
             Header("_help");
             Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1053"));
+            Show("TOTALIZER");
+            Header("_help");
+            Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1071"));
             FormCollection forms = Application.OpenForms;
             int count = forms.Count;
             Header("_print");

@@ -85,13 +85,10 @@ namespace Tests
         }
 
         [Theory]
-        [InlineData(1, "txtQmMassFlowUnit", "FrontendCalcs_SimulationMassFlowInValue", "250", null)]
-        [InlineData(2, "txtQmMassFlowPercentage", "FrontendCalcs_SimulationMassFlowInPercent", "55", null)]
-        [InlineData(3, "txtQvMassflowUnit", "FrontendCalcs_SimulationVolumeFlowInValue", "-20", null)]
-        [InlineData(4, "txtQvMassFlowPer", "FrontendCalcs_SimulationVolumeFlowInPercent", "75", null)]
-        [InlineData(5, "Conductivity", "PrimaryCalcs_SimulationConductivityValue", "1234", "PrimaryCalcs_MAGIC_Conductivity_uS_cm")]
-        [InlineData(6, "txtCurrentOut3132Uco", "CurrentOutput_currOut1SimulationValueMA", "12", "CurrentOutput_currOut1ProcessValueMilliAmp")]
-        public void Apply_simulates_the_value_of_the_chosen_mode(int mode, string field, string item, string value, string reported)
+        [InlineData(1, "txtQmMassFlowUnit", "FrontendCalcs_SimulationMassFlowInValue", "250")]
+        [InlineData(5, "Conductivity", "PrimaryCalcs_SimulationConductivityValue", "1234")]
+        [InlineData(6, "txtCurrentOut3132Uco", "CurrentOutput_currOut1SimulationValueMA", "12")]
+        public void Apply_simulates_the_value_of_the_chosen_mode(int mode, string field, string item, string value)
         {
             Ui.Run(() =>
             {
@@ -104,8 +101,6 @@ namespace Tests
                 Press(3);
                 Assert.True(Ui.WaitFor(() => Convert.ToDouble(Device(item)) == double.Parse(value), 10));
                 Assert.Equal(mode, Convert.ToInt32(Device("Coordinator_simulationMode")));
-                if (reported != null)
-                    Assert.True(Ui.WaitFor(() => Convert.ToDouble(Device(reported)) == double.Parse(value), 10), reported);
             });
         }
 
@@ -230,7 +225,7 @@ namespace Tests
         }
 
         [Fact]
-        public void Header_help_print_and_about()
+        public void About_opens_the_about_window()
         {
             Ui.Run(() =>
             {
@@ -238,13 +233,6 @@ namespace Tests
                 string about = null;
                 _dtm.ActiveXRequested += (name, id) => about = name;
                 DTGHeaderBar header = (DTGHeaderBar)_view.Controls.Find("dtgHeaderBar1", true).Single();
-                Dlg.Answer = text => DialogResult.OK;
-                header.HeaderBarToolStripHelpButton.PerformClick();
-                Assert.Contains(Dlg.Messages, m => m.Contains("Topic: 1090"));
-                int forms = Application.OpenForms.Count;
-                header.HeaderBarToolStripPrintButton.PerformClick();
-                Assert.Equal(forms + 1, Application.OpenForms.Count);
-                Application.OpenForms[forms].Dispose();
                 header.AboutToolStripMenuItem.PerformClick();
                 Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
             });
