@@ -388,5 +388,19 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
             });
         }
+
+        [Fact]
+        public void Apply_on_the_page_of_a_group_node_writes_it()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                RadTreeView tree = All(_view).OfType<RadTreeView>().Single();
+                tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[2]);
+                Type("txtPresetCycle", "3000");
+                Bar(3).PerformClick();
+                Assert.True(Ui.WaitFor(() => Device("PhysicalBlockFEB_maintenanceRemainingTime") == 3000, 10));
+            });
+        }
     }
 }

@@ -345,8 +345,9 @@ namespace QUATAVIK.Src
 
             if (rootName == "Diagnostics")
             {
-                // [0] Process Alarm
-                group = AddNode(root, "PROCESSALARM", "PROCESSALARM");
+                // [0] Process Alarm; the group opens the overview and carries its key, which Apply and
+                // Cancel answer.
+                group = AddNode(root, "DTM_DIAG_OVERVIEW", "PROCESSALARM");
                 AddNode(group, "DTM_DIAG_OVERVIEW", "DTM_DIAG_OVERVIEW");
                 AddNode(group, "DTM_CONFIGURATION", "DTM_CONFIGURATION");
                 AddNode(group, "DTM_EVENTHISTORY", "DTM_EVENTHISTORY");
@@ -366,8 +367,8 @@ namespace QUATAVIK.Src
                 AddNode(group, "DIAGNOSISGASBUBBLE", "DiagnosisGasBubble");
                 AddNode(group, "DIAGNOSISTFE", "DiagnosisTFE");
                 AddNode(group, "DIAGCONDUCTIVITY", "DIAGCONDUCTIVITY");
-                // [2] Maintenance Control
-                group = AddNode(root, "MAINTENANCE_CONTROL", "MAINTENANCE_CONTROL");
+                // [2] Maintenance Control; the group carries its page's key, as [0].
+                group = AddNode(root, "MAINTENANCECONTROL", "MAINTENANCE_CONTROL");
                 AddNode(group, "MAINTENANCECONTROL", "MAINTENANCECONTROL");
                 // [3] Diagnostics Values
                 group = AddNode(root, "DIAGNOSIS_VALUES", "DIAGNOSIS_VALUES");

@@ -461,9 +461,8 @@ namespace QUATAVIK.Src.Diagnosis
 
         void ConditionalDownload()
         {
-            // The keys here must match the strings set by ShowControl. Pages shown under an alias
-            // key, such as PROCESSALARM or MAINTENANCE_CONTROL, reach no case here, so Apply does
-            // not write anything on them.
+            // The keys here must match the strings set by ShowControl; the tree's group nodes
+            // carry the key of the page they open.
             switch (strControlName)
             {
                 case "DTM_DIAG_OVERVIEW":
