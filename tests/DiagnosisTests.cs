@@ -402,5 +402,42 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Device("PhysicalBlockFEB_maintenanceRemainingTime") == 3000, 10));
             });
         }
+
+        // Closes the view as the window's close box does and opens Diagnostics again on the same DTM.
+        private static void Reopen()
+        {
+            Assert.True(_dtm.CloseFunction(_view));
+            _window.Dispose();
+            _view = (Diagnosis)_dtm.OpenFunction("Diagnostics");
+            _window = new Form { Size = new System.Drawing.Size(1000, 720), Controls = { _view } };
+            _window.Show();
+            Ui.Pump(1);
+        }
+
+        private static int Count(string text)
+        {
+            lock (Dlg.Messages)
+                return Dlg.Messages.Count(m => m == text);
+        }
+
+        [Fact]
+        public void Pages_of_closed_views_no_longer_answer_an_adjust()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                Reopen();
+                Reopen();
+                int before = Count("Tfe adjust completed.");
+                Nav("DIAGNOSISTFE");
+                _dtm.Items.SetValue("PrimaryCalcs_EPTF_Tfe_OnOf", 1);
+                Click("btnWriteTfeOnOff");
+                Assert.True(Ui.WaitFor(() => Find<Button>("btnStartTfeAdjust").Enabled, 10));
+                Click("btnStartTfeAdjust");
+                Assert.True(Ui.WaitFor(() => Count("Tfe adjust completed.") > before, 20));
+                Ui.Pump(2);
+                Assert.Equal(before + 1, Count("Tfe adjust completed."));
+            });
+        }
     }
 }

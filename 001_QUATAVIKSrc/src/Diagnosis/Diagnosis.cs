@@ -1023,6 +1023,10 @@ namespace QUATAVIK.Src.Diagnosis
                 eventHistory1.CleanUP();
                 slotConfiguration1.CleanUp();
                 diagnosisEPD1.Cleanup();
+                diagTfe.Cleanup();
+                noiseCheck1.Cleanup();
+                diagGasB.Cleanup();
+                fingerPrint1.Cleanup();
 
             }
             catch (NullReferenceException NullEx)
@@ -1069,8 +1073,8 @@ namespace QUATAVIK.Src.Diagnosis
             diagCond.SetStartAlwView(objAlwaysView);
 
             // Only these views get item notifications; the other pages are given the always view
-            // and nothing else. Cleanup unregisters only the overview, the configuration page and
-            // this control.
+            // and nothing else. Cleanup unregisters the overview, the configuration page and this
+            // control, and has the adjust pages release themselves.
             objAppletItemManager.fncRegisterView(diagnosisOverview1);
             objAppletItemManager.fncRegisterView(diagConfiguration1);
             

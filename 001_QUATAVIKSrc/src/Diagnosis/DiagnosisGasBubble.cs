@@ -255,6 +255,7 @@ namespace QUATAVIK.Src.Diagnosis
                 int lCurrAppletItemHandle = -1;
 
                 _objAppItemManager = clsAppletItemManager;
+                _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
 
                 bool blnReturn = true;
                 _intViewHandle = lViewHandle;

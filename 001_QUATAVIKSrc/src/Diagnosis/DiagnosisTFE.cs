@@ -218,6 +218,7 @@ namespace QUATAVIK.Src.Diagnosis
                 int intLinkHandle = -1;
                 
                 _objAppItemManager = clsAppletItemManager;
+                _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
                 bool blnStatusFlag = true;
                 _intViewHandle = lViewHandle;
 

@@ -207,6 +207,7 @@ namespace QUATAVIK.Src.Diagnosis
         {
             int intHandle = -1;
             _objAppItemManager = clsAppletItemManager;
+            _objDtgItems = new DTGSVItems(clsAppletItemManager, lViewHandle);
             bool blnSuccessful = true;
             _intViewHandle = lViewHandle;
 
