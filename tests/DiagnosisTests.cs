@@ -439,5 +439,17 @@ namespace Tests
                 Assert.Equal(before + 1, Count("Tfe adjust completed."));
             });
         }
+
+        [Fact]
+        public void An_operator_has_no_apply_after_switching_pages()
+        {
+            Ui.Run(() =>
+            {
+                Open(device => { _dtm.Items.SetValue("&&private&&UserLevel", (int)SV4USER.DTM_AUTHOPERATORLEVEL); Ui.Pump(0.3); });
+                Nav("ALARMLIMITS");
+                Assert.True(Bar(4).Visible);
+                Assert.False(Bar(3).Visible);
+            });
+        }
     }
 }

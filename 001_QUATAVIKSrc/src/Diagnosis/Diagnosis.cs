@@ -790,6 +790,10 @@ namespace QUATAVIK.Src.Diagnosis
                         dtgButtonControl1.Button3Enabled = false;
                         break;
                 }
+                // Without OK (an Operator, or a locked view: CheckAccess, ApplyUserAccess) no page
+                // brings Apply back.
+                if (!dtgButtonControl1.ShowButton1)
+                    dtgButtonControl1.ShowButton3 = false;
                 // The loop body ends in break, so it runs at most once; the foreach only guards
                 // against a root with no children. Nodes[0].Nodes must hold at least five entries,
                 // or the indexers throw.
