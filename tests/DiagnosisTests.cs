@@ -451,5 +451,20 @@ namespace Tests
                 Assert.False(Bar(3).Visible);
             });
         }
+
+        [Fact]
+        public void A_locked_specialist_closes_with_close()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                string closed = null;
+                _dtm.CloseRequested += id => closed = id;
+                _dtm.Items.SetValue("&&private_Fdt&&Locked", true);
+                Assert.True(Ui.WaitFor(() => Bar(4).Visible, 5));
+                Bar(4).PerformClick();
+                Assert.NotNull(closed);
+            });
+        }
     }
 }

@@ -885,6 +885,7 @@ namespace QUATAVIK.Src.Diagnosis
                 dtgButtonControl1.ShowButton2 = false;
                 dtgButtonControl1.ShowButton3 = false;
                 dtgButtonControl1.ShowButton4 = true;
+                dtgButtonControl1.Button4Enabled = true;
                 dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = false;
                 // Under the operator branch, the device button stays usable only when the cause is
                 // the operator level rather than the lock.
@@ -899,6 +900,7 @@ namespace QUATAVIK.Src.Diagnosis
                 dtgButtonControl1.ShowButton2 = false;
                 dtgButtonControl1.ShowButton3 = false;
                 dtgButtonControl1.ShowButton4 = true;
+                dtgButtonControl1.Button4Enabled = true;
                 dtgHeaderBar1.PrintToolStripMenuItem.Enabled = false;
                 dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = false;
                 dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = false;
