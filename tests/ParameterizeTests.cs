@@ -350,5 +350,13 @@ namespace Tests
             Bar().AboutToolStripMenuItem.PerformClick();
             Wait(() => about == "DRAVEVIO.DTM500.Library.DTGAbout");
         });
+
+        [Fact]
+        public void CancelComesBackWhenTheLockIsLifted() => Run(null, () =>
+        {
+            Set("&&private_Fdt&&Locked", 1);
+            Set("&&private_Fdt&&Locked", 0);
+            Assert.Equal("Cancel", Buttons()[1].Text);
+        });
     }
 }

@@ -445,6 +445,7 @@ namespace QUATAVIK.Src.Parameterize
                 dtgButtonControl1.ShowButton2 = true;
                 dtgButtonControl1.ShowButton3 = true;
                 dtgButtonControl1.ShowButton4 = false;
+                dtgButtonControl1.Button2Text = _objAlwaysView.LoadResString("DTGBUTTONCONTROL_CANCEL");
             }
             // User level is applied after the lock state and overrides it. NONE also removes
             // printing and device access; LIMITED keeps device reading but no writing or saving.
