@@ -387,5 +387,83 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
             });
         }
+
+        [Fact]
+        public void Apply_on_the_page_of_a_group_node_writes_it()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                RadTreeView tree = All(_view).OfType<RadTreeView>().Single();
+                tree.PerformNodeMouseUp(tree.Nodes[0].Nodes[2]);
+                Type("txtPresetCycle", "3000");
+                Bar(3).PerformClick();
+                Assert.True(Ui.WaitFor(() => Device("PhysicalBlockFEB_maintenanceRemainingTime") == 3000, 10));
+            });
+        }
+
+        // Closes the view as the window's close box does and opens Diagnostics again on the same DTM.
+        private static void Reopen()
+        {
+            Assert.True(_dtm.CloseFunction(_view));
+            _window.Dispose();
+            _view = (Diagnosis)_dtm.OpenFunction("Diagnostics");
+            _window = new Form { Size = new System.Drawing.Size(1000, 720), Controls = { _view } };
+            _window.Show();
+            Ui.Pump(1);
+        }
+
+        private static int Count(string text)
+        {
+            lock (Dlg.Messages)
+                return Dlg.Messages.Count(m => m == text);
+        }
+
+        [Fact]
+        public void Pages_of_closed_views_no_longer_answer_an_adjust()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                Reopen();
+                Reopen();
+                int before = Count("Tfe adjust completed.");
+                Nav("DIAGNOSISTFE");
+                _dtm.Items.SetValue("PrimaryCalcs_EPTF_Tfe_OnOf", 1);
+                Click("btnWriteTfeOnOff");
+                Assert.True(Ui.WaitFor(() => Find<Button>("btnStartTfeAdjust").Enabled, 10));
+                Click("btnStartTfeAdjust");
+                Assert.True(Ui.WaitFor(() => Count("Tfe adjust completed.") > before, 20));
+                Ui.Pump(2);
+                Assert.Equal(before + 1, Count("Tfe adjust completed."));
+            });
+        }
+
+        [Fact]
+        public void An_operator_has_no_apply_after_switching_pages()
+        {
+            Ui.Run(() =>
+            {
+                Open(device => { _dtm.Items.SetValue("&&private&&UserLevel", (int)SV4USER.DTM_AUTHOPERATORLEVEL); Ui.Pump(0.3); });
+                Nav("ALARMLIMITS");
+                Assert.True(Bar(4).Visible);
+                Assert.False(Bar(3).Visible);
+            });
+        }
+
+        [Fact]
+        public void A_locked_specialist_closes_with_close()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                string closed = null;
+                _dtm.CloseRequested += id => closed = id;
+                _dtm.Items.SetValue("&&private_Fdt&&Locked", true);
+                Assert.True(Ui.WaitFor(() => Bar(4).Visible, 5));
+                Bar(4).PerformClick();
+                Assert.NotNull(closed);
+            });
+        }
     }
 }

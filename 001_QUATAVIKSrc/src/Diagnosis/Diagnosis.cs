@@ -465,9 +465,8 @@ namespace QUATAVIK.Src.Diagnosis
 
         void ConditionalDownload()
         {
-            // The keys here must match the strings set by ShowControl. Pages shown under an alias
-            // key, such as PROCESSALARM or MAINTENANCE_CONTROL, reach no case here, so Apply does
-            // not write anything on them.
+            // The keys here must match the strings set by ShowControl; the tree's group nodes
+            // carry the key of the page they open.
             switch (strControlName)
             {
                 case "DTM_DIAG_OVERVIEW":
@@ -795,6 +794,10 @@ namespace QUATAVIK.Src.Diagnosis
                         dtgButtonControl1.Button3Enabled = false;
                         break;
                 }
+                // Without OK (an Operator, or a locked view: CheckAccess, ApplyUserAccess) no page
+                // brings Apply back.
+                if (!dtgButtonControl1.ShowButton1)
+                    dtgButtonControl1.ShowButton3 = false;
                 // The loop body ends in break, so it runs at most once; the foreach only guards
                 // against a root with no children. Nodes[0].Nodes must hold at least five entries,
                 // or the indexers throw.
@@ -886,6 +889,7 @@ namespace QUATAVIK.Src.Diagnosis
                 dtgButtonControl1.ShowButton2 = false;
                 dtgButtonControl1.ShowButton3 = false;
                 dtgButtonControl1.ShowButton4 = true;
+                dtgButtonControl1.Button4Enabled = true;
                 dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = false;
                 // Under the operator branch, the device button stays usable only when the cause is
                 // the operator level rather than the lock.
@@ -900,6 +904,7 @@ namespace QUATAVIK.Src.Diagnosis
                 dtgButtonControl1.ShowButton2 = false;
                 dtgButtonControl1.ShowButton3 = false;
                 dtgButtonControl1.ShowButton4 = true;
+                dtgButtonControl1.Button4Enabled = true;
                 dtgHeaderBar1.PrintToolStripMenuItem.Enabled = false;
                 dtgHeaderBar1.HeaderBarToolStripPrintButton.Enabled = false;
                 dtgHeaderBar1.SaveToDatabaseToolStripMenuItem.Enabled = false;
@@ -1028,6 +1033,10 @@ namespace QUATAVIK.Src.Diagnosis
                 eventHistory1.CleanUP();
                 slotConfiguration1.CleanUp();
                 diagnosisEPD1.Cleanup();
+                diagTfe.Cleanup();
+                noiseCheck1.Cleanup();
+                diagGasB.Cleanup();
+                fingerPrint1.Cleanup();
 
             }
             catch (NullReferenceException NullEx)
@@ -1074,8 +1083,8 @@ namespace QUATAVIK.Src.Diagnosis
             diagCond.SetStartAlwView(objAlwaysView);
 
             // Only these views get item notifications; the other pages are given the always view
-            // and nothing else. Cleanup unregisters only the overview, the configuration page and
-            // this control.
+            // and nothing else. Cleanup unregisters the overview, the configuration page and this
+            // control, and has the adjust pages release themselves.
             objAppletItemManager.fncRegisterView(diagnosisOverview1);
             objAppletItemManager.fncRegisterView(diagConfiguration1);
             
