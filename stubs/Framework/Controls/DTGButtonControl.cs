@@ -1,5 +1,5 @@
 // Stand-in for the framework's DTGButtonControl: the OK / Cancel / Apply / Close button row of a view.
-// Button texts given as DTGBUTTONCONTROL_<NAME> resource ids show <Name>.
+// Button texts given as DTGBUTTONCONTROL_<NAME> resource ids show <Name>; ShowButtonN answers what was last set.
 using System;
 using System.Globalization;
 using System.Windows.Forms;
@@ -11,6 +11,7 @@ namespace DRAVEVIO.DTM500.Library
         private const string TEXT_ID_PREFIX = "DTGBUTTONCONTROL_";
         private readonly Button[] _buttons = new Button[4];
         private readonly string[] _texts = new string[4];
+        private readonly bool[] _shown = { true, true, true, true };
 
         public event EventHandler Button1Click;
         public event EventHandler Button2Click;
@@ -42,10 +43,10 @@ namespace DRAVEVIO.DTM500.Library
         public bool Button2Enabled { get { return _buttons[1].Enabled; } set { _buttons[1].Enabled = value; } }
         public bool Button3Enabled { get { return _buttons[2].Enabled; } set { _buttons[2].Enabled = value; } }
         public bool Button4Enabled { get { return _buttons[3].Enabled; } set { _buttons[3].Enabled = value; } }
-        public bool ShowButton1 { get { return _buttons[0].Visible; } set { _buttons[0].Visible = value; } }
-        public bool ShowButton2 { get { return _buttons[1].Visible; } set { _buttons[1].Visible = value; } }
-        public bool ShowButton3 { get { return _buttons[2].Visible; } set { _buttons[2].Visible = value; } }
-        public bool ShowButton4 { get { return _buttons[3].Visible; } set { _buttons[3].Visible = value; } }
+        public bool ShowButton1 { get { return _shown[0]; } set { _buttons[0].Visible = _shown[0] = value; } }
+        public bool ShowButton2 { get { return _shown[1]; } set { _buttons[1].Visible = _shown[1] = value; } }
+        public bool ShowButton3 { get { return _shown[2]; } set { _buttons[2].Visible = _shown[2] = value; } }
+        public bool ShowButton4 { get { return _shown[3]; } set { _buttons[3].Visible = _shown[3] = value; } }
 
         private void SetText(int index, string text)
         {
