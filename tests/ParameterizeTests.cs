@@ -258,7 +258,11 @@ namespace Tests
             Click("btnAutoAdjust");
             Wait(() => Dlg.Messages.Any(m => m.Contains("zero adjust has completed")));
             Assert.Equal(100, Find<FEX300EXT.BarControl>("barControlSysZeroAdj3").Value);
-            Assert.Equal(0.37, Device("FrontendCalcs_QmSystemZeroCorrection"), 3);
+            Wait(() => Value("FrontendCalcs_QmSystemZeroCorrection") == 37);
+            Type("txtDamping", "2");
+            Press(3);
+            Wait(() => Device(Damping) == 2);
+            Assert.Equal(37.0, Device("FrontendCalcs_QmSystemZeroCorrection"));
         });
 
         [Fact]
@@ -288,8 +292,12 @@ namespace Tests
         public void Batching() => Run("TOTALIZER", () =>
         {
             Put("totalizer_totBatchCurrentDisp", 42.0);
-            Click("btnResetBatchProcessValue");
+            Put("totalizer_totBatchCurrentCount", 7u);
+            Click("btnResetCurrentBatch");
             Wait(() => Device("totalizer_totBatchCurrentDisp") == 0);
+            Assert.Equal(7.0, Device("totalizer_totBatchCurrentCount"));
+            Click("btnResetBatchProcessValue");
+            Wait(() => Device("totalizer_totBatchCurrentCount") == 0);
             Set("totalizer_totBatchPresetTarget", 250.0);
             Click("btnSetProcessValue");
             Wait(() => Device("totalizer_totBatchPresetTarget") == 250);
@@ -349,6 +357,67 @@ namespace Tests
             forms[count].Close();
             Bar().AboutToolStripMenuItem.PerformClick();
             Wait(() => about == "DRAVEVIO.DTM500.Library.DTGAbout");
+        });
+
+        private static void Choose(string control, string text)
+        {
+            ComboBox combo = All(Find<Control>(control)).OfType<ComboBox>().First();
+            combo.SelectedIndex = combo.Items.IndexOf(text);
+        }
+
+        [Fact]
+        public void CurrentOutput2LowAlarmReachesItsMirror() => Run("CURRENTOUTPUT", () =>
+        {
+            Type("txtLowAlarmCurrentOutput2", "3.6");
+            Press(3);
+            Wait(() => Math.Abs(Device("CurrentOutput_currOut2_LowAlarmCurrent") - 3.6) < 1e-6);
+            Wait(() => "3.6".Equals(Item("SCALINGMA_3_DummyCO2")));
+        });
+
+        [Fact]
+        public void DampingOffDisablesAndOnEnablesTheDampingTime() => Run(Setup, () =>
+        {
+            Choose("cmbDampingOnOff", "Off");
+            Press(3);
+            Wait(() => !Find<DTGLabelTextUnit>("txtDamping").Enabled);
+            Choose("cmbDampingOnOff", "On");
+            Press(3);
+            Wait(() => Find<DTGLabelTextUnit>("txtDamping").Enabled);
+        });
+
+        [Fact]
+        public void AutomaticLagCorrectionShowsTheAutomaticFields() => Run("TOTALIZER", () =>
+        {
+            Choose("cboBatchLagCorrMode", "Automatic");
+            Press(3);
+            Wait(() => Shown("txtAutoLagCorrQuantity") && !Shown("txtLagCorrQuantity"));
+        });
+
+        [Fact]
+        public void PulseFactorBelowTheDeviceMinimumIsInvalid() => Run("DIGITALOUTPUT", () =>
+        {
+            Set("DigitalOutput_DO1_PulseFactor_MIN", 2f);
+            Type("txtPulsesPerUnit", "1");
+            Assert.Equal(DataState.InvalidData, Status());
+        });
+
+        [Fact]
+        public void Output2MappedToMassFlowCanBeSimulated() => Run("CURRENTOUTPUT", () =>
+        {
+            Put("PhysicalBlock_optioncardSlot1", 1u);
+            Put("Coordinator_outputMappingCO2", 0u);
+            Set("Coordinator_outputMappingCO2", 0u);
+            Choose("cboOutputValueCO2", "Mass Flow");
+            Press(3);
+            Wait(() => Device("Coordinator_outputMappingCO2") == 1);
+            Control simulation = _dtm.OpenFunction("Simulation");
+            using (var window = new Form { Controls = { simulation } })
+            {
+                window.Show();
+                ComboBox modes = All(simulation).OfType<DTGLblCmbUnit>().First(c => c.Name == "cboSimulationMode").Controls.OfType<ComboBox>().First();
+                Wait(() => modes.Items.Contains(_dtm.Items.GetText("SIMMODE_7")));
+                _dtm.CloseFunction(simulation);
+            }
         });
     }
 }

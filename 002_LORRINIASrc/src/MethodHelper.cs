@@ -855,6 +855,38 @@ namespace LORRINIA.Src
                 bStatus = false;
             }
             if (null == dtgItems.Register(DataTypeId.FLOAT,
+            "CurrentOutput_currOut2_LowAlarmCurrent", false,
+                DTGSVItemType.HART))
+            {
+                _objDebugger.DTGTraceMessage(COMPONENT_NAME , 
+                Severity.LEVEL_3, "Registration failed for CurrentOutput_currOut2_LowAlarmCurrent");
+                bStatus = false;
+            }
+            if (null == dtgItems.Register(DataTypeId.FLOAT,
+            "CurrentOutput_currOut2HighAlarmCurrent", false,
+                DTGSVItemType.HART))
+            {
+                _objDebugger.DTGTraceMessage(COMPONENT_NAME , 
+                Severity.LEVEL_3, "Registration failed for CurrentOutput_currOut2HighAlarmCurrent");
+                bStatus = false;
+            }
+            if (null == dtgItems.Register(DataTypeId.FLOAT,
+            "CurrentOutput_currOut3_LowAlarmCurrent", false,
+                DTGSVItemType.HART))
+            {
+                _objDebugger.DTGTraceMessage(COMPONENT_NAME , 
+                Severity.LEVEL_3, "Registration failed for CurrentOutput_currOut3_LowAlarmCurrent");
+                bStatus = false;
+            }
+            if (null == dtgItems.Register(DataTypeId.FLOAT,
+            "CurrentOutput_currOut3HighAlarmCurrent", false,
+                DTGSVItemType.HART))
+            {
+                _objDebugger.DTGTraceMessage(COMPONENT_NAME , 
+                Severity.LEVEL_3, "Registration failed for CurrentOutput_currOut3HighAlarmCurrent");
+                bStatus = false;
+            }
+            if (null == dtgItems.Register(DataTypeId.FLOAT,
             "DigitalOutput_DO1_PulseFactor_MIN", false,
                 DTGSVItemType.HART))
             {

@@ -670,7 +670,7 @@ namespace QUATAVIK.Src.Extras
                             DTMHelper.objSvItems.FncEnumFromDdm2String("E_DAMPINGONOFF");
             strmWriter.WriteLine(";;" + objAlwaysView.LoadResString("DAMPING_ONOFF") + ";" + DTMHelper.ObjAlwaysView.LoadResString(
                 DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
-                    DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingMassOnOff"))));
+                    DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingOnOff"))));
             strmWriter.WriteLine(";;" + objAlwaysView.LoadResString("DensityFixedValue") + ";" + DTMHelper.GetFloatObjectValue(
                         "PrimaryCalcs_FC_Density") + ";g/cm3");
             
@@ -842,7 +842,7 @@ namespace QUATAVIK.Src.Extras
 
                 outputParameterEnumValue =
                     DTMHelper.objSvItems.FncEnumFromDdm2String(
-                        "OUTPUTMAPPINGTABLE");
+                        "OUTPUTMAPPINGTABLE_CO2_CO3");
                 strmWriter.WriteLine(";;" + objAlwaysView.LoadResString("Outval") + ";" + DTMHelper.ObjAlwaysView.LoadResString(
                     DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
                         DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2"))));
@@ -905,7 +905,7 @@ namespace QUATAVIK.Src.Extras
                 strmWriter.WriteLine(";...Curr.Out V3/V4");
                 outputParameterEnumValue =
                     DTMHelper.objSvItems.FncEnumFromDdm2String(
-                        "OUTPUTMAPPINGTABLE");
+                        "OUTPUTMAPPINGTABLE_CO2_CO3");
                 strmWriter.WriteLine(";;" + objAlwaysView.LoadResString("Outval") + ";" + DTMHelper.ObjAlwaysView.LoadResString(
                     DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
                         DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3"))));
@@ -1758,7 +1758,7 @@ namespace QUATAVIK.Src.Extras
                             "TTOTALIZERBATCHLAGCORRMODE");
                     strmWriter.WriteLine(";;" + objAlwaysView.LoadResString("Mode") + ";" + DTMHelper.ObjAlwaysView.LoadResString(
                         DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
-                            DTMHelper.GetUIntObjectValue("totalizer_totBatchLagCorrMode"))));
+                            DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode"))));
 
                      var outputParameterIntValue =
                         (uint)DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode");

@@ -791,7 +791,7 @@ namespace QUATAVIK.Src.Parameterize
             this.txtLowAlarmCurrentOutput3.Multiline = false;
             this.txtLowAlarmCurrentOutput3.Name = "txtLowAlarmCurrentOutput3";
             this.txtLowAlarmCurrentOutput3.ObjectNameDispVal = "";
-            this.txtLowAlarmCurrentOutput3.ObjectNameText = "CurrentOutput_currOut3LowAlarmCurrent";
+            this.txtLowAlarmCurrentOutput3.ObjectNameText = "CurrentOutput_currOut3_LowAlarmCurrent";
             this.txtLowAlarmCurrentOutput3.ObjectNameUnit = "";
             this.txtLowAlarmCurrentOutput3.PasswordChar = '\0';
             this.txtLowAlarmCurrentOutput3.ReadOnly = false;
@@ -1321,7 +1321,7 @@ namespace QUATAVIK.Src.Parameterize
             this.txtLowAlarmCurrentOutput2.Multiline = false;
             this.txtLowAlarmCurrentOutput2.Name = "txtLowAlarmCurrentOutput2";
             this.txtLowAlarmCurrentOutput2.ObjectNameDispVal = "";
-            this.txtLowAlarmCurrentOutput2.ObjectNameText = "CurrentOutput_currOut2LowAlarmCurrent";
+            this.txtLowAlarmCurrentOutput2.ObjectNameText = "CurrentOutput_currOut2_LowAlarmCurrent";
             this.txtLowAlarmCurrentOutput2.ObjectNameUnit = "";
             this.txtLowAlarmCurrentOutput2.PasswordChar = '\0';
             this.txtLowAlarmCurrentOutput2.ReadOnly = false;

@@ -1500,7 +1500,7 @@ namespace QUATAVIK.Src.Parameterize
             this.cmbDampingOnOff.MaxDropDownItems = 8;
             this.cmbDampingOnOff.MaxLength = 0;
             this.cmbDampingOnOff.Name = "cmbDampingOnOff";
-            this.cmbDampingOnOff.ObjectNameCombo = "FrontendCalcs_DampingMassOnOff";
+            this.cmbDampingOnOff.ObjectNameCombo = "FrontendCalcs_DampingOnOff";
             this.cmbDampingOnOff.ObjectNameUnit = "";
             this.cmbDampingOnOff.RegisterStatusCombo = false;
             this.cmbDampingOnOff.RegisterStatusUnit = false;

@@ -647,12 +647,15 @@ namespace QUATAVIK.Src.Parameterize
         private void DampingChanged()
         {
             // The value is read again from the database instead of being taken from the
-            // notification. A value of 0 disables the damping field; this method changes nothing
-            // for other values.
+            // notification. A value of 0 disables the damping field; any other value enables it.
             uint cbOnOff = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingOnOff", false);
             if (cbOnOff == 0)
             {
                 txtDamping.Enabled = false;
+            }
+            else
+            {
+                txtDamping.Enabled = true;
             }
         }
        #endregion

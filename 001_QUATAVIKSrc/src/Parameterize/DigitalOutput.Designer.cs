@@ -49,14 +49,14 @@ namespace QUATAVIK.Src.Parameterize
             PageControls.PlaceGroup(grpSetupPulseOutput, "grpSetupPulseOutput", "Setup Pulse Output", 6, 75, 690, 152);
             cboDO1PulseOutputValue = PageControls.Combo("cboDO1PulseOutputValue", "OUTPUT_VALUE_PULSE", "Coordinator_outputMappingPulseDO1", 6, 20, 2);
             txtPulsesPerUnit = PageControls.Text("txtPulsesPerUnit", "PULSES_PER_UNIT", "DigitalOutput_DO1_PulseFactor", "", 6, 46, tabIndex: 3, precision: 2);
-            txtPulsesPerUnit.MinLimt = "DigitalOutput_DO1_PulseFactor_Min";
+            txtPulsesPerUnit.MinLimt = "DigitalOutput_DO1_PulseFactor_MIN";
             txtPulsesPerUnit.MaxLimt = "DigitalOutput_DO1_PulseFactor_Max";
-            txtPulsesPerUnitMin = PageControls.Text("txtPulsesPerUnitMin", "MIN", "DigitalOutput_DO1_PulseFactor_Min", "", 6, 72, tabIndex: 4, precision: 2);
+            txtPulsesPerUnitMin = PageControls.Text("txtPulsesPerUnitMin", "MIN", "DigitalOutput_DO1_PulseFactor_MIN", "", 6, 72, tabIndex: 4, precision: 2);
             txtPulsesPerUnitMax = PageControls.Text("txtPulsesPerUnitMax", "MAX", "DigitalOutput_DO1_PulseFactor_Max", "", 345, 72, tabIndex: 5, precision: 2);
             txtPulseWidth = PageControls.Text("txtPulseWidth", "PULSE_WIDTH", "DigitalOutput_DO1_PulseWidth", "ms", 6, 98, tabIndex: 6, precision: 2);
-            txtPulseWidth.MinLimt = "DigitalOutput_DO1_PulseWidth_Min";
+            txtPulseWidth.MinLimt = "DigitalOutput_DO1_PulseWidth_MIN";
             txtPulseWidth.MaxLimt = "DigitalOutput_DO1_PulseWidth_Max";
-            txtPulseWidthMin = PageControls.Text("txtPulseWidthMin", "MIN", "DigitalOutput_DO1_PulseWidth_Min", "ms", 6, 124, tabIndex: 7, precision: 2);
+            txtPulseWidthMin = PageControls.Text("txtPulseWidthMin", "MIN", "DigitalOutput_DO1_PulseWidth_MIN", "ms", 6, 124, tabIndex: 7, precision: 2);
             txtPulseWidthMax = PageControls.Text("txtPulseWidthMax", "MAX", "DigitalOutput_DO1_PulseWidth_Max", "ms", 345, 124, tabIndex: 8, precision: 2);
             txtPulsesPerUnit.SetPrecision = 3;
             txtPulsesPerUnitMin.SetPrecision = 3;

@@ -314,7 +314,7 @@ namespace QUATAVIK.Src.Parameterize
             this.cboBatchLagCorrMode.MaxDropDownItems = 8;
             this.cboBatchLagCorrMode.MaxLength = 0;
             this.cboBatchLagCorrMode.Name = "cboBatchLagCorrMode";
-            this.cboBatchLagCorrMode.ObjectNameCombo = "totalizer_totBatchLagCorrMode";
+            this.cboBatchLagCorrMode.ObjectNameCombo = "Totalizer_totBatchLagCorrMode";
             this.cboBatchLagCorrMode.ObjectNameUnit = "";
             this.cboBatchLagCorrMode.RegisterStatusCombo = false;
             this.cboBatchLagCorrMode.RegisterStatusUnit = false;
