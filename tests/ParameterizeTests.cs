@@ -419,5 +419,16 @@ namespace Tests
                 _dtm.CloseFunction(simulation);
             }
         });
+
+        [Fact]
+        public void SensorSetupNodeShowsTheSensorSetupPage() => Run(null, () =>
+        {
+            var tree = Find<RadTreeView>("radTreeView1");
+            var node = tree.Nodes[0].Nodes.Cast<RadTreeNode>().First(n => "SENSORSETUP".Equals(n.Tag));
+            typeof(Parameterize).GetMethod("RadTreeView1MouseUp", Private)
+                .Invoke(_view, new object[] { tree, new RadTreeViewMouseEventArgs(node) });
+            Assert.True(Shown("ctrDevicesetup1"));
+            Assert.StartsWith("Parameterize - Sensor - ", Caption());
+        });
     }
 }

@@ -1406,6 +1406,7 @@ namespace QUATAVIK.Src.Parameterize
                         break;
                     
 
+                    case "SENSORSETUP":
                     case "DEVICE_SETUP_SENSOR":
                         ctrDevicesetup1.Visible = true;
                         ctrDevicesetup1.Location = new Point(18, 18);
@@ -1599,6 +1600,7 @@ namespace QUATAVIK.Src.Parameterize
                     lblCaption.Text = lblCaption.Text + _objAlwaysView.LoadResString("DTM_SEPERATOR") + _objAlwaysView.LoadResString("CURRENTOUTPUT") + strDataSet;
                     ctrCurrentOutput1.RefreshUI(_objAlwaysView);
                     break;
+                    case "SENSORSETUP":
                     case "DEVICE_SETUP_SENSOR":
                     lblCaption.Text = lblCaption.Text + _objAlwaysView.LoadResString("DTM_SEPERATOR") + _objAlwaysView.LoadResString("DEVICE_SETUP_SENSOR") + strDataSet;
                     ctrDevicesetup1.RefreshUI(_objAlwaysView);
