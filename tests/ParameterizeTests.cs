@@ -430,5 +430,17 @@ namespace Tests
             Assert.True(Shown("ctrDevicesetup1"));
             Assert.StartsWith("Parameterize - Sensor - ", Caption());
         });
+
+        [Fact]
+        public void InvalidEntryPromptSaysYesDiscardsEveryEdit() => Run(Setup, () =>
+        {
+            Type("txtTXTAG", "VALID-TAG");
+            Type("txtDamping", "99");
+            Answer(DialogResult.Yes);
+            Press(3);
+            Assert.Contains(Dlg.Messages, m => m.Contains("Discard all unsaved changes"));
+            Assert.NotEqual(DataState.Changed, Status());
+            Assert.NotEqual("VALID-TAG", Item("PhysicalBlockFEB_transmTxTag"));
+        });
     }
 }

@@ -762,9 +762,9 @@ namespace QUATAVIK.Src
         }
 
         /// <summary>
-        /// Save with invalid entries: nothing is written. The user may discard the entries
-        /// (Yes); OK and closing then close the view with nothing left to save, Apply keeps it
-        /// open. No keeps the entries for correction.
+        /// Save with invalid entries: nothing is written. The user may discard every unsaved
+        /// entry, valid or not (Yes); OK and closing then close the view with nothing left to
+        /// save, Apply keeps it open. No keeps the entries for correction.
         /// </summary>
         public static void SaveInValidDataModified(IDlg dlg, IAlwaysView alwaysView, DTGCtrlItemHandler ctrlItemHandler,
             DTGSVItems svItems, string invokeId, EnumCaller caller, ref bool dontSave)

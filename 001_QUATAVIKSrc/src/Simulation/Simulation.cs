@@ -320,7 +320,7 @@ namespace QUATAVIK.Src.Simulation
 
             switch (modifiedStatus)
             {
-                // Answering Yes throws away the invalid edits. Answering No leaves them in the
+                // Answering Yes throws away every edit, valid or not. Answering No leaves them in the
                 // controls, and nothing is committed or sent to the device.
                 case DataState.INVALID:
                     if (_objDlg.DTGMessageBox(_objAlwaysView.LoadResString("DTM_MBOX_INVALID_DATA"), MessageBoxButtons.YesNo,
