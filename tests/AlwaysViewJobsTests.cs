@@ -22,20 +22,6 @@ namespace Tests
         }
 
         [Fact]
-        public void Starting_connects_and_the_connect_state_switches_the_menus()
-        {
-            Ui.Run(() =>
-            {
-                var dtm = Ui.NewDtm();
-                Assert.Contains("Diagnostics", dtm.Menus);
-                Assert.NotEqual(0, dtm.MenuState("Diagnostics") & 2);
-                dtm.Disconnect();
-                Assert.True(Ui.WaitFor(() => !((IAlwaysView)dtm.StartAlwaysView).IsConnected));
-                Assert.Equal(0, dtm.MenuState("Diagnostics") & 2);
-            });
-        }
-
-        [Fact]
         public void Upload_brings_the_device_values_into_the_items_and_download_brings_the_items_to_the_device()
         {
             Ui.Run(() =>

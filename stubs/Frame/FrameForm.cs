@@ -1,7 +1,8 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
-// releases it on close (PrepareToRelease), and offers the frame-driven upload, download, EasySetup download
-// and abort through the always-view's IUploadDownloadHandlingByDriver.
+// releases it on close (PrepareToRelease), carries out the Connect, Disconnect and About menus, and offers
+// the frame-driven upload, download, EasySetup download and abort through the always-view's
+// IUploadDownloadHandlingByDriver.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -74,6 +75,18 @@ namespace Frame
         {
             if (function == null)
                 return;
+            switch (function)
+            {
+                case "Connect":
+                    _dtm.Connect();
+                    return;
+                case "Disconnect":
+                    _dtm.Disconnect();
+                    return;
+                case "About":
+                    _dtm.ShowAbout();
+                    return;
+            }
             if (_windows.ContainsKey(function))
             {
                 _windows[function].Activate();

@@ -190,8 +190,14 @@ namespace DRAVEVIO.DTM500.Library
                 if (handler != null)
                     handler(viewName, invokeId);
                 else
-                    new DTGAbout(Setting("Product")).Show();
+                    ShowAbout();
             });
+        }
+
+        /// <summary>The framework's About window (the About menu, a view's Help > About).</summary>
+        public void ShowAbout()
+        {
+            new DTGAbout(Setting("Product")).Show();
         }
 
         internal void RequestClose(string invokeId)
