@@ -1,3 +1,4 @@
+using System.Collections.Generic;
 using System.Linq;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
@@ -29,6 +30,10 @@ namespace Tests
             return frame.OwnedForms.Last().Controls[0];
         }
 
+        private static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
+        private static void Choose(Control frame, string choice) => All(frame).OfType<ComboBox>().First(c => c.Items.Contains(choice)).SelectedItem = choice;
+        private static bool Shown(Control view, string name) => All(view).First(c => c.Name == name).Visible;
+
         [Fact]
         public void Disconnect_disables_an_open_view_and_refuses_sequences_until_Connect()
         {
@@ -43,6 +48,27 @@ namespace Tests
                 Assert.Equal(GeneralCodes.Error, alwaysView.StartSequence("Upload"));
                 frame.Open("Connect");
                 Assert.True(Ui.WaitFor(() => view.Enabled && alwaysView.IsConnected));
+                frame.Close();
+            });
+        }
+
+        [Fact]
+        public void The_frames_user_level_lock_and_language_reach_the_views()
+        {
+            Ui.Run(() =>
+            {
+                Dtm dtm;
+                FrameForm frame = NewFrame(out dtm);
+                Control view = Open(frame, "Parameterize");
+                Choose(frame, "2 Operator");
+                Assert.True(Ui.WaitFor(() => !Shown(view, "Button1") && !Shown(view, "Button3")));
+                Choose(frame, "4 Specialist");
+                Assert.True(Ui.WaitFor(() => Shown(view, "Button1")));
+                Choose(frame, "1 Locked");
+                Assert.True(Ui.WaitFor(() => !Shown(view, "Button1")));
+                Choose(frame, "1031 de-DE");
+                dtm.Items.SetValue("FrontendCalcs_MassFlowValuesRangeInUserUnit_max", 9.9f);
+                Assert.True(Ui.WaitFor(() => "9,9" == (string)dtm.Items.GetValue("SCALINGMA_0_Dummy")));
                 frame.Close();
             });
         }

@@ -1,6 +1,7 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
-// releases it on close (PrepareToRelease), carries out the Connect, Disconnect and About menus, and offers
+// releases it on close (PrepareToRelease), carries out the Connect, Disconnect and About menus, hands the
+// DTM the user level, FDT lock, language (country code) and the instance's tag and descriptor, and offers
 // the frame-driven upload, download, EasySetup download and abort through the always-view's
 // IUploadDownloadHandlingByDriver.
 using System;
@@ -23,9 +24,15 @@ namespace Frame
         {
             _dtm = dtm;
             Text = "FDT frame";
-            Size = new Size(420, 480);
+            Size = new Size(760, 520);
             _functions.Dock = DockStyle.Fill;
             _functions.DoubleClick += delegate { Open(SelectedFunction()); };
+            var frameItems = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 60 };
+            AddChoice(frameItems, "User level", "&&private&&UserLevel", "0 Undefined", "1 Observer", "2 Operator", "3 Maintenance", "4 Specialist");
+            AddChoice(frameItems, "FDT lock", "&&private_Fdt&&Locked", "0 Unlocked", "1 Locked");
+            AddChoice(frameItems, "Language", "&&private&&CountryCode", "1033 en-US", "1031 de-DE");
+            AddText(frameItems, "Tag", "&&private_PM&&TagName");
+            AddText(frameItems, "Descriptor", "&&private_PM&&Descriptor");
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 70 };
             AddButton(buttons, "Open", delegate { Open(SelectedFunction()); });
             AddButton(buttons, "Upload", delegate { Request(OnlineParameterizeRequest.Upload); });
@@ -35,6 +42,7 @@ namespace Frame
             _status.Dock = DockStyle.Bottom;
             _status.Height = 20;
             Controls.Add(_functions);
+            Controls.Add(frameItems);
             Controls.Add(buttons);
             Controls.Add(_status);
             _dtm.CloseRequested += CloseWindow;
@@ -49,6 +57,27 @@ namespace Frame
             var button = new Button { Text = text, AutoSize = true };
             button.Click += click;
             parent.Controls.Add(button);
+        }
+
+        // A frame item chosen from its values, each choice starting with the value.
+        private void AddChoice(Control parent, string text, string item, params string[] choices)
+        {
+            parent.Controls.Add(new Label { Text = text, AutoSize = true });
+            var choice = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 110 };
+            choice.Items.AddRange(choices);
+            choice.SelectedIndex = Array.FindIndex(choices, c => c.Split(' ')[0] == Convert.ToString(_dtm.Items.GetValue(item)));
+            choice.SelectedIndexChanged += delegate { _dtm.Items.SetValue(item, int.Parse(choice.Text.Split(' ')[0])); };
+            parent.Controls.Add(choice);
+        }
+
+        // A frame text item: typed text goes to the item on leaving the box, the item's changes show in it.
+        private void AddText(Control parent, string text, string item)
+        {
+            parent.Controls.Add(new Label { Text = text, AutoSize = true });
+            var box = new TextBox { Width = 130, Text = Convert.ToString(_dtm.Items.GetValue(item)) };
+            box.Leave += delegate { _dtm.Items.SetValue(item, box.Text); };
+            _dtm.Items.Subscribe(item, () => box.Text = Convert.ToString(_dtm.Items.GetValue(item)), 0);
+            parent.Controls.Add(box);
         }
 
         private string SelectedFunction()
