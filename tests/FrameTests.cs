@@ -30,6 +30,13 @@ namespace Tests
             return frame.OwnedForms.Last().Controls[0];
         }
 
+        private static void Close(FrameForm frame)
+        {
+            foreach (Form window in frame.OwnedForms)
+                window.Close();
+            frame.Close();
+        }
+
         private static IEnumerable<Control> All(Control root) => root.Controls.Cast<Control>().SelectMany(c => new[] { c }.Concat(All(c)));
         private static void Choose(Control frame, string choice) => All(frame).OfType<ComboBox>().First(c => c.Items.Contains(choice)).SelectedItem = choice;
         private static bool Shown(Control view, string name) => All(view).First(c => c.Name == name).Visible;
@@ -48,7 +55,7 @@ namespace Tests
                 Assert.Equal(GeneralCodes.Error, alwaysView.StartSequence("Upload"));
                 frame.Open("Connect");
                 Assert.True(Ui.WaitFor(() => view.Enabled && alwaysView.IsConnected));
-                frame.Close();
+                Close(frame);
             });
         }
 
@@ -69,7 +76,7 @@ namespace Tests
                 Choose(frame, "1031 de-DE");
                 dtm.Items.SetValue("FrontendCalcs_MassFlowValuesRangeInUserUnit_max", 9.9f);
                 Assert.True(Ui.WaitFor(() => "9,9" == (string)dtm.Items.GetValue("SCALINGMA_0_Dummy")));
-                frame.Close();
+                Close(frame);
             });
         }
     }
