@@ -79,5 +79,20 @@ namespace Tests
                 Close(frame);
             });
         }
+
+        [Fact]
+        public void Start_and_the_frames_Download_keep_the_devices_tag_and_descriptor()
+        {
+            Ui.Run(() =>
+            {
+                Dtm dtm;
+                FrameForm frame = NewFrame(out dtm);
+                All(frame).OfType<Button>().First(b => b.Text == "Download").PerformClick();
+                Assert.True(Ui.WaitFor(() => All(frame).Any(c => c.Text == "Download done: True")));
+                Assert.Equal("FT101", dtm.Device.GetValue("TAG"));
+                Assert.Equal("FLOW TRANSMITTER", dtm.Device.GetValue("descriptor"));
+                Close(frame);
+            });
+        }
     }
 }
