@@ -94,5 +94,23 @@ namespace Tests
                 Close(frame);
             });
         }
+
+        [Fact]
+        public void A_view_that_asks_to_close_is_released_once_and_asks_to_save_a_pending_edit()
+        {
+            Ui.Run(() =>
+            {
+                Dtm dtm;
+                FrameForm frame = NewFrame(out dtm);
+                Control view = Open(frame, "Parameterize");
+                All(All(view).First(c => c.Name == "txtDamping")).OfType<TextBox>().First().Text = "5";
+                Dlg.Messages.Clear();
+                Dlg.Answer = text => DialogResult.No;
+                All(view).OfType<DTGHeaderBar>().First().CloseToolStripMenuItem.PerformClick();
+                Assert.True(Ui.WaitFor(() => view.IsDisposed));
+                Assert.Single(Dlg.Messages, m => m.Contains("save the changes"));
+                Close(frame);
+            });
+        }
     }
 }

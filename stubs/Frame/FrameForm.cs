@@ -1,9 +1,9 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
-// releases it on close (PrepareToRelease), carries out the Connect, Disconnect and About menus, hands the
-// DTM the user level, FDT lock, language (country code) and the instance's tag and descriptor, and offers
-// the frame-driven upload, download, EasySetup download and abort through the always-view's
-// IUploadDownloadHandlingByDriver.
+// releases it on close (PrepareToRelease) or when the view asks to close (DTGSVItems.CloseActivex), carries
+// out the Connect, Disconnect and About menus, hands the DTM the user level, FDT lock, language (country
+// code) and the instance's tag and descriptor, and offers the frame-driven upload, download, EasySetup
+// download and abort through the always-view's IUploadDownloadHandlingByDriver.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -137,27 +137,27 @@ namespace Frame
             window.Controls.Add(view);
             window.FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
-                if (window.Tag == null && !_dtm.CloseFunction(view))
+                if (!_dtm.CloseFunction(view))
                     e.Cancel = true;
                 else
                     _windows.Remove(function);
             };
-            window.Tag = null;
             _windows[function] = window;
             window.Show(this);
         }
 
-        // DTGSVItems.CloseActivex: the view has released itself, the window only closes.
+        // DTGSVItems.CloseActivex: once the view's handler has returned, its window closes as by its close box,
+        // which releases the view; a request made while releasing finds the view gone.
         private void CloseWindow(string invokeId)
         {
-            foreach (var pair in new List<KeyValuePair<string, Form>>(_windows))
+            BeginInvoke((MethodInvoker)delegate
             {
-                if (pair.Value.Controls.Count > 0 && _dtm.InvokeIdOf(pair.Value.Controls[0]) == invokeId)
+                foreach (var pair in new List<KeyValuePair<string, Form>>(_windows))
                 {
-                    pair.Value.Tag = "released";
-                    pair.Value.Close();
+                    if (pair.Value.Controls.Count > 0 && _dtm.InvokeIdOf(pair.Value.Controls[0]) == invokeId)
+                        pair.Value.Close();
                 }
-            }
+            });
         }
 
         private void Request(OnlineParameterizeRequest request)
