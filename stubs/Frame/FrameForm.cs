@@ -1,7 +1,9 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
-// releases it on close (PrepareToRelease), and offers the frame-driven upload, download, EasySetup download
-// and abort through the always-view's IUploadDownloadHandlingByDriver.
+// releases it on close (PrepareToRelease) or when the view asks to close (DTGSVItems.CloseActivex), carries
+// out the Connect, Disconnect and About menus, hands the DTM the user level, FDT lock, language (country
+// code) and the instance's tag and descriptor, and offers the frame-driven upload, download, EasySetup
+// download and abort through the always-view's IUploadDownloadHandlingByDriver.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -22,9 +24,15 @@ namespace Frame
         {
             _dtm = dtm;
             Text = "FDT frame";
-            Size = new Size(420, 480);
+            Size = new Size(760, 520);
             _functions.Dock = DockStyle.Fill;
             _functions.DoubleClick += delegate { Open(SelectedFunction()); };
+            var frameItems = new FlowLayoutPanel { Dock = DockStyle.Top, Height = 60 };
+            AddChoice(frameItems, "User level", "&&private&&UserLevel", "0 Undefined", "1 Observer", "2 Operator", "3 Maintenance", "4 Specialist");
+            AddChoice(frameItems, "FDT lock", "&&private_Fdt&&Locked", "0 Unlocked", "1 Locked");
+            AddChoice(frameItems, "Language", "&&private&&CountryCode", "1033 en-US", "1031 de-DE");
+            AddText(frameItems, "Tag", "&&private_PM&&TagName");
+            AddText(frameItems, "Descriptor", "&&private_PM&&Descriptor");
             var buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 70 };
             AddButton(buttons, "Open", delegate { Open(SelectedFunction()); });
             AddButton(buttons, "Upload", delegate { Request(OnlineParameterizeRequest.Upload); });
@@ -34,6 +42,7 @@ namespace Frame
             _status.Dock = DockStyle.Bottom;
             _status.Height = 20;
             Controls.Add(_functions);
+            Controls.Add(frameItems);
             Controls.Add(buttons);
             Controls.Add(_status);
             _dtm.CloseRequested += CloseWindow;
@@ -48,6 +57,27 @@ namespace Frame
             var button = new Button { Text = text, AutoSize = true };
             button.Click += click;
             parent.Controls.Add(button);
+        }
+
+        // A frame item chosen from its values, each choice starting with the value.
+        private void AddChoice(Control parent, string text, string item, params string[] choices)
+        {
+            parent.Controls.Add(new Label { Text = text, AutoSize = true });
+            var choice = new ComboBox { DropDownStyle = ComboBoxStyle.DropDownList, Width = 110 };
+            choice.Items.AddRange(choices);
+            choice.SelectedIndex = Array.FindIndex(choices, c => c.Split(' ')[0] == Convert.ToString(_dtm.Items.GetValue(item)));
+            choice.SelectedIndexChanged += delegate { _dtm.Items.SetValue(item, int.Parse(choice.Text.Split(' ')[0])); };
+            parent.Controls.Add(choice);
+        }
+
+        // A frame text item: typed text goes to the item on leaving the box, the item's changes show in it.
+        private void AddText(Control parent, string text, string item)
+        {
+            parent.Controls.Add(new Label { Text = text, AutoSize = true });
+            var box = new TextBox { Width = 130, Text = Convert.ToString(_dtm.Items.GetValue(item)) };
+            box.Leave += delegate { _dtm.Items.SetValue(item, box.Text); };
+            _dtm.Items.Subscribe(item, () => box.Text = Convert.ToString(_dtm.Items.GetValue(item)), 0);
+            parent.Controls.Add(box);
         }
 
         private string SelectedFunction()
@@ -74,6 +104,18 @@ namespace Frame
         {
             if (function == null)
                 return;
+            switch (function)
+            {
+                case "Connect":
+                    _dtm.Connect();
+                    return;
+                case "Disconnect":
+                    _dtm.Disconnect();
+                    return;
+                case "About":
+                    _dtm.ShowAbout();
+                    return;
+            }
             if (_windows.ContainsKey(function))
             {
                 _windows[function].Activate();
@@ -95,27 +137,27 @@ namespace Frame
             window.Controls.Add(view);
             window.FormClosing += delegate(object sender, FormClosingEventArgs e)
             {
-                if (window.Tag == null && !_dtm.CloseFunction(view))
+                if (!_dtm.CloseFunction(view))
                     e.Cancel = true;
                 else
                     _windows.Remove(function);
             };
-            window.Tag = null;
             _windows[function] = window;
             window.Show(this);
         }
 
-        // DTGSVItems.CloseActivex: the view has released itself, the window only closes.
+        // DTGSVItems.CloseActivex: once the view's handler has returned, its window closes as by its close box,
+        // which releases the view; a request made while releasing finds the view gone.
         private void CloseWindow(string invokeId)
         {
-            foreach (var pair in new List<KeyValuePair<string, Form>>(_windows))
+            BeginInvoke((MethodInvoker)delegate
             {
-                if (pair.Value.Controls.Count > 0 && _dtm.InvokeIdOf(pair.Value.Controls[0]) == invokeId)
+                foreach (var pair in new List<KeyValuePair<string, Form>>(_windows))
                 {
-                    pair.Value.Tag = "released";
-                    pair.Value.Close();
+                    if (pair.Value.Controls.Count > 0 && _dtm.InvokeIdOf(pair.Value.Controls[0]) == invokeId)
+                        pair.Value.Close();
                 }
-            }
+            });
         }
 
         private void Request(OnlineParameterizeRequest request)
