@@ -131,5 +131,16 @@ namespace Tests
                 Assert.Equal(1, RunRequest(dtm, OnlineParameterizeRequest.Download));
             });
         }
+
+        [Fact]
+        public void An_uploaded_tag_becomes_the_frames_tag()
+        {
+            Ui.Run(() =>
+            {
+                var dtm = Ui.NewDtm(device => device.SetValue("TAG", "FT-77"));
+                RunRequest(dtm, OnlineParameterizeRequest.Upload);
+                Assert.True(Ui.WaitFor(() => "FT-77" == (string)dtm.Items.GetValue("&&private_PM&&TagName"), 5));
+            });
+        }
     }
 }

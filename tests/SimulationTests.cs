@@ -249,5 +249,15 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => about == "DRAVEVIO.DTM500.Library.DTGAbout", 5));
             });
         }
+
+        [Fact]
+        public void Opening_on_a_running_simulation_enables_its_value_field()
+        {
+            Ui.Run(() =>
+            {
+                Open(d => d.SetValue("Coordinator_simulationMode", 6));
+                Assert.True(Ui.WaitFor(() => Part<TextBox>("txtCurrentOut3132Uco").Parent.Enabled, 10));
+            });
+        }
     }
 }

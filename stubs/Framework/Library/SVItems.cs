@@ -31,7 +31,8 @@ namespace DRAVEVIO.DTM500.Library
         private readonly IAppletItemManager _manager;
         private readonly AppletItemManager _items;
         private readonly int _viewHandle;
-        private readonly Dictionary<string, DTGSVItem> _registered = new Dictionary<string, DTGSVItem>(StringComparer.Ordinal);
+        // In the order of registration; an item may be registered for its value and as shadow side by side.
+        private readonly List<DTGSVItem> _registered = new List<DTGSVItem>();
 
         public DTGSVItems(IAppletItemManager clsAppletItemManager, int lViewHandle)
         {
@@ -67,20 +68,18 @@ namespace DRAVEVIO.DTM500.Library
             return Register(type, itemName, shadow, groupHandle, 0, itemType);
         }
 
-        /// <summary>Registers the view at the item; an item registered before with the other shadow setting is re-registered. Null for unknown items.</summary>
+        /// <summary>Registers the view at the item's value or shadow; a registration of the other kind stays. Null for unknown items.</summary>
         public DTGSVItem Register(DataTypeId type, string itemName, bool shadow, int groupHandle, int cycleTime, DTGSVItemType itemType)
         {
             int handle = 0;
             lock (_registered)
             {
-                DTGSVItem old;
-                if (_registered.TryGetValue(itemName ?? "", out old) && old.Shadow != shadow)
-                    _manager.fncUnRegisterViewAtAppletItem(_viewHandle, old.ItemHandle, old.Shadow);
                 if (_manager.fncRegisterViewAtAppletItem(itemName, shadow, _viewHandle, ref handle, 0, (short)cycleTime) != GeneralCodes.OK)
                     return null;
                 ItemDefinition def = _items.Store.Get(handle).Def;
                 var item = new DTGSVItem(handle, itemName, shadow, groupHandle >= 0 ? groupHandle : def.GroupHandle, itemType);
-                _registered[itemName] = item;
+                _registered.RemoveAll(i => i.ItemName == itemName && i.Shadow == shadow);
+                _registered.Add(item);
                 return item;
             }
         }
@@ -98,23 +97,24 @@ namespace DRAVEVIO.DTM500.Library
             lock (_registered)
             {
                 _manager.fncUnRegisterViewAtAppletItem(_viewHandle, item.ItemHandle, shadow);
-                _registered.Remove(item.ItemName);
+                _registered.RemoveAll(i => i.ItemName == item.ItemName && i.Shadow == shadow);
             }
         }
 
+        /// <summary>The item's registration made last (value or shadow), or null.</summary>
         public DTGSVItem GetItemByName(string itemName)
         {
-            DTGSVItem item;
             lock (_registered)
-                return itemName != null && _registered.TryGetValue(itemName, out item) ? item : null;
+                return _registered.LastOrDefault(i => i.ItemName == itemName);
         }
 
-        /// <summary>An item registered here, else any item of the manager (as registered without shadow), else null.</summary>
+        /// <summary>An item registered here (its registration made last), else any item of the manager (as registered
+        /// without shadow), else null.</summary>
         public DTGSVItem GetItemByHandle(int itemHandle)
         {
             lock (_registered)
             {
-                DTGSVItem item = _registered.Values.FirstOrDefault(i => i.ItemHandle == itemHandle);
+                DTGSVItem item = _registered.LastOrDefault(i => i.ItemHandle == itemHandle);
                 ItemSlot slot = item == null ? _items.Store.Get(itemHandle) : null;
                 return slot == null ? item : new DTGSVItem(itemHandle, slot.Def.Name, false, slot.Def.GroupHandle, DTGSVItemType.general_svd_item);
             }
@@ -132,7 +132,7 @@ namespace DRAVEVIO.DTM500.Library
         {
             lock (_registered)
             {
-                foreach (DTGSVItem item in _registered.Values.ToList())
+                foreach (DTGSVItem item in _registered)
                     _manager.fncUnRegisterViewAtAppletItem(_viewHandle, item.ItemHandle, item.Shadow);
                 _registered.Clear();
             }
@@ -147,8 +147,8 @@ namespace DRAVEVIO.DTM500.Library
             return item == null ? null : GetItemCurrentValue(item.ItemName, item.Shadow);
         }
 
-        /// <summary>The value of the kind the item is registered with here: the device value of a shadow registration
-        /// once it has been read, else the item value.</summary>
+        /// <summary>The value of the kind of the item's registration made last here: the device value of a shadow
+        /// registration once it has been read, else the item value.</summary>
         public object GetItemCurrentValue(string itemName)
         {
             DTGSVItem item = GetItemByName(itemName);
