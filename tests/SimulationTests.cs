@@ -259,5 +259,20 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Part<TextBox>("txtCurrentOut3132Uco").Parent.Enabled, 10));
             });
         }
+
+        [Fact]
+        public void Ok_after_choosing_a_mode_without_apply_switches_the_simulation_off()
+        {
+            Ui.Run(() =>
+            {
+                Open(d => d.SetValue("Coordinator_simulationMode", 6));
+                var combo = Part<ComboBox>("cboSimulationMode");
+                Assert.True(Ui.WaitFor(() => combo.Text == _dtm.Items.GetText("SIMMODE_6"), 10));
+                combo.SelectedIndex = Array.IndexOf(Modes, _dtm.Items.GetText("SIMMODE_1"));
+                Dlg.Answer = text => DialogResult.OK;
+                Press(1);
+                Assert.True(Ui.WaitFor(() => Convert.ToInt32(Device("Coordinator_simulationMode")) == 0, 10));
+            });
+        }
     }
 }

@@ -42,6 +42,11 @@ namespace DRAVEVIO.DTM500.Library
             set { _box.ReadOnly = value; }
         }
 
+        protected override string ObjectName
+        {
+            get { return ObjectNameText; }
+        }
+
         protected override void OnBind()
         {
             _def = Definition(ObjectNameText);

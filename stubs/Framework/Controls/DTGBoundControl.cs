@@ -1,7 +1,8 @@
 // Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
 // and writes it to the item only on Commit - or when a sequence is about to write one of the control's items to
-// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. It lays out one row:
+// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. A value the DTM's code
+// puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. It lays out one row:
 // label, the inner text box or combo box (Inner), unit label and state mark.
 using System;
 using System.Collections;
@@ -63,6 +64,7 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             _manager = manager;
             _manager.BeforeWrite += CommitBeforeWrite;
+            _manager.ValuePut += DiscardOnPut;
             OnBind();
         }
 
@@ -75,6 +77,7 @@ namespace DRAVEVIO.DTM500.Library
             if (_manager == null)
                 return;
             _manager.BeforeWrite -= CommitBeforeWrite;
+            _manager.ValuePut -= DiscardOnPut;
             _manager = null;
             DropPendingEdit();
         }
@@ -92,6 +95,9 @@ namespace DRAVEVIO.DTM500.Library
         public abstract void Discard();
 
         protected abstract void OnBind();
+
+        /// <summary>The item the control shows and edits.</summary>
+        protected abstract string ObjectName { get; }
 
         protected abstract void DropPendingEdit();
 
@@ -155,6 +161,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!IsDisposed && EditState == DataState.Changed && _watched.Exists(items.Contains))
                 Commit();
+        }
+
+        private void DiscardOnPut(string item)
+        {
+            if (!IsDisposed && HasPendingEdit && item == ObjectName)
+                Discard();
         }
 
         protected object Value(string item)

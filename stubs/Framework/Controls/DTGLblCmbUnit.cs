@@ -66,6 +66,11 @@ namespace DRAVEVIO.DTM500.Library
             set { base.Text = value; }
         }
 
+        protected override string ObjectName
+        {
+            get { return ObjectNameCombo; }
+        }
+
         protected override void OnBind()
         {
             _def = Definition(ObjectNameCombo);

@@ -86,6 +86,19 @@ namespace DRAVEVIO.DTM500.Library
             return new Unsubscriber(() => { lock (_lock) _registrations.Remove(registration); });
         }
 
+        /// <summary>Raised after the DTM's code put a value to the item (DTGSVItems.PutItemValue, the Put calls by
+        /// handle): bound controls of the item drop their pending edit and show the value.</summary>
+        public event Action<string> ValuePut;
+
+        internal GeneralCodes PutValue(ItemSlot slot, object value)
+        {
+            GeneralCodes result = Store.Write(slot, value, false);
+            Action<string> handler = ValuePut;
+            if (result == GeneralCodes.OK && handler != null)
+                handler(slot.Def.Name);
+            return result;
+        }
+
         /// <summary>Raised on the UI thread before a sequence step writes these items to the device (the run waits
         /// meanwhile): bound controls commit their valid pending edits of them.</summary>
         public event Action<ICollection<string>> BeforeWrite;
@@ -338,7 +351,7 @@ namespace DRAVEVIO.DTM500.Library
         private GeneralCodes Put(int itemHandle, object value, bool shadow)
         {
             ItemSlot slot = Store.Get(itemHandle);
-            return slot == null ? GeneralCodes.UnknownItem : Store.Write(slot, value, shadow);
+            return slot == null ? GeneralCodes.UnknownItem : shadow ? Store.Write(slot, value, true) : PutValue(slot, value);
         }
 
         public GeneralCodes GetUInt(int itemHandle, ref int value, bool shadow)

@@ -193,11 +193,12 @@ namespace DRAVEVIO.DTM500.Library
             return GetCurrent(itemName, v => Convert.ToInt32(v, CultureInfo.InvariantCulture), ref value);
         }
 
-        /// <summary>Type and range checked write; the views registered at the item are notified of a change.</summary>
+        /// <summary>Type and range checked write; the views registered at the item are notified of a change, its bound
+        /// controls drop their pending edit.</summary>
         public GeneralCodes PutItemValue(string itemName, object value)
         {
             ItemSlot slot = _items.Store.Find(itemName);
-            return slot == null ? GeneralCodes.UnknownItem : _items.Store.Write(slot, value, false);
+            return slot == null ? GeneralCodes.UnknownItem : _items.PutValue(slot, value);
         }
 
         /// <summary>Text of a DDM enumeration table (by table or item name): "0=RES_KEY|1=RES_KEY2|...".</summary>
