@@ -178,7 +178,8 @@ namespace Tests
             });
         }
 
-        // SIL and conductivity have no Apply; OK writes them (conductivity with the TFE sequence).
+        // SIL and conductivity have no Apply; OK writes them (conductivity with the TFE sequence), though the frame
+        // closes the window at once.
         [Theory]
         [InlineData("DIAGNOSISSIL", "cboSILOnOff", "1", Sil)]
         [InlineData("DIAGCONDUCTIVITY", "txtAdjustPoint", "750", "PrimaryCalcs_MAGIC_ConductivityAdjustPoint")]
@@ -187,6 +188,7 @@ namespace Tests
             Ui.Run(() =>
             {
                 Open(key);
+                _dtm.CloseRequested += id => { _window.Close(); _window = null; };
                 Assert.False(Bar(3).Visible);
                 Enter(control, input);
                 Bar(1).PerformClick();

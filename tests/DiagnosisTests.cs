@@ -199,6 +199,7 @@ namespace Tests
                 _dtm.Items.SetValue("Diag_simulationMode", 1);
                 Bar(3).PerformClick();
                 Assert.True(Ui.WaitFor(() => Device("Diag_simulationMode") == 1, 10));
+                Ui.Pump(0.2);
                 Assert.True(_dtm.CloseFunction(_view));
                 _window.Dispose();
                 _window = null;
@@ -219,6 +220,7 @@ namespace Tests
                 _dtm.Items.SetValue("Diag_simulationMode", 1);
                 Bar(3).PerformClick();
                 Assert.True(Ui.WaitFor(() => Device("Diag_simulationMode") == 1, 10));
+                Ui.Pump(0.2);
                 Dlg.Answer = text => DialogResult.Yes;
                 Bar(2).PerformClick();
                 Assert.Contains("Stop the diagnosis simulation and close?", Dlg.Messages);

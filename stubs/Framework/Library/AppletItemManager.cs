@@ -99,8 +99,8 @@ namespace DRAVEVIO.DTM500.Library
             return result;
         }
 
-        /// <summary>Raised on the UI thread before a sequence step writes these items to the device (the run waits
-        /// meanwhile): bound controls commit their valid pending edits of them.</summary>
+        /// <summary>Raised on the UI thread when a sequence that writes these items to the device is started: bound
+        /// controls commit their valid pending edits of them, so the run writes the edits as they stand then.</summary>
         public event Action<ICollection<string>> BeforeWrite;
 
         internal void RaiseBeforeWrite(ICollection<string> items)

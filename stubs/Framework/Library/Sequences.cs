@@ -3,7 +3,8 @@
 //
 // Data/Sequences/*.txt: "[SequenceName]" then one step a line ('#' = comment):
 //   READ item item ...   | READ *    read the items (* = every device item) from the transmitter into their shadows
-//   WRITE item item ...  | WRITE *   write the items' values to the transmitter (AppletItemManager.BeforeWrite first)
+//   WRITE item item ...  | WRITE *   write the items' values to the transmitter (AppletItemManager.BeforeWrite when the
+//                                    run is queued)
 //   COMMAND name arg ... transmitter command (see Transmitter.cs: ADJUST, SET, COPY, DEFAULTS, RESET)
 // A step may start with "RecordName:command " to name the HART record (and command number) its reply is
 // reported through; otherwise the record is "<SequenceName>_<step number>" with command 0.
@@ -146,6 +147,7 @@ namespace DRAVEVIO.DTM500.Library
             }
             if (!_dtm.IsConnected)
                 return GeneralCodes.Error;
+            _dtm.Items.RaiseBeforeWrite(_sequences[name].Where(s => s.Kind == "WRITE").SelectMany(StepItems).Select(s => s.Def.Name).ToList());
             lock (_lock)
             {
                 _queue.Enqueue(name);
@@ -251,8 +253,6 @@ namespace DRAVEVIO.DTM500.Library
             Transmitter device = _dtm.Device;
             int code = 0;
             bool ok = device.Connected;
-            if (ok && step.Kind == "WRITE")
-                _dtm.Items.RaiseBeforeWrite(StepItems(step).Select(s => s.Def.Name).ToList());
             if (ok && step.Kind == "COMMAND")
                 code = device.Command(step.Args.FirstOrDefault() ?? "", step.Args.Skip(1).ToArray());
             else if (ok)
