@@ -350,5 +350,14 @@ namespace Tests
             Bar().AboutToolStripMenuItem.PerformClick();
             Wait(() => about == "DRAVEVIO.DTM500.Library.DTGAbout");
         });
+
+        [Fact]
+        public void ApplyReportsTheChangeToTheAuditTrail() => Run(Setup, () =>
+        {
+            Header("_device");
+            Type("txtDamping", "6.25");
+            Press(3);
+            Wait(() => _dtm.AuditTrail.Contains(Damping + ": 1 -> 6.25"));
+        });
     }
 }

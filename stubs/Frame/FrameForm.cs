@@ -1,7 +1,8 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
 // releases it on close (PrepareToRelease), and offers the frame-driven upload, download, EasySetup download
-// and abort through the always-view's IUploadDownloadHandlingByDriver.
+// and abort through the always-view's IUploadDownloadHandlingByDriver. The status line shows the audit trail
+// entries the views report.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -37,6 +38,7 @@ namespace Frame
             Controls.Add(buttons);
             Controls.Add(_status);
             _dtm.CloseRequested += CloseWindow;
+            _dtm.AuditTrailAdded += entry => _status.Text = "Audit trail: " + entry;
             _menuTimer.Interval = 500;
             _menuTimer.Tick += delegate { ShowFunctions(); };
             _menuTimer.Start();

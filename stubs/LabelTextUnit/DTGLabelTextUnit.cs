@@ -83,7 +83,7 @@ namespace DRAVEVIO.DTM500.Library
             if (_pendingText == null || !TryParse(_def, _pendingText, out value) || !InLimits(_def, value, MinLimt, MaxLimt))
                 return;
             _pendingText = null;
-            Manager.SetValue(ObjectNameText, value);
+            CommitValue(ObjectNameText, value);
             ShowValue();
         }
 

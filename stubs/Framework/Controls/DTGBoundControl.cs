@@ -2,7 +2,8 @@
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
 // and writes it to the item only on Commit - or when a sequence that writes one of the control's items to the
 // device is started (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. A value the DTM's code
-// puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. It lays out one row:
+// puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. A commit that changes the item
+// is reported through Committed (item, old text, new text). It lays out one row:
 // label, the inner text box or combo box (Inner), unit label and state mark.
 using System;
 using System.Collections;
@@ -90,6 +91,22 @@ namespace DRAVEVIO.DTM500.Library
 
         /// <summary>Writes a valid pending edit to its item; an invalid one stays pending.</summary>
         public abstract void Commit();
+
+        /// <summary>Raised when a commit changed the item: item name, old and new value as text.</summary>
+        public event Action<string, string, string> Committed;
+
+        /// <summary>Writes value to the item (Commit); a change is reported through Committed.</summary>
+        protected void CommitValue(string item, object value)
+        {
+            ItemDefinition def = Manager.GetDefinition(item);
+            string from = FormatValue(def, Value(item), -1);
+            if (Manager.SetValue(item, value) != GeneralCodes.OK)
+                return;
+            string to = FormatValue(def, Value(item), -1);
+            Action<string, string, string> handler = Committed;
+            if (from != to && handler != null)
+                handler(item, from, to);
+        }
 
         /// <summary>Drops the pending edit and shows the item's value again.</summary>
         public abstract void Discard();

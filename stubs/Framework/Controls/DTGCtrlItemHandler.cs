@@ -1,5 +1,6 @@
 // Stand-in for the framework's DTGCtrlItemHandler: the invisible control that binds every item-bound control
-// (DTGLabelTextUnit, DTGLblCmbUnit) of a view to the applet item manager and commits or discards their edits.
+// (DTGLabelTextUnit, DTGLblCmbUnit) of a view to the applet item manager and commits or discards their edits. Each
+// committed change goes to the view's audit trail (IResource.PerformAuditTrailVariableEvent).
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -8,6 +9,7 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGCtrlItemHandler : Control
     {
         private readonly List<DTGBoundControl> _bound = new List<DTGBoundControl>();
+        private IResource _resource;
 
         public DTGCtrlItemHandler()
         {
@@ -24,16 +26,29 @@ namespace DRAVEVIO.DTM500.Library
             Control root = view as Control ?? Parent;
             if (manager == null || root == null)
                 return;
+            _resource = view as IResource;
             Collect(root);
             foreach (DTGBoundControl control in _bound)
+            {
+                control.Committed += ReportCommitted;
                 control.Bind(manager);
+            }
         }
 
         public void UnRegister()
         {
             foreach (DTGBoundControl control in _bound)
+            {
+                control.Committed -= ReportCommitted;
                 control.Unbind();
+            }
             _bound.Clear();
+        }
+
+        private void ReportCommitted(string item, string from, string to)
+        {
+            if (_resource != null)
+                _resource.PerformAuditTrailVariableEvent(item, from, to);
         }
 
         /// <summary>InvalidData if a pending edit is unparsable or out of limits, Changed if edits are pending, else COMMITTED.</summary>

@@ -101,7 +101,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!TryConvert(_pendingCode.Value, current == null ? typeof(int) : current.GetType(), out value))
                 return;
             _pendingCode = null;
-            Manager.SetValue(ObjectNameCombo, value);
+            CommitValue(ObjectNameCombo, value);
             ShowValue();
         }
 

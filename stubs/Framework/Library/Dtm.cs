@@ -100,6 +100,9 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Texts of the audit trail events the views reported.</summary>
         public IList<string> AuditTrail { get; } = new List<string>();
 
+        /// <summary>A view reported an audit trail event (its text, as added to AuditTrail).</summary>
+        public event Action<string> AuditTrailAdded;
+
         /// <summary>DTGSVItems.CloseActivex(invokeId): the frame closes that window.</summary>
         public event Action<string> CloseRequested;
 
@@ -276,7 +279,11 @@ namespace DRAVEVIO.DTM500.Library
 
         public void ProcessAuditTrailVariableEvent(string parameterName, string changedFrom, string changedTo)
         {
-            AuditTrail.Add(parameterName + ": " + changedFrom + " -> " + changedTo);
+            string entry = parameterName + ": " + changedFrom + " -> " + changedTo;
+            AuditTrail.Add(entry);
+            Action<string> handler = AuditTrailAdded;
+            if (handler != null)
+                handler(entry);
         }
 
         public void ReleaseStartAlwaysViewRef()
