@@ -359,5 +359,15 @@ namespace Tests
             Press(3);
             Wait(() => _dtm.AuditTrail.Contains(Damping + ": 1 -> 6.25"));
         });
+
+        [Fact]
+        public void StatusBarShowsTheConnectionAndDataSource() => Run(null, () =>
+        {
+            var bar = Find<DTGStatusBar>("dtgStatusBar1");
+            Header("_dataBase");
+            Wait(() => bar.ConnectionState == ConnectionState.Connected && bar.DataSetSource == DataSource.DataSetInDatabase);
+            _dtm.Disconnect();
+            Wait(() => bar.ConnectionState == ConnectionState.DISCONNECTED);
+        });
     }
 }

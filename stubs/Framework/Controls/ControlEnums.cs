@@ -25,13 +25,15 @@ namespace DRAVEVIO.DTM500.Library
     public enum ConnectionState
     {
         NotConnected = 0, DISCONNECTED = 0,
-        ConnectionLost = 1
+        ConnectionLost = 1,
+        Connected = 2
     }
 
     public enum DataSource
     {
         Custom = 0,
-        DataSetInDatabase = 1, LOCALDATABASE = 1
+        DataSetInDatabase = 1, LOCALDATABASE = 1,
+        DataSetInDevice = 2
     }
 
     public enum DeviceDiagnosisStatus

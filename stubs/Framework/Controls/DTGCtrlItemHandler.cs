@@ -1,6 +1,7 @@
 // Stand-in for the framework's DTGCtrlItemHandler: the invisible control that binds every item-bound control
 // (DTGLabelTextUnit, DTGLblCmbUnit) of a view to the applet item manager and commits or discards their edits. Each
-// committed change goes to the view's audit trail (IResource.PerformAuditTrailVariableEvent).
+// committed change goes to the view's audit trail (IResource.PerformAuditTrailVariableEvent). It binds the view's
+// DTGStatusBar too.
 using System.Collections.Generic;
 using System.Windows.Forms;
 
@@ -9,6 +10,7 @@ namespace DRAVEVIO.DTM500.Library
     public class DTGCtrlItemHandler : Control
     {
         private readonly List<DTGBoundControl> _bound = new List<DTGBoundControl>();
+        private readonly List<DTGStatusBar> _statusBars = new List<DTGStatusBar>();
         private IResource _resource;
 
         public DTGCtrlItemHandler()
@@ -18,7 +20,7 @@ namespace DRAVEVIO.DTM500.Library
 
         public bool RegisterStatus { get; set; }
 
-        /// <summary>Binds the bound controls found under view (or under this control's parent).</summary>
+        /// <summary>Binds the bound controls and status bars found under view (or under this control's parent).</summary>
         public void Register(IAppletItemManager appletItemManager, object view)
         {
             UnRegister();
@@ -33,6 +35,8 @@ namespace DRAVEVIO.DTM500.Library
                 control.Committed += ReportCommitted;
                 control.Bind(manager);
             }
+            foreach (DTGStatusBar statusBar in _statusBars)
+                statusBar.Bind(manager);
         }
 
         public void UnRegister()
@@ -43,6 +47,9 @@ namespace DRAVEVIO.DTM500.Library
                 control.Unbind();
             }
             _bound.Clear();
+            foreach (DTGStatusBar statusBar in _statusBars)
+                statusBar.Unbind();
+            _statusBars.Clear();
         }
 
         private void ReportCommitted(string item, string from, string to)
@@ -85,6 +92,8 @@ namespace DRAVEVIO.DTM500.Library
                 DTGBoundControl bound = child as DTGBoundControl;
                 if (bound != null)
                     _bound.Add(bound);
+                else if (child is DTGStatusBar)
+                    _statusBars.Add((DTGStatusBar)child);
                 else
                     Collect(child);
             }

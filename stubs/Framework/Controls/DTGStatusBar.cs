@@ -1,5 +1,9 @@
 // Stand-in for the framework's DTGStatusBar: a status strip showing connection, data source, diagnosis status,
-// data set, user role and a progress bar, as its properties are set.
+// data set, user role and a progress bar, as its properties are set. Bound by the view's DTGCtrlItemHandler, it
+// shows the DTM's connection state (&&private&&Connect) and the data source (&&private&&CurrentSource: 1 database,
+// 2 device) as they are.
+using System;
+using System.Collections.Generic;
 using System.Windows.Forms;
 
 namespace DRAVEVIO.DTM500.Library
@@ -18,6 +22,7 @@ namespace DRAVEVIO.DTM500.Library
         private DeviceDiagnosisStatus _deviceDiagnosisStatus;
         private InstanceDataSet _instanceDataSet;
         private string _userRole = "";
+        private readonly List<IDisposable> _subscriptions = new List<IDisposable>();
 
         public DTGStatusBar()
         {
@@ -43,10 +48,42 @@ namespace DRAVEVIO.DTM500.Library
         public int ProgressBarMinimum { get { return _progress.Minimum; } set { _progress.Minimum = value; } }
         public int ProgressBarValue { get { return _progress.Value; } set { _progress.Value = System.Math.Max(_progress.Minimum, System.Math.Min(_progress.Maximum, value)); } }
 
+        internal void Bind(AppletItemManager manager)
+        {
+            Unbind();
+            Action show = () =>
+            {
+                if (IsDisposed)
+                    return;
+                ConnectionState = Convert.ToInt32(manager.GetValue("&&private&&Connect")) == (int)ConnectState.ONLINE
+                    ? ConnectionState.Connected : ConnectionState.DISCONNECTED;
+                DataSetSource = (DataSource)Convert.ToInt32(manager.GetValue("&&private&&CurrentSource"));
+            };
+            _subscriptions.Add(manager.Subscribe("&&private&&Connect", show, 0));
+            _subscriptions.Add(manager.Subscribe("&&private&&CurrentSource", show, 0));
+            show();
+        }
+
+        internal void Unbind()
+        {
+            foreach (IDisposable subscription in _subscriptions)
+                subscription.Dispose();
+            _subscriptions.Clear();
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing)
+                Unbind();
+            base.Dispose(disposing);
+        }
+
         private void ShowState()
         {
-            _connection.Text = _connectionState.ToString();
-            _source.Text = _dataSetSource.ToString();
+            _connection.Text = _connectionState == ConnectionState.Connected ? "Connected"
+                : _connectionState == ConnectionState.ConnectionLost ? "Connection lost" : "Disconnected";
+            _source.Text = _dataSetSource == DataSource.DataSetInDevice ? "Device"
+                : _dataSetSource == DataSource.DataSetInDatabase ? "Database" : _dataSetSource.ToString();
             _diagnosis.Text = _deviceDiagnosisStatus.ToString();
             _dataSet.Text = _instanceDataSet.ToString();
             _role.Text = _userRole;
