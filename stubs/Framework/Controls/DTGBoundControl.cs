@@ -1,10 +1,10 @@
 // Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
 // and writes it to the item only on Commit - or when a sequence that writes one of the control's items to the
-// device is started (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. A value the DTM's code
-// puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. A commit that changes the item
-// is reported through Committed (item, old text, new text). It lays out one row:
-// label, the inner text box or combo box (Inner), unit label and state mark.
+// device is started (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. A value the
+// DTM's code puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. A commit that
+// changes the item is reported through Committed (item, old text, new text). It lays out one row: label, the
+// inner text box or combo box (Inner), unit label and state mark.
 using System;
 using System.Collections;
 using System.Collections.Generic;

@@ -68,7 +68,8 @@ namespace DRAVEVIO.DTM500.Library
             return Register(type, itemName, shadow, groupHandle, 0, itemType);
         }
 
-        /// <summary>Registers the view at the item's value or shadow; a registration of the other kind stays. Null for unknown items.</summary>
+        /// <summary>Registers the view at the item's value or shadow; a registration of the other kind stays. Null for
+        /// unknown items.</summary>
         public DTGSVItem Register(DataTypeId type, string itemName, bool shadow, int groupHandle, int cycleTime, DTGSVItemType itemType)
         {
             int handle = 0;

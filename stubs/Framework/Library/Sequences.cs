@@ -147,7 +147,8 @@ namespace DRAVEVIO.DTM500.Library
             }
             if (!_dtm.IsConnected)
                 return GeneralCodes.Error;
-            _dtm.Items.RaiseBeforeWrite(_sequences[name].Where(s => s.Kind == "WRITE").SelectMany(StepItems).Select(s => s.Def.Name).ToList());
+            _dtm.Items.RaiseBeforeWrite(_sequences[name].Where(s => s.Kind == "WRITE").SelectMany(StepItems)
+                .Select(s => s.Def.Name).ToList());
             lock (_lock)
             {
                 _queue.Enqueue(name);
