@@ -451,5 +451,24 @@ namespace Tests
             Assert.NotEqual(DataState.Changed, Status());
             Assert.NotEqual("VALID-TAG", Item("PhysicalBlockFEB_transmTxTag"));
         });
+
+        [Fact]
+        public void ApplyReportsTheChangeToTheAuditTrail() => Run(Setup, () =>
+        {
+            Header("_device");
+            Type("txtDamping", "6.25");
+            Press(3);
+            Wait(() => _dtm.AuditTrail.Contains(Damping + ": 1 -> 6.25"));
+        });
+
+        [Fact]
+        public void StatusBarShowsTheConnectionAndDataSource() => Run(null, () =>
+        {
+            var bar = Find<DTGStatusBar>("dtgStatusBar1");
+            Header("_dataBase");
+            Wait(() => bar.ConnectionState == ConnectionState.Connected && bar.DataSetSource == DataSource.DataSetInDatabase);
+            _dtm.Disconnect();
+            Wait(() => bar.ConnectionState == ConnectionState.DISCONNECTED);
+        });
     }
 }

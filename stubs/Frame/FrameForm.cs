@@ -3,7 +3,8 @@
 // releases it on close (PrepareToRelease) or when the view asks to close (DTGSVItems.CloseActivex), carries
 // out the Connect, Disconnect and About menus, hands the DTM the user level, FDT lock, language (country
 // code) and the instance's tag and descriptor, and offers the frame-driven upload, download, EasySetup
-// download and abort through the always-view's IUploadDownloadHandlingByDriver.
+// download and abort through the always-view's IUploadDownloadHandlingByDriver. The status line shows the
+// audit trail entries the views report.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -46,6 +47,7 @@ namespace Frame
             Controls.Add(buttons);
             Controls.Add(_status);
             _dtm.CloseRequested += CloseWindow;
+            _dtm.AuditTrailAdded += entry => _status.Text = "Audit trail: " + entry;
             _menuTimer.Interval = 500;
             _menuTimer.Tick += delegate { ShowFunctions(); };
             _menuTimer.Start();

@@ -1,8 +1,10 @@
 // Stand-in for the framework's item-bound control base (DRAVEVIO.DTM500.Library): what DTGLabelTextUnit and
 // DTGLblCmbUnit share. A bound control shows items of an AppletItemManager, keeps the user's edit pending
-// and writes it to the item only on Commit - or when a sequence is about to write one of the control's items to
-// the device (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. It lays out one row:
-// label, the inner text box or combo box (Inner), unit label and state mark.
+// and writes it to the item only on Commit - or when a sequence that writes one of the control's items to the
+// device is started (AppletItemManager.BeforeWrite): then a valid pending edit is committed first. A value the
+// DTM's code puts to the control's item (AppletItemManager.ValuePut) replaces its pending edit. A commit that
+// changes the item is reported through Committed (item, old text, new text). It lays out one row: label, the
+// inner text box or combo box (Inner), unit label and state mark.
 using System;
 using System.Collections;
 using System.Collections.Generic;
@@ -63,6 +65,7 @@ namespace DRAVEVIO.DTM500.Library
                 return;
             _manager = manager;
             _manager.BeforeWrite += CommitBeforeWrite;
+            _manager.ValuePut += DiscardOnPut;
             OnBind();
         }
 
@@ -75,6 +78,7 @@ namespace DRAVEVIO.DTM500.Library
             if (_manager == null)
                 return;
             _manager.BeforeWrite -= CommitBeforeWrite;
+            _manager.ValuePut -= DiscardOnPut;
             _manager = null;
             DropPendingEdit();
         }
@@ -88,10 +92,29 @@ namespace DRAVEVIO.DTM500.Library
         /// <summary>Writes a valid pending edit to its item; an invalid one stays pending.</summary>
         public abstract void Commit();
 
+        /// <summary>Raised when a commit changed the item: item name, old and new value as text.</summary>
+        public event Action<string, string, string> Committed;
+
+        /// <summary>Writes value to the item (Commit); a change is reported through Committed.</summary>
+        protected void CommitValue(string item, object value)
+        {
+            ItemDefinition def = Manager.GetDefinition(item);
+            string from = FormatValue(def, Value(item), -1);
+            if (Manager.SetValue(item, value) != GeneralCodes.OK)
+                return;
+            string to = FormatValue(def, Value(item), -1);
+            Action<string, string, string> handler = Committed;
+            if (from != to && handler != null)
+                handler(item, from, to);
+        }
+
         /// <summary>Drops the pending edit and shows the item's value again.</summary>
         public abstract void Discard();
 
         protected abstract void OnBind();
+
+        /// <summary>The item the control shows and edits.</summary>
+        protected abstract string ObjectName { get; }
 
         protected abstract void DropPendingEdit();
 
@@ -155,6 +178,12 @@ namespace DRAVEVIO.DTM500.Library
         {
             if (!IsDisposed && EditState == DataState.Changed && _watched.Exists(items.Contains))
                 Commit();
+        }
+
+        private void DiscardOnPut(string item)
+        {
+            if (!IsDisposed && HasPendingEdit && item == ObjectName)
+                Discard();
         }
 
         protected object Value(string item)

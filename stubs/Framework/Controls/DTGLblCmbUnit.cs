@@ -66,6 +66,11 @@ namespace DRAVEVIO.DTM500.Library
             set { base.Text = value; }
         }
 
+        protected override string ObjectName
+        {
+            get { return ObjectNameCombo; }
+        }
+
         protected override void OnBind()
         {
             _def = Definition(ObjectNameCombo);
@@ -96,7 +101,7 @@ namespace DRAVEVIO.DTM500.Library
             if (!TryConvert(_pendingCode.Value, current == null ? typeof(int) : current.GetType(), out value))
                 return;
             _pendingCode = null;
-            Manager.SetValue(ObjectNameCombo, value);
+            CommitValue(ObjectNameCombo, value);
             ShowValue();
         }
 
