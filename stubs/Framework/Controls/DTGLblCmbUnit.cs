@@ -186,7 +186,8 @@ namespace DRAVEVIO.DTM500.Library
         public IFormatProvider FormatInfo { get { return _combo.FormatInfo; } set { _combo.FormatInfo = value; } }
         public bool FormattingEnabled { get { return _combo.FormattingEnabled; } set { _combo.FormattingEnabled = value; } }
         public bool IntegralHeight { get { return _combo.IntegralHeight; } set { _combo.IntegralHeight = value; } }
-        public int ItemHeight { get { return _combo.ItemHeight; } set { _combo.ItemHeight = value; } }
+        // As in WinForms, a normally drawn list keeps its own item height (under Mono a set one blanks the entries).
+        public int ItemHeight { get { return _combo.ItemHeight; } set { if (DrawMode != DrawMode.Normal) _combo.ItemHeight = value; } }
         public int MaxDropDownItems { get { return _combo.MaxDropDownItems; } set { _combo.MaxDropDownItems = value; } }
         public int MaxLength { get { return _combo.MaxLength; } set { _combo.MaxLength = value; } }
         public bool Sorted { get { return _combo.Sorted; } set { _combo.Sorted = value; } }
