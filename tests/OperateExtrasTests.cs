@@ -128,6 +128,9 @@ namespace Tests
                     Open("ExporttToCSV");
                     _dtm.Device.SetValue("PhysicalBlockFEB_sensorTag", "TAG-4711");
                     _dtm.Device.SetValue("FrontendCalcs_QmMaxAlarm", 81.5);
+                    _dtm.Device.SetValue("Totalizer_totQvDispFwd", 1.5205);
+                    _dtm.Device.SetValue("Coordinator_digitalOut1Mode", 3);
+                    _dtm.Device.SetValue("DigitalOutput_DO1_Frequency", 250);
                     ((IAlwaysView)_dtm.StartAlwaysView).StartSequence("Parameterize_Upload");
                     Assert.True(Ui.WaitFor(() => Equals(_dtm.Items.GetValue("PhysicalBlockFEB_sensorTag"), "TAG-4711"), 10));
                     Dlg.SaveFileName = "";
@@ -140,31 +143,6 @@ namespace Tests
                 string[] lines = File.ReadAllLines(path);
                 Assert.Contains(lines, l => l.EndsWith(";TAG-4711"));
                 Assert.Contains(lines, l => l.EndsWith(";81.5;%"));
-            }
-            finally
-            {
-                Dlg.SaveFileName = null;
-                File.Delete(path);
-            }
-        }
-
-        [Fact]
-        public void Dump_writes_the_totalizers_and_the_frequency_as_the_device_holds_them()
-        {
-            string path = Path.Combine(Path.GetTempPath(), "dump-" + Guid.NewGuid().ToString("N") + ".csv");
-            try
-            {
-                Ui.Run(() =>
-                {
-                    Open("ExporttToCSV");
-                    _dtm.Device.SetValue("Coordinator_digitalOut1Mode", 3);
-                    _dtm.Device.SetValue("DigitalOutput_DO1_Frequency", 250);
-                    ((IAlwaysView)_dtm.StartAlwaysView).StartSequence("Parameterize_Upload");
-                    Assert.True(Ui.WaitFor(() => Convert.ToInt32(_dtm.Items.GetValue("Coordinator_digitalOut1Mode")) == 3, 10));
-                    Dlg.SaveFileName = path;
-                    Find<Button>("btnExportToCSV").PerformClick();
-                });
-                string[] lines = File.ReadAllLines(path);
                 Assert.Contains(lines, l => l.EndsWith(";1.5205;m3"));
                 Assert.Contains(lines, l => l.EndsWith(";250;Hz"));
             }
