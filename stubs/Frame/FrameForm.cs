@@ -1,10 +1,10 @@
 // Stand-in for the FDT frame application: it loads the DTM object, lists the DTM's functions with their
 // menu states, opens a function's view in a window (IDtmActiveXControl.Init through Dtm.OpenFunction),
-// releases it on close (PrepareToRelease) or when the view asks to close (DTGSVItems.CloseActivex), carries
-// out the Connect, Disconnect and About menus, hands the DTM the user level, FDT lock, language (country
-// code) and the instance's tag and descriptor, and offers the frame-driven upload, download, EasySetup
-// download and abort through the always-view's IUploadDownloadHandlingByDriver. The status line shows the
-// audit trail entries the views report.
+// releases it (PrepareToRelease) when its window or the frame closes or when the view asks to close
+// (DTGSVItems.CloseActivex), carries out the Connect, Disconnect and About menus, hands the DTM the user
+// level, FDT lock, language (country code) and the instance's tag and descriptor, and offers the frame-driven
+// upload, download, EasySetup download and abort through the always-view's IUploadDownloadHandlingByDriver.
+// The status line shows the audit trail entries the views report.
 using System;
 using System.Collections.Generic;
 using System.Drawing;
@@ -48,6 +48,14 @@ namespace Frame
             Controls.Add(_status);
             _dtm.CloseRequested += CloseWindow;
             _dtm.AuditTrailAdded += entry => _status.Text = "Audit trail: " + entry;
+            // Closing the frame releases each open view as its window's close box does; a view that stays open
+            // keeps the frame open.
+            FormClosing += delegate(object sender, FormClosingEventArgs e)
+            {
+                foreach (Form window in new List<Form>(_windows.Values))
+                    window.Close();
+                e.Cancel = _windows.Count > 0;
+            };
             _menuTimer.Interval = 500;
             _menuTimer.Tick += delegate { ShowFunctions(); };
             _menuTimer.Start();
