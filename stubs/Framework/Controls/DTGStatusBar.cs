@@ -55,8 +55,7 @@ namespace DRAVEVIO.DTM500.Library
             {
                 if (IsDisposed)
                     return;
-                ConnectionState = Convert.ToInt32(manager.GetValue("&&private&&Connect")) == (int)ConnectState.ONLINE
-                    ? ConnectionState.Connected : ConnectionState.DISCONNECTED;
+                ConnectionState = manager.Dtm.IsConnected ? ConnectionState.Connected : ConnectionState.DISCONNECTED;
                 DataSetSource = (DataSource)Convert.ToInt32(manager.GetValue("&&private&&CurrentSource"));
             };
             _subscriptions.Add(manager.Subscribe("&&private&&Connect", show, 0));
