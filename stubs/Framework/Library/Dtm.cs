@@ -136,6 +136,9 @@ namespace DRAVEVIO.DTM500.Library
         {
             Type type = Type.GetType(Setting("StartAlwaysView"), true);
             _startAlwaysView = Activator.CreateInstance(type);
+            // The frame's tag and descriptor of this instance start as the instance's TAG and descriptor.
+            SetPrivate("&&private_PM&&TagName", _store.Read(_store.Find("TAG"), false));
+            SetPrivate("&&private_PM&&Descriptor", _store.Read(_store.Find("descriptor"), false));
             ((IDTMStartAlwaysCallback)_startAlwaysView).Initialize(this);
             // Registering its items gives the view their start values (user level, country code).
             Items.fncRegisterView((IView)_startAlwaysView);
