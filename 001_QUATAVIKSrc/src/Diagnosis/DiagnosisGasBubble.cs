@@ -215,13 +215,27 @@ namespace QUATAVIK.Src.Diagnosis
                                         _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATIONAL,
                                             "Not Able to Read Adjust Set Values");
                                     }
-                                    btnStartGasBAdjust.Enabled = true;
                                 }
                             }
                             // Runs whether or not the read succeeded; on failure the bar gets the
                             // initial 0, because the out value is only replaced by a successful
                             // read.
-                            barControlGasBAdj.Value = iProgressvalue;
+                            MethodInvoker objProgressInvoker = delegate
+                            {
+                                if (iProgressvalue >= 100)
+                                {
+                                    btnStartGasBAdjust.Enabled = true;
+                                }
+                                barControlGasBAdj.Value = iProgressvalue;
+                            };
+                            if (InvokeRequired)
+                            {
+                                BeginInvoke(objProgressInvoker);
+                            }
+                            else
+                            {
+                                objProgressInvoker();
+                            }
                         }
                         break;
                 }
