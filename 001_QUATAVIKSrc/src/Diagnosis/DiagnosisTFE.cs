@@ -183,13 +183,11 @@ namespace QUATAVIK.Src.Diagnosis
                                 {
                                     _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Not Able to Read Adjust Set Values");
                                 }
-                                btnAdjustTfe.Enabled = true;
-                                btnStartTfeAdjust.Enabled = true;
                             }
                         }
                         // This runs on both branches. If reading the value fails, progressdata
                         // keeps its initial 0 and the bar is reset to 0.
-                        barControlTfeAdj.Value = progressdata;
+                        UpdateTfeAdjustProgress(progressdata);
                         break;
                     default:
                         break;
@@ -291,6 +289,21 @@ namespace QUATAVIK.Src.Diagnosis
             }
             btnAdjustTfe.Enabled = false;
             btnStartTfeAdjust.Enabled = false;
+        }
+
+        private void UpdateTfeAdjustProgress(int progress)
+        {
+            if (InvokeRequired)
+            {
+                BeginInvoke(new Action<int>(UpdateTfeAdjustProgress), progress);
+                return;
+            }
+            if (progress >= 100)
+            {
+                btnAdjustTfe.Enabled = true;
+                btnStartTfeAdjust.Enabled = true;
+            }
+            barControlTfeAdj.Value = progress;
         }
 
         /// <summary>
