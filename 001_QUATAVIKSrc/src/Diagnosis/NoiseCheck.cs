@@ -135,6 +135,11 @@ namespace QUATAVIK.Src.Diagnosis
                 switch (strItemName)
                 {
                     case "Primarycalcs_GroundingCheckResults_progressTimer":
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke((MethodInvoker)delegate { NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); });
+                            break;
+                        }
                         intSuccess = _objAppItemManager.GetUInt(lAppletItemHandle, ref intVal, true);
                         if (intSuccess == GeneralCodes.OK)
                         {
