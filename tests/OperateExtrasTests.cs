@@ -131,6 +131,7 @@ namespace Tests
                     _dtm.Device.SetValue("Totalizer_totQvDispFwd", 1.5205);
                     _dtm.Device.SetValue("Coordinator_digitalOut1Mode", 3);
                     _dtm.Device.SetValue("DigitalOutput_DO1_Frequency", 250);
+                    _dtm.Device.SetValue("DiagnosisServices_digitalOut_DO1_InHouseTempAlarmBehaviour", 1);
                     ((IAlwaysView)_dtm.StartAlwaysView).StartSequence("Parameterize_Upload");
                     Assert.True(Ui.WaitFor(() => Equals(_dtm.Items.GetValue("PhysicalBlockFEB_sensorTag"), "TAG-4711"), 10));
                     Dlg.SaveFileName = "";
@@ -145,6 +146,7 @@ namespace Tests
                 Assert.Contains(lines, l => l.EndsWith(";81.5;%"));
                 Assert.Contains(lines, l => l.EndsWith(";1.5205;m3"));
                 Assert.Contains(lines, l => l.EndsWith(";250;Hz"));
+                Assert.Equal(";;;Inhouse Temperature;On", lines.First(l => l.StartsWith(";;;Inhouse Temperature;")));
             }
             finally
             {

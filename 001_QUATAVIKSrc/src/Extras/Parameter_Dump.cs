@@ -1108,7 +1108,7 @@ namespace QUATAVIK.Src.Extras
                         "DIGITALOUTPUT_DO_TABLE");
             strmWriter.WriteLine(";;;Inhouse Temperature;" + DTMHelper.ObjAlwaysView.LoadResString(
                 DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
-                    DTMHelper.GetUIntObjectValue("DiagnosisServices_digitalOut_DO2_InHouseTempAlarmBehaviour"))));
+                    DTMHelper.GetUIntObjectValue("DiagnosisServices_digitalOut_DO1_InHouseTempAlarmBehaviour"))));
 
 
             strmWriter.WriteLine(";...Dig.Out 51/52");
@@ -1289,7 +1289,7 @@ namespace QUATAVIK.Src.Extras
                                 "DIGITALOUTPUT_DO_TABLE");
                     strmWriter.WriteLine(";;;Inhouse Temperature;" + DTMHelper.ObjAlwaysView.LoadResString(
                         DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
-                            DTMHelper.GetUIntObjectValue("DiagnosisServices_digitalOut_DO2_InHouseTempAlarmBehaviour"))));
+                            DTMHelper.GetUIntObjectValue("DiagnosisServices_digitalOut_DO3_InHouseTempAlarmBehaviour"))));
                 }
             }
             if (objAlwaysView.TransmitterTypeValue == AlwaysView.TransmitterType.HART)
