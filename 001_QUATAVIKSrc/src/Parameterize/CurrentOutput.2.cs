@@ -173,6 +173,15 @@ namespace QUATAVIK.Src.Parameterize
 
                         break;
 
+                    // A land change re-runs the slot check for whichever slot currently applies.
+                    case "PrimaryCalcs_land":
+                        if (DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false) == 2 &&
+                            DTMHelper.ConvertOctetArrayToList(m_UiMgr.ReadObject("PhysicalBlock_identificationcardSlot1", false)).Count <= 6)
+                        {
+                            goto case "PhysicalBlock_identificationcardSlot1";
+                        }
+                        goto case "PhysicalBlock_identificationcardSlot2";
+
                     // Simulation mode changes are forwarded with the original notification
                     // arguments, although the handler reads the mode itself and does not use them.
                     case "currentSimulationMode":
