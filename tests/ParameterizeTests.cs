@@ -217,6 +217,8 @@ namespace Tests
             Assert.False(Shown("btnDigIn"));
             Set("PrimaryCalcs_HASH_BackwardsCompEnabledState", 0u);
             Assert.False(Find<Button>("btnSnsrSetup").Enabled);
+            Show("DEVICE_INFO_TRANSMITTER");
+            Assert.False(Shown("txtOptionCard1FWCRC"));
         });
 
         [Fact]

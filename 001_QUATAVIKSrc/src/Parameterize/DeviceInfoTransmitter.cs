@@ -15,6 +15,7 @@ namespace QUATAVIK.Src.Parameterize
         private IAppletItemManager _objAppItemManager; //instance of the AppletItemManager which provides us with functions from the DTM Framework
         private IAlwaysView _objAlwaysView;
         private const string COMPONENT_NAME = "Device Info - Transmitter";
+        private Point _ptTransmitterHardwareVersion, _ptFWFrontEndVerCRC, _ptBootloaderFrontendVer, _ptHWFrontendVer;
         private readonly DTGDebuggerHelper _objDebugger = DTGDebuggerHelper.GetInstance;
         
         #endregion
@@ -68,6 +69,10 @@ namespace QUATAVIK.Src.Parameterize
             // The border of the span field is removed after InitializeComponent, so this overrides
             // whatever the designer set.
             txtTxSpan1.BorderStyle = BorderStyle.None;
+            _ptTransmitterHardwareVersion = txtTransmitterHardwareVersion.Location;
+            _ptFWFrontEndVerCRC = txtFWFrontEndVerCRC.Location;
+            _ptBootloaderFrontendVer = txtBootloaderFrontendVer.Location;
+            _ptHWFrontendVer = txtHWFrontendVer.Location;
 
         }
 
@@ -116,12 +121,14 @@ namespace QUATAVIK.Src.Parameterize
                 string objStrAppletItemName;
                 _objAppItemManager.GetItemName(lAppletItemHandle, out objStrAppletItemName);
                 // This view was registered for the option card slot items and
-                // dummyobjectforregistration as well, but only a change of the transmitter type
-                // reaches TransmitterTypeChanged. The option card visibility is only re-evaluated
-                // when the type changes.
+                // dummyobjectforregistration as well. A change of the transmitter type or of an
+                // option card slot reaches TransmitterTypeChanged, which re-evaluates the option
+                // card visibility.
                 switch (objStrAppletItemName)
                 {
                     case "PhysicalBlockFEB_transmType":
+                    case "PhysicalBlock_optioncardSlot1":
+                    case "PhysicalBlock_optioncardSlot2":
                         // The notification can arrive off the UI thread. BeginInvoke queues the
                         // handler without blocking the caller, so the controls are only touched on
                         // the thread that owns them.
@@ -300,8 +307,12 @@ namespace QUATAVIK.Src.Parameterize
                     txtOptionCard2FWVer.Visible = false;
                     }
 
-                // Only the group sizes are restored here. The front-end fields keep any positions
-                // set by an earlier Ultrasonic pass.
+                // The group sizes and the front-end field positions from the designer are restored
+                // here.
+                txtTransmitterHardwareVersion.Location = _ptTransmitterHardwareVersion;
+                txtFWFrontEndVerCRC.Location = _ptFWFrontEndVerCRC;
+                txtBootloaderFrontendVer.Location = _ptBootloaderFrontendVer;
+                txtHWFrontendVer.Location = _ptHWFrontendVer;
                 grpTransmitterVersion.Size = new Size(801, 238);
                 grpCalibration.Location = new Point(15, 350);
                 grpTransmitter.Size = new Size(826, 594);
