@@ -1282,6 +1282,8 @@ namespace QUATAVIK.Src.Parameterize
                 }
                 else
                 {
+                    _labelTextID = _objAlwaysView.LoadResString(((DRAVEVIO.DTM500.Library.DTGLblCmbUnit)cntrl).LabelTextId);
+                    _value = GetValueFromObject(((DRAVEVIO.DTM500.Library.DTGLblCmbUnit)cntrl).ObjectNameCombo);
                     if (((DRAVEVIO.DTM500.Library.DTGLblCmbUnit)cntrl).UnitTextId == "")
                     {
                         if (((DRAVEVIO.DTM500.Library.DTGLblCmbUnit)cntrl).ObjectNameUnit != string.Empty)
