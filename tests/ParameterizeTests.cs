@@ -303,6 +303,8 @@ namespace Tests
             Wait(() => Device("totalizer_totBatchPresetTarget") == 250);
             Set("Totalizer_totBatchMode", 0u);
             Assert.False(Find<Button>("btnStartBatching").Enabled);
+            Set("PrimaryCalcs_DensiMassEnabledState", 0u);
+            Assert.Equal(new[] { 1, 1, 0, 1, 0, 0 }, (int[])Item("&&ObjectLimit&&Totalizer_totBatchMode"));
         });
 
         [Fact]

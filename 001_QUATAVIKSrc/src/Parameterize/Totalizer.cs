@@ -64,8 +64,19 @@ namespace QUATAVIK.Src.Parameterize
                 switch (sItem)
                 {
 
-                    // "PrimaryCalcs_DensiMassEnabledState" is registered for notification, but it
-                    // has no case here, so its changes are ignored.
+                    // "PrimaryCalcs_DensiMassEnabledState" rewrites the limit object of the batch
+                    // mode.
+                    case "PrimaryCalcs_DensiMassEnabledState":
+                        if (InvokeRequired)
+                        {
+                            MethodInvoker mi = new MethodInvoker(DensiMassOnOffChanged);
+                            BeginInvoke(mi);
+                        }
+                        else
+                        {
+                            DensiMassOnOffChanged();
+                        }
+                        break;
                     case "PrimaryCalcs_BatchFlowEnabledState":
                         if (InvokeRequired)
                         {
