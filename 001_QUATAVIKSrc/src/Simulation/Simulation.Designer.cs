@@ -441,12 +441,23 @@ namespace QUATAVIK.Src.Simulation
     /// <remarks>This method closes the activeX after showing appropriate messages on exceptions</remarks>
         private void CloseOnError(Exception ex)
         {
-            _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.svrSevWarning,
-                                _objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
-            _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.svrityError, "Exception:" + ex.Message);
-            _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.svrityError, "Stack Trace :" + ex.StackTrace);
-            DtgButtonControl1CancelButtonClick(new object(), new EventArgs());
+            if (_closingOnError) return;
+            _closingOnError = true;
+            try
+            {
+                _objDlg.DTGErrorMsg(_objAlwaysView.LoadResString("DTM_DIAGNOSIS"), SeverityLevel.svrSevWarning,
+                                    _objAlwaysView.LoadResString("DTM_FATAL_ERROR"));
+                _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.svrityError, "Exception:" + ex.Message);
+                _objDebugger.DTGDebugMessage(STR_COMPONENT_NAME, Severity.svrityError, "Stack Trace :" + ex.StackTrace);
+                DtgButtonControl1CancelButtonClick(new object(), new EventArgs());
+            }
+            finally
+            {
+                _closingOnError = false;
+            }
         }
+
+        private bool _closingOnError;
         
         /// <summary>
         /// Clean up the resources...
