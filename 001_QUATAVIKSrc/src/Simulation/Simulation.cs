@@ -469,7 +469,8 @@ namespace QUATAVIK.Src.Simulation
 				// After a normal run the field is already null, so this block does nothing.
 				if (_objSvItems != null)
 				{
-					_objSvItems.AppletItemManager.fncUnRegisterView(this);
+					if (_objSvItems.AppletItemManager != null)
+						_objSvItems.AppletItemManager.fncUnRegisterView(this);
 					_objSvItems.Dispose();
 					_objSvItems = null;
 				}
