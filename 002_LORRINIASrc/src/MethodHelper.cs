@@ -450,7 +450,7 @@ namespace LORRINIA.Src
             // as a mismatch.
             if (arrBase == null && arrCmp == null)
                 return false;
-            else if (arrBase != null && (arrCmp.Length != arrBase.Length))
+            else if (arrBase != null && (arrCmp == null || arrCmp.Length != arrBase.Length))
                 return false;
             else
             {
