@@ -37,8 +37,8 @@ namespace LORRINIA.Src
         private readonly DTGSequenceManager _sequenceManager;
         /// <summary>
         /// Shared by every record and by the busy, access-restricted and default paths, so their
-        /// failures add up toward the same limit of three. It is reset only after the fourth
-        /// failure.
+        /// failures add up toward the same limit of three. It is reset after the fourth
+        /// failure and on every successful reply.
         /// </summary>
         private int _intRetryCount;
 
@@ -221,7 +221,7 @@ namespace LORRINIA.Src
                     if (result == DialogResult.Abort || result == DialogResult.OK)
                     {
                         string sequenceName =
-                            Helper.CurrentSequenceName;
+                            Helper.CurrentSequenceName ?? string.Empty;
                         _objDebugger.DTGDebugMessage("HandleResponseHART Method ", Severity.Normal, " Inside if (!string.IsNullOrEmpty(message)):" + sequenceName);
                         AbortSequenceForRecord(responCode, currentRecord.Identifier);
                         currentRecord.DoAction(rState);
@@ -297,10 +297,10 @@ namespace LORRINIA.Src
                                    + _strCommand + commandNumber + "\n"
                                    + _strCommunicationErr + "," + _strResponseMessage);
 
-                    // Masking with 64 can only give 0 or 64. For example, 192 & 64 = 64 selects
-                    // the parity text, and 128 & 64 = 0 selects "error not identified" with
-                    // Success. The other cases cannot be reached.
-                    switch (intRespCode & 64)
+                    // Masking with 127 keeps the error bits below the communication flag. A single
+                    // set bit selects its text, no bit selects "error not identified" with
+                    // Success, and several bits fall to the default case.
+                    switch (intRespCode & 127)
                     {
                         case 0:
                             responseMessage = responseMessage + _strErrorNotIdentified;
@@ -383,6 +383,7 @@ namespace LORRINIA.Src
             switch (intRespCode)
             {
                 case 0:
+                    _intRetryCount = 0;
                     rState = RecordState.Success;
                     currentRecord.DoAction(rState);
                     return string.Empty;
