@@ -91,6 +91,11 @@ namespace QUATAVIK.Src.Parameterize
                     // Zero-adjust progress arrives as a number; reaching 100 or more ends the
                     // adjustment.
                     case "FrontendCalcs_QmSystemZeroAdjustResults_progressTimer":
+                        if (InvokeRequired)
+                        {
+                            BeginInvoke(new MethodInvoker(() => ((IView)this).NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong)));
+                            break;
+                        }
                         enmRetCode = _objAppManager.GetUInt(lAppletItemHandle, ref intValue, true);
                         if (enmRetCode != GeneralCodes.DTG_GC_OK)
                         {
