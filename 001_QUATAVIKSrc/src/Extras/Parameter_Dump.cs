@@ -1683,7 +1683,7 @@ namespace QUATAVIK.Src.Extras
                 outputParameterEnumValue =
                   DTMHelper.objSvItems.FncEnumFromDdm2String(
                       "_TSTATE");
-                strmWriter.WriteLine(";;;Digital Input V1/V2 State ;" + DTMHelper.ObjAlwaysView.LoadResString(
+                strmWriter.WriteLine(";;;Digital Input V3/V4 State ;" + DTMHelper.ObjAlwaysView.LoadResString(
                    DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
                        DTMHelper.GetUIntObjectValue("DigitalInput_currentState"))));
             }
