@@ -217,6 +217,8 @@ namespace Tests
             Assert.False(Shown("btnDigIn"));
             Set("PrimaryCalcs_HASH_BackwardsCompEnabledState", 0u);
             Assert.False(Find<Button>("btnSnsrSetup").Enabled);
+            Show("DEVICE_INFO_TRANSMITTER");
+            Assert.False(Shown("txtOptionCard1FWCRC"));
         });
 
         [Fact]
@@ -301,6 +303,8 @@ namespace Tests
             Wait(() => Device("totalizer_totBatchPresetTarget") == 250);
             Set("Totalizer_totBatchMode", 0u);
             Assert.False(Find<Button>("btnStartBatching").Enabled);
+            Set("PrimaryCalcs_DensiMassEnabledState", 0u);
+            Assert.Equal(new[] { 1, 1, 0, 1, 0, 0 }, (int[])Item("&&ObjectLimit&&Totalizer_totBatchMode"));
         });
 
         [Fact]
