@@ -9,7 +9,7 @@ using Xunit;
 
 namespace Tests
 {
-    /// <summary>The Diagnostics function as the frame opens it (jobs J-C01..J-C13, header bar).</summary>
+    /// <summary>The Diagnostics function as the frame opens it, with its header bar.</summary>
     public class DiagnosisTests : IDisposable
     {
         private static Dtm _dtm;

@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Tests
 {
-    // The Parameterize jobs (notes/jobs.md J-B01..J-B21) through the view as the frame opens it.
+    // The Parameterize jobs through the view as the frame opens it.
     public class ParameterizeTests : IDisposable
     {
         private const string Setup = "DEVICE_SETUP_TRANSMITTER", Damping = "FrontendCalcs_DampingMass";

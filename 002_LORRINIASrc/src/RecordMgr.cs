@@ -428,7 +428,7 @@ namespace LORRINIA.Src
                     break;
             }
 
-            //SUPMAG-20150818-2935 for input and Mag units Start
+            // For input and Mag units, update failures (code 8) of commands 1, 2 and 3 count as success.
             if ((intCommand == 3) && (intRespCode == 8) && (responseMessage.Contains("Update Failure")))
             {
                 rState = RecordState.Success;
@@ -450,9 +450,8 @@ namespace LORRINIA.Src
                 responseMessage = string.Empty;
             } 
 
-             //SUPMAG-20150818-2935 for input and Mag units End
             
-            //SUPMAG-20160315 Classification of Response Codes - Commands whose return codes are 80 - Success with Data, return as success start
+            // Classification of Response Codes - Commands whose return codes are 80 - Success with Data, return as success
                 if ((intCommand == 1) && (intRespCode == 80) ||
                     (intCommand == 2) && (intRespCode == 80) ||
                     (intCommand == 3) && (intRespCode == 80) ||
@@ -470,7 +469,6 @@ namespace LORRINIA.Src
                     responseMessage = string.Empty;
 
                 }
-            //SUPMAG-20160315 Classification of Response Codes - Commands whose return codes are 80 - Success with Data, return as success end
                  return responseMessage;
             
         }

@@ -453,7 +453,7 @@ namespace QUATAVIK.Src.Simulation
 				_objFDTManagerRef = null;
 	            dtgCtrlItemHandler1 = null;
 
-                //Bug_227030 - fix to clear resources on close only. 
+                // Resources are cleared on close only.
                 _blnDisposed = true;
                 _objDlg = null;
 			}
