@@ -8,7 +8,7 @@ namespace QUATAVIK.Src.Parameterize
     public sealed partial class DigitalOutput
     {
         // Codes of Coordinator_digitalOut1Mode (DO1MODETABLE) and DigitalOutput_DO2/DO3_Mode
-        // (E_MODE_DO2), as Simulation.2.cs reads them: 1 logic, 2 pulse, 3 frequency.
+        // (E_MODE_DO2), as Simulation.Notifications.cs reads them: 1 logic, 2 pulse, 3 frequency.
         private const uint MODE_LOGIC = 1;
         private const uint MODE_PULSE = 2;
         private const uint MODE_FREQUENCY = 3;
