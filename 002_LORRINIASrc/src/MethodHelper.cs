@@ -122,13 +122,13 @@ namespace LORRINIA.Src
         /// <summary>
         /// Copies Strings from one string data item to another
         /// </summary>
-        /// <param name="iResult">object handle for the string data item to move the string to</param>
         /// <param name="iSource">object handle for the string data item to get the string from</param>
+        /// <param name="iTarget">object handle for the string data item to move the string to</param>
         /// <param name="bSync">truncate at the lengh of the desitination data item</param>
         /// <param name="bTag">apply specific rules for the input being a TAG or a descriptor</param>
         /// <param name="objCurrentCulture">gets the current culture</param>
         /// <param name="objAppletItemManager">object of DDB Applet Item Manager</param>
-        private static void CopyStringsBetweenAppletItems(int iResult, int iSource, bool bSync, bool bTag,
+        private static void CopyStringsBetweenAppletItems(int iSource, int iTarget, bool bSync, bool bTag,
             CultureInfo objCurrentCulture, IAppletItemManager objAppletItemManager)
         {
             // Only null-reference and index errors are caught and logged. Any other exception from
@@ -139,8 +139,8 @@ namespace LORRINIA.Src
                 string strNewString = string.Empty;
                 string strTempString = string.Empty;
 
-                // Get the source string  
-                objAppletItemManager.fncGetAsString(iSource, ref strOldString, false);
+                // Get the target string  
+                objAppletItemManager.fncGetAsString(iTarget, ref strOldString, false);
                 // If the item manager leaves the string null or empty, strTempString stays empty.
                 // That is not an error.
                 if (string.IsNullOrEmpty(strOldString) == false)
@@ -148,9 +148,9 @@ namespace LORRINIA.Src
                     strTempString = StripASCIIZeros(strOldString);
                 }
 
-                // Get the Target string  
-                objAppletItemManager.fncGetAsString(iResult, ref strOldString, false);
-                // This reuses strOldString for the target read. The source text has already been
+                // Get the source string  
+                objAppletItemManager.fncGetAsString(iSource, ref strOldString, false);
+                // This reuses strOldString for the source read. The target text has already been
                 // copied into strTempString above.
                 if (string.IsNullOrEmpty(strOldString) == false)
                 {
@@ -162,12 +162,12 @@ namespace LORRINIA.Src
                 {
                     if (bSync == true)
                     {
-                        // Only the target-side text is shortened and uppercased here. The source
+                        // Only the source-side text is shortened and uppercased here. The target
                         // text is used only for the comparison above.
                         strNewString = ChopString(strNewString, bTag, objCurrentCulture);
                     }
                     // Put the string  
-                    GeneralCodes gsRC = objAppletItemManager.fncPutValueAsString(iSource, strNewString);
+                    GeneralCodes gsRC = objAppletItemManager.fncPutValueAsString(iTarget, strNewString);
             // The result code is logged and not checked. A rejected write leaves the item
             // unchanged and does not stop the caller.
             _objDebugger.DTGDebugMessage(COMPONENT_NAME, Severity.LEVEL_3, "In CopyStringsBetweenAppletItems: " + gsRC.ToString());
