@@ -233,12 +233,10 @@ namespace QUATAVIK.Src.Parameterize
 
         /// <summary>
         /// Shows or hides version fields and resizes the group boxes to match. The decision comes
-        /// from _objAlwaysView.TransmitterTypeValue. The raw value read into taempbuffer is not
-        /// used.
+        /// from _objAlwaysView.TransmitterTypeValue.
         /// </summary>
         private void TransmitterTypeChanged()
         {
-            uint taempbuffer = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType",false);
             // For the Ultrasonic type, all the motherboard, current output, option card and device
             // fields are hidden. The four front-end fields are moved up into two rows, and the
             // group boxes shrink so that no empty gap is left.
@@ -282,10 +280,10 @@ namespace QUATAVIK.Src.Parameterize
                 txtFWDevicePartNr.Visible = true;
                 // An option card's version and CRC are shown only when its slot value is nonzero.
                 // Zero is treated as an empty slot.
-                uint taempbuffer1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-                uint taempbuffer2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+                uint optionCardSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+                uint optionCardSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
                 
-                 if (taempbuffer1 != 0)
+                 if (optionCardSlot1 != 0)
                 {
                     txtOptionCard1FWCRC.Visible = true;
                     txtOptionCard1FWVer.Visible = true;
@@ -296,7 +294,7 @@ namespace QUATAVIK.Src.Parameterize
                     txtOptionCard1FWVer.Visible = false;
                      }
 
-                if (taempbuffer2 != 0)
+                if (optionCardSlot2 != 0)
                 {
                     txtOptionCard2FWCRC.Visible = true;
                     txtOptionCard2FWVer.Visible = true;

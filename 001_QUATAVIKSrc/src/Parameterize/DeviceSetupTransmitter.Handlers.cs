@@ -58,11 +58,11 @@ namespace QUATAVIK.Src.Parameterize {
         }
 
         private void _objAlwaysView_ProgressBarReadCompleted(object sender, CustomEventArgs e) {
-            int num2 = -1;
+            int intItemHandle = -1;
             // Registers this view for progress updates of the automatic zero adjustment once the
             // progress-bar read finishes; a failure is only traced, so the adjustment keeps
             // running without progress updates.
-            GeneralCodes codes = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref num2, 0, 3);
+            GeneralCodes codes = _objAppManager.fncRegisterViewAtAppletItem("FrontendCalcs_QmSystemZeroAdjustResults_progressTimer", true, _intViewHandle, ref intItemHandle, 0, 3);
             if (codes != GeneralCodes.OK) {
                 _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.ERROR, "Failed to register FrontendCalcs_QmSystemZeroAdjustResults_progressTimer");
             }

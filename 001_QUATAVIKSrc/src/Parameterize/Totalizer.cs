@@ -398,8 +398,8 @@ namespace QUATAVIK.Src.Parameterize
         {
             //ObjectLimit for badge-val error message
             int[] iArrOctets;
-            uint value3 = DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", false);
-            if (value3 == 0)
+            uint densiMassEnabledState = DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", false);
+            if (densiMassEnabledState == 0)
             {
                 iArrOctets = new[] { 1, 1, 0, 1, 0, 0 };
             }
