@@ -1115,12 +1115,12 @@ namespace QUATAVIK.Src.Diagnosis
                     iExpet = 0,
                     iSIL = 0;
 
-                tableType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType",
+                tableType = DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType",
                                                                     false);
-                iBatchCalcs = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
-                iTFE = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable", false);
-                iExpet = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
-                iSIL = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_SILEnabledState", false);
+                iBatchCalcs = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
+                iTFE = DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable", false);
+                iExpet = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
+                iSIL = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_SILEnabledState", false);
                 
                 DTMHelper.MakeTree(ref radTreeView1, "Diagnostics");
                                                 

@@ -92,7 +92,7 @@ namespace QUATAVIK.Src.Diagnosis
                         // A value of 1 shows the coil temperature, the adjustment field and its
                         // Write button; any other value hides all three, so they always change
                         // visibility together.
-                        if( (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false) == 1)
+                        if( DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false) == 1)
                         {
                             dtgLabelTextUnit2.Visible = true;
                             txtCoilTemp.Visible = true;

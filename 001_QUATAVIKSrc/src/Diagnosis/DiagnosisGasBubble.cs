@@ -83,7 +83,7 @@ namespace QUATAVIK.Src.Diagnosis
         /// </summary>
         private void EnableDisableBasedonGasBValue()
         {
-            uint value = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_MAGIC_GasBubble_OnOff", false);
+            uint value = DTMHelper.GetUIntObjectValue("PrimaryCalcs_MAGIC_GasBubble_OnOff", false);
 
             if (0 == value)
             {

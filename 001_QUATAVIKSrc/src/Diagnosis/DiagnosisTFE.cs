@@ -62,7 +62,7 @@ namespace QUATAVIK.Src.Diagnosis
         /// </summary>
         private void EnableDisableBasedonEpdValue()
         {
-            uint epdvalue = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_Tfe_OnOf", false);
+            uint epdvalue = DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_Tfe_OnOf", false);
             // Only 0 counts as off; every nonzero value enables the dependent controls.
             if (epdvalue == 0)
             {

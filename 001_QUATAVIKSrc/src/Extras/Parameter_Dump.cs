@@ -162,14 +162,14 @@ namespace QUATAVIK.Src.Extras
             // value of 1 adds a current output block, 2 adds a digital input block and 3 adds a
             // digital output block. For the firmware rows, any non-zero value adds the card's
             // version and CRC.
-            uint co2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1");
-            uint co3 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2");
+            uint co2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1");
+            uint co3 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2");
             // Each of these feature states gates a section by comparing it with 1: batching under
             // Totalizer, the TFE block under Diagnostics, and the expert diagnosis and SIL blocks.
-            uint BatchFlowEnabled = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState");
-            uint ElectrodeAvailable = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable");
-            uint Diangnostics = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState");
-            uint SIL = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_SILEnabledState");
+            uint BatchFlowEnabled = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState");
+            uint ElectrodeAvailable = DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable");
+            uint Diangnostics = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState");
+            uint SIL = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_SILEnabledState");
             // The six device reads above run before this check, so they happen even when the user
             // cancels the dialog; nothing is written and no file is opened on Cancel.
             if (result == DialogResult.Cancel) return;
@@ -282,7 +282,7 @@ namespace QUATAVIK.Src.Extras
                     DTMHelper.GetUIntObjectValue("Coordinator_outputMappingPulseDO1")));
             // Digital output 1 mode 2 adds the pulse rows and mode 3 adds the upper frequency row.
             // Any other mode adds neither.
-            uint DO1 = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode");
+            uint DO1 = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode");
             if (DO1 == 2)
             {
                 // The branch is chosen by comparing the localized display text, not the enum code,
@@ -1588,7 +1588,7 @@ namespace QUATAVIK.Src.Extras
                         "CurrentOutput_currOut1ProcessValueMilliAmp") + ";mA");
             // The mapping is read for every device, but the live current row is written only when
             // slot 1 holds a current output card and the mapping is non-zero.
-            var outputAssignment = (uint)DTMHelper.GetUIntObjectValue(
+            var outputAssignment = DTMHelper.GetUIntObjectValue(
                         "Coordinator_outputMappingCO2");
             if (co2 == 1)
             {
@@ -1597,7 +1597,7 @@ namespace QUATAVIK.Src.Extras
                         "CurrentOutput_currOut2ProcessValueMilliAmp") + ";mA");
             }
             
-            var coord30outputMappingCO3 = (uint)DTMHelper.GetUIntObjectValue(
+            var coord30outputMappingCO3 = DTMHelper.GetUIntObjectValue(
                         "Coordinator_outputMappingCO3");
             if (co3 == 1)
             {
@@ -1608,7 +1608,7 @@ namespace QUATAVIK.Src.Extras
             
             // A live reading is added only for logic mode (1), as a logic level, or frequency mode
             // (3), in Hz. The pulse mode adds no reading here.
-            var digOut1 = (uint)DTMHelper.GetUIntObjectValue(
+            var digOut1 = DTMHelper.GetUIntObjectValue(
                         "Coordinator_digitalOut1Mode");
             if (digOut1 == 1)
             {
@@ -1625,7 +1625,7 @@ namespace QUATAVIK.Src.Extras
                         "DigitalOutput_DO1_Frequency") + ";Hz");
             }
            
-            var digOut2 = (uint)DTMHelper.GetUIntObjectValue(
+            var digOut2 = DTMHelper.GetUIntObjectValue(
                         "DigitalOutput_DO2_Mode");
             if (digOut2 == 1)
             {
@@ -1640,7 +1640,7 @@ namespace QUATAVIK.Src.Extras
             // row label.
             if (co2 == 3)
             {
-                var digOut3 = (uint)DTMHelper.GetUIntObjectValue(
+                var digOut3 = DTMHelper.GetUIntObjectValue(
                         "DigitalOutput_DO3_Mode");
                 if (digOut3 == 1)
                 {
@@ -1655,7 +1655,7 @@ namespace QUATAVIK.Src.Extras
             }
             if (co3 == 3)
             {
-                var digOut3 = (uint)DTMHelper.GetUIntObjectValue(
+                var digOut3 = DTMHelper.GetUIntObjectValue(
                        "DigitalOutput_DO3_Mode");
                 if (digOut3 == 1)
                 {
@@ -1726,7 +1726,7 @@ namespace QUATAVIK.Src.Extras
                         DTGHelper.FncStringValFromEnmString(ref outputParameterEnumValue,
                             DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode"))));
 
-                    var str_totBatchMode = (uint)DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode");
+                    var str_totBatchMode = DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode");
                     string str1 = "";
                     // The batch mode code picks which custom totalizer unit name labels the preset
                     // and lag quantities. Codes 64, 65 and 67 use the volume name and 66 and 68
@@ -1761,7 +1761,7 @@ namespace QUATAVIK.Src.Extras
                             DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode"))));
 
                      var outputParameterIntValue =
-                        (uint)DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode");
+                        DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode");
                     // Lag correction mode 1 writes the automatic quantity and factor, and mode 0
                     // writes the manual quantity. Other values write neither, but the correction
                     // time row follows in every case.

@@ -285,9 +285,9 @@ namespace QUATAVIK.Src.Operate
             // Batch mode 0 means the batch group and custom unit label are hidden or cleared; 64,
             // 65 and 67 take the volume custom unit, 66 and 68 take the mass custom unit. Any
             // other value leaves groupBox1 and label5 as they were.
-            uint Totalizer_totBatchMode_val = (uint)DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode", false);
-            uint PrimaryCalcs_HASH_BatchFlowEnabledState_val = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
-            uint Totalizer_totBatchLagCorrMode_val = (uint)DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode", false);
+            uint Totalizer_totBatchMode_val = DTMHelper.GetUIntObjectValue("Totalizer_totBatchMode", false);
+            uint PrimaryCalcs_HASH_BatchFlowEnabledState_val = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
+            uint Totalizer_totBatchLagCorrMode_val = DTMHelper.GetUIntObjectValue("Totalizer_totBatchLagCorrMode", false);
 
             if(Totalizer_totBatchMode_val == 0)
             {
@@ -355,7 +355,7 @@ namespace QUATAVIK.Src.Operate
         private void DensiMassOnOffChanged()
         {
             // The value read here is not used anywhere in this method.
-            uint PrimaryCalcs_DensiMassEnabledState_val  = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", true);
+            uint PrimaryCalcs_DensiMassEnabledState_val  = DTMHelper.GetUIntObjectValue("PrimaryCalcs_DensiMassEnabledState", true);
 
         }
 

@@ -336,8 +336,8 @@ namespace QUATAVIK.Src.Parameterize
         /// </summary>
         private void OptionCardSlotChanged()
         {
-            uint uiOptionCardId = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-            uint uiOptionCardId2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint uiOptionCardId = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint uiOptionCardId2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
             // Only a card id of exactly 1 counts as fitted; any other id, including 0, hides the
             // matching group.
             bool bOptionCardPresentSlot1 = (uiOptionCardId == 1);
@@ -348,7 +348,7 @@ namespace QUATAVIK.Src.Parameterize
             grpCurrentOutput3.Visible = bOptionCardPresentSlot2;
             // This state is read here rather than in its own NotifyChanged case, so a change to it
             // alone updates nothing until an option card slot changes.
-            UInt32 HashEMEnabled = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
+            UInt32 HashEMEnabled = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
             // Only a value of exactly 0 narrows the masks; any other value leaves the current
             // limits untouched, including earlier limits written here.
             if (HashEMEnabled == 0)
@@ -366,7 +366,7 @@ namespace QUATAVIK.Src.Parameterize
 
         private void COTfeEnabled()
         {
-            UInt32 TFEnable = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable", false);
+            UInt32 TFEnable = DTMHelper.GetUIntObjectValue("PrimaryCalcs_EPTF_TFElectrodeAvailable", false);
             // Only the value 1 shows the electrode alarm lists; every other value hides all three.
             if (TFEnable == 1)
             {

@@ -280,8 +280,8 @@ namespace QUATAVIK.Src.Parameterize
                 txtFWDevicePartNr.Visible = true;
                 // An option card's version and CRC are shown only when its slot value is nonzero.
                 // Zero is treated as an empty slot.
-                uint optionCardSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-                uint optionCardSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+                uint optionCardSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+                uint optionCardSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
                 
                  if (optionCardSlot1 != 0)
                 {

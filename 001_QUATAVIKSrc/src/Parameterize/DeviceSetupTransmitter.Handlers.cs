@@ -10,7 +10,7 @@ namespace QUATAVIK.Src.Parameterize {
             // Transmitter types 4, 5 and 6 hide the feature settings, the second group and plant
             // data sync, and shrink the transmitter group; every other type shows them at full
             // height.
-            switch ((uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false)) {
+            switch (DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false)) {
                 case 4:
                 case 5:
                 case 6:

@@ -186,7 +186,7 @@ namespace QUATAVIK.Src.Parameterize
                         // A change to the custom string matters only while the related unit code
                         // is 254. The code is read back from the database rather than taken from
                         // this notification.
-                        massFlowUnit = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_MassFlowValuesUnits_unitsCode", false);
+                        massFlowUnit = DTMHelper.GetUIntObjectValue("FrontendCalcs_MassFlowValuesUnits_unitsCode", false);
                         // For any other unit code, the unit handler has already passed the combo
                         // box text on as the unit name, so that name must not be overwritten.
                         if (massFlowUnit == 254)
@@ -196,7 +196,7 @@ namespace QUATAVIK.Src.Parameterize
                         break;
                     
                     case "FrontendCalcs_VolumeFlowCustomUnitsStrg":
-                        uint objectValueQv = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_VolFlowValuesUnits", false);
+                        uint objectValueQv = DTMHelper.GetUIntObjectValue("FrontendCalcs_VolFlowValuesUnits", false);
                       
                         if (objectValueQv == 254)
                         {
@@ -205,7 +205,7 @@ namespace QUATAVIK.Src.Parameterize
                         break;
                   
                     case "FrontendCalcs_DensityCustomUnitsStrg":
-                        uint objectValueDensity = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DensityValuesUnits", false);
+                        uint objectValueDensity = DTMHelper.GetUIntObjectValue("FrontendCalcs_DensityValuesUnits", false);
                       
                         if (objectValueDensity == 254)
                         {
@@ -216,7 +216,7 @@ namespace QUATAVIK.Src.Parameterize
                     // The totalizer custom strings live under UnitsOfMeasure, but they are checked
                     // against the totalizer unit codes.
                     case "UnitsOfMeasure_massCustomStrg":
-                        uint objectValueTotalizerMass = (uint)DTMHelper.GetUIntObjectValue("Totalizer_totQmUnitCode", false);
+                        uint objectValueTotalizerMass = DTMHelper.GetUIntObjectValue("Totalizer_totQmUnitCode", false);
                         if (objectValueTotalizerMass == 254)
                         {
                             UpdateCustomUnitStringForMassTotalizer();
@@ -224,7 +224,7 @@ namespace QUATAVIK.Src.Parameterize
                         break;
                     
                     case "UnitsOfMeasure_volumeCustomStrg":
-                        uint objectValueTotalizerVolume = (uint)DTMHelper.GetUIntObjectValue("Totalizer_totQvUnitCode", false);
+                        uint objectValueTotalizerVolume = DTMHelper.GetUIntObjectValue("Totalizer_totQvUnitCode", false);
                       
                         if (objectValueTotalizerVolume == 254)
                         {
@@ -653,7 +653,7 @@ namespace QUATAVIK.Src.Parameterize
         {
             // The value is read again from the database instead of being taken from the
             // notification. A value of 0 disables the damping field; any other value enables it.
-            uint cbOnOff = (uint)DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingOnOff", false);
+            uint cbOnOff = DTMHelper.GetUIntObjectValue("FrontendCalcs_DampingOnOff", false);
             if (cbOnOff == 0)
             {
                 txtDamping.Enabled = false;

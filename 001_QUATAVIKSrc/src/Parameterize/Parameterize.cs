@@ -1023,12 +1023,12 @@ namespace QUATAVIK.Src.Parameterize
                     splitContainer1.Panel1Collapsed = true;
                 }
 
-                uint transmitterType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false);
-                uint optionCardSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-                uint optionCardSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
-                uint signalProcessingMode = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
+                uint transmitterType = DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false);
+                uint optionCardSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+                uint optionCardSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+                uint signalProcessingMode = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BatchFlowEnabledState", false);
 
-                uint primaryCalc_Hash_BckdCompEn = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BackwardsCompEnabledState", false);
+                uint primaryCalc_Hash_BckdCompEn = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BackwardsCompEnabledState", false);
 
                 // Transmitter type 4 hides top-level nodes 3, 4, 6 and 7 with all their children.
                 // For node 5 it hides only the DIGITALOUTPUT3 child. These index-based lookups
@@ -1377,7 +1377,7 @@ namespace QUATAVIK.Src.Parameterize
                 switch (controlName)
                 {
                     case "OVERVIEW":
-                        uint transmitterType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false);
+                        uint transmitterType = DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", false);
                         // Standard transmitters get the plain overview; every other type gets the
                         // enhanced overview, which also carries the digital-input and sensor-setup
                         // buttons.
@@ -2240,8 +2240,8 @@ namespace QUATAVIK.Src.Parameterize
         #region OptionCardSlot_changed
         private void OptionCardSlotChanged()
         {
-            uint optionCardSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-            uint optionCardSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint optionCardSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint optionCardSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
 
             // Everything is hidden first, so removing an option card also hides the digital-input
             // branch of the overview.
@@ -2266,7 +2266,7 @@ namespace QUATAVIK.Src.Parameterize
         #region Sensor Setup
         private void SensorSetup()
         {
-            uint primaryCalc_Hash_BckdCompEn = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BackwardsCompEnabledState", false);
+            uint primaryCalc_Hash_BckdCompEn = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_BackwardsCompEnabledState", false);
             // A backwards-compatibility state of 0 disables the sensor-setup button; any other
             // value enables it.
             if (primaryCalc_Hash_BckdCompEn == 0)

@@ -20,8 +20,8 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void DO1ModeChanged()
         {
-            uint doMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
-            uint simulationMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", Constants.FALSE);
+            uint doMode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+            uint simulationMode = DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", Constants.FALSE);
 
             grpDigitalOutput4142.Visible = true;
 
@@ -66,7 +66,7 @@ namespace QUATAVIK.Src.Simulation
         {
             // Same as DO1ModeChanged but without FilterSimulationMode; NotifyChanged calls this
             // variant only when the transmitter type is DTG_MINT.
-            uint doMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+            uint doMode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
 
             grpDigitalOutput4142.Visible = true;
 
@@ -101,8 +101,8 @@ namespace QUATAVIK.Src.Simulation
         {
             // DO1's mode is read as well because it decides whether DO2 may show when DO2 is in
             // mode 4.
-            uint doMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
-            uint digitalOutput = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
+            uint doMode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+            uint digitalOutput = DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
 
             grpDigitalOutput5152.Visible = true;
 
@@ -140,9 +140,9 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void DO2ModeChanged()
         {
-            uint doMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
-            uint digitalOutput = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
-            uint simulationMode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", Constants.FALSE);
+            uint doMode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+            uint digitalOutput = DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
+            uint simulationMode = DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", Constants.FALSE);
 
             grpDigitalOutput5152.Visible = true;
 
@@ -178,14 +178,14 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void DO3ModeChanged()
         {
-            uint pysicalBlockSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-            uint pysicalBlockSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint pysicalBlockSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint pysicalBlockSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
 
             // The V1V2 digital output group is only touched when an option card sits in either
             // slot; otherwise its current visibility is left as it was.
             if (Convert.ToInt32(EnumMeasurementMode.OPTION) == pysicalBlockSlot1 || Convert.ToInt32(EnumMeasurementMode.OPTION) == pysicalBlockSlot2) //V1V2
             {
-                uint digitalOutput = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false);
+                uint digitalOutput = DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false);
 
                 grpDigitalOutputV1V2.Visible = true;
                 FilterSimulationMode();
@@ -211,8 +211,8 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void CO2ModeChanged()
         {
-            uint outputMappingCO2 = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
-            uint pysicalBlockSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint outputMappingCO2 = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
+            uint pysicalBlockSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
 
             // Hidden first so the field only shows when slot 1 holds a base card and CO2 mapping
             // is not DISABLE; every other case ends hidden.
@@ -233,8 +233,8 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void CO3ModeChanged()
         {
-            uint outputMappingCO3 = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
-            uint pysicalBlockSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint outputMappingCO3 = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
+            uint pysicalBlockSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
 
             // Same rule as CO2 but keyed on slot 2 and the CO3 mapping.
             txtCurrentOutV3V4.Visible = false;
@@ -253,7 +253,7 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void DO1SimulationLogicChanged()
         {
-            uint simulationLogic = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO1_SimulationLogic", false);
+            uint simulationLogic = DTMHelper.GetUIntObjectValue("DigitalOutput_DO1_SimulationLogic", false);
             // Only LOW and HIGH write a value (0 and 1 as floats); any other logic value leaves
             // the stored simulation value unchanged.
             if (SimulationLogic.LOW == ((SimulationLogic)simulationLogic))
@@ -271,7 +271,7 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void DO2SimulationLogicChanged()
         {
-            uint simulationLogic = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_SimulationLogic", false);
+            uint simulationLogic = DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_SimulationLogic", false);
             // Same mapping as DO1: LOW writes 0, HIGH writes 1, anything else writes nothing.
             if (SimulationLogic.LOW == ((SimulationLogic)simulationLogic))
             {
@@ -291,7 +291,7 @@ namespace QUATAVIK.Src.Simulation
             // Default limit: every one of the thirteen simulation modes is allowed; only the
             // integral transmitter types below replace it with a reduced set.
             int[] intarray = new int[13] { 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1, 1 };
-            uint eType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", Constants.TRUE);
+            uint eType = DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", Constants.TRUE);
             // Any of the three integral connect types takes the fixed layout and skips the slot
             // reads entirely, so slot configuration has no effect on visibility here.
             if ((ConnectType.INTEGRAL_INPUT == ((ConnectType)eType)) || (ConnectType.INTEGRAL_OUTPUT==((ConnectType) eType)) || (ConnectType.INTEGRAL_IO==((ConnectType)eType)))
@@ -308,8 +308,8 @@ namespace QUATAVIK.Src.Simulation
             {
                 // Non-integral path only shows groups; it never hides one, so a group made visible
                 // earlier stays visible even if the slot no longer matches.
-                uint pysicalBlockSlot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-                uint pysicalBlockSlot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+                uint pysicalBlockSlot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+                uint pysicalBlockSlot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
 
                 if (Convert.ToInt32(EnumMeasurementMode.OPTION) == pysicalBlockSlot1 ||
                     Convert.ToInt32(EnumMeasurementMode.OPTION) == pysicalBlockSlot2)
@@ -602,7 +602,7 @@ namespace QUATAVIK.Src.Simulation
                     case "PrimaryCalcs_HASH_ExpertDiagnosisEnabledState":
                         // This case changes controls directly without checking InvokeRequired,
                         // unlike the other cases.
-                        uint expertDiagnosisStatus = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
+                        uint expertDiagnosisStatus = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
                         if (ExpertDiagnosis.ENABLE == (ExpertDiagnosis)expertDiagnosisStatus)
                         {
                             ConductivityEnabled = true;

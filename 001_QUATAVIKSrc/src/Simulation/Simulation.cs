@@ -535,7 +535,7 @@ namespace QUATAVIK.Src.Simulation
             // The mode decides which fields can be edited. 1 and 2 enable the Qm unit and percent
             // fields, 3 and 4 the Qv ones, 5 conductivity, 6 to 8 the current outputs, 9 to 11 the
             // digital outputs and 12 the digital input.
-            uint mode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", false);
+            uint mode = DTMHelper.GetUIntObjectValue("Coordinator_simulationMode", false);
             // Every field is disabled first, so only the group for the current mode ends up
             // enabled. Mode 0, or any value outside 1 to 12, leaves every field disabled.
             DisableAllControls();
@@ -605,10 +605,10 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void GroupBoxNameChange()
         {
-            uint opcard1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-            uint opcard2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
-            uint currenOut = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
-            uint d1Output = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
+            uint opcard1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint opcard2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint currenOut = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
+            uint d1Output = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
 
 
             // All optional fields and groups are hidden first. The checks below only ever turn

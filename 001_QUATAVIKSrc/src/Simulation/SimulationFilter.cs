@@ -13,16 +13,16 @@ namespace QUATAVIK.Src.Simulation
         /// </summary>
         private void FilterSimulationMode()
         {
-            uint eType = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", Constants.TRUE);
+            uint eType = DTMHelper.GetUIntObjectValue("PhysicalBlockFEB_transmType", Constants.TRUE);
             bool integral = (ConnectType.INTEGRAL_INPUT == ((ConnectType)eType)) || (ConnectType.INTEGRAL_OUTPUT == ((ConnectType)eType)) || (ConnectType.INTEGRAL_IO == ((ConnectType)eType));
-            uint slot1 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
-            uint slot2 = (uint)DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
-            uint do1Mode = (uint)DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
-            uint do2Mode = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
-            uint do3Mode = (uint)DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false);
-            uint co2 = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
-            uint co3 = (uint)DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
-            uint expert = (uint)DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
+            uint slot1 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot1", false);
+            uint slot2 = DTMHelper.GetUIntObjectValue("PhysicalBlock_optioncardSlot2", false);
+            uint do1Mode = DTMHelper.GetUIntObjectValue("Coordinator_digitalOut1Mode", false);
+            uint do2Mode = DTMHelper.GetUIntObjectValue("DigitalOutput_DO2_Mode", false);
+            uint do3Mode = DTMHelper.GetUIntObjectValue("DigitalOutput_DO3_Mode", false);
+            uint co2 = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO2", false);
+            uint co3 = DTMHelper.GetUIntObjectValue("Coordinator_outputMappingCO3", false);
+            uint expert = DTMHelper.GetUIntObjectValue("PrimaryCalcs_HASH_ExpertDiagnosisEnabledState", false);
 
             // Positions 0 to 12 are the simulation modes; 0 (off), the flow modes and Curr.Out 31/32 stay.
             int[] modes = new int[13] { 1, 1, 1, 1, 1, 0, 1, 0, 0, 0, 0, 0, 0 };
