@@ -938,7 +938,7 @@ namespace LORRINIA.Src
                 // even when it is skipped.
                 object objValue = _objDtgItems.GetItemCurrentValue(objSvItem.ItemName);
                 // Changes whose state info has bit 0x10 set are acknowledged with no handling.
-                if ((lStateInfo & 0x10) != 0) return ViewResult.Ok;
+                if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_READONLY) != 0) return ViewResult.Ok;
                 switch (objSvItem.ItemName)
                 {
                     case ("&&private_Fdt&&Locked"):
@@ -1092,7 +1092,7 @@ namespace LORRINIA.Src
                     case ("PhysicalBlockFEB_transmType"):
                         // A transmitter type change with state bit 0x08 set is ignored. This
                         // includes the group 5 handling at the end.
-                        if ((lStateInfo & 0x08) != 0)
+                        if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) != 0)
                             return ViewResult.Ok;
 
                         int intTransmitterType = GetUIntObjectValue("PhysicalBlockFEB_transmType", true);
@@ -1162,7 +1162,7 @@ namespace LORRINIA.Src
 
                 // Group 5 items tell the frame its item list changed, except when state bit 0x08
                 // is set.
-                if ((lStateInfo & 0x08) == 0)
+                if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) == 0)
                 {
                     if (objSvItem.GroupHandle == 5)
                     {

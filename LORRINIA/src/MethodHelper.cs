@@ -40,7 +40,7 @@ namespace LORRINIA.Src
         {
             // The copy runs only while the bit with value 8 in lStateInfo is clear. For example, 4
             // copies and 12 skips. The same test guards all four tag and descriptor updaters.
-            if ((lStateInfo & 8) == 0)
+            if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) == 0)
             {
                 // This passes bSync false, so the tag is not cut to 8 characters or uppercased on
                 // this path. UpdateAppletItemTagName is the variant that passes true.
@@ -63,7 +63,7 @@ namespace LORRINIA.Src
             CultureInfo objCurrentCulture,
             IAppletItemManager clsAppletItemManager)
         {
-            if ((lStateInfo & 8) == 0)
+            if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) == 0)
             {
                 // This passes bSync true and bTag true, so ChopString limits the text to 8
                 // characters and uppercases it before the write.
@@ -85,7 +85,7 @@ namespace LORRINIA.Src
             CultureInfo objCurrentCulture,
             IAppletItemManager clsAppletItemManager)
         {
-            if ((lStateInfo & 8) == 0)
+            if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) == 0)
             {
                 // This passes bSync true and bTag false, so the text is limited to 16 characters,
                 // the descriptor length, and uppercased.
@@ -107,7 +107,7 @@ namespace LORRINIA.Src
             CultureInfo objCurrentCulture,
             IAppletItemManager clsAppletItemManager)
         {
-            if ((lStateInfo & 8) == 0)
+            if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_INTERNAL) == 0)
             {
                 // This passes bSync false, so the descriptor text is written without being
                 // shortened or uppercased.

@@ -65,7 +65,7 @@ namespace QUATAVIK.Src.Parameterize
 
                 // Notifications whose state info has the 16 bit set are acknowledged and skipped,
                 // so none of the handlers below run for them.
-                if ((lStateInfo & 16) != 0)
+                if ((lStateInfo & (int)DtgStateFlag.DTG_STATE_READONLY) != 0)
                     return ViewResult.DTG_VR_OK;
                 string objectName = string.Empty;
                 // The item name returned here selects the branch in the switch below; if the
