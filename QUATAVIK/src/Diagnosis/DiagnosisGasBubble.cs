@@ -191,6 +191,11 @@ namespace QUATAVIK.Src.Diagnosis
                         }
                         break;
                     case "PrimaryCalcs_MAGIC_GasBubbleCalibrationResults_progressTimer":
+                        if (InvokeRequired)
+                        {
+                            BeginInvoke((MethodInvoker)delegate { NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); });
+                            break;
+                        }
                         {
                             objGeneralCodes = _objAppItemManager.GetUInt(lAppletItemHandle, ref iProgressvalue, true);
                             if (objGeneralCodes != GeneralCodes.OK)
@@ -215,27 +220,13 @@ namespace QUATAVIK.Src.Diagnosis
                                         _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.INFORMATIONAL,
                                             "Not Able to Read Adjust Set Values");
                                     }
+                                    btnStartGasBAdjust.Enabled = true;
                                 }
                             }
                             // Runs whether or not the read succeeded; on failure the bar gets the
                             // initial 0, because the out value is only replaced by a successful
                             // read.
-                            MethodInvoker objProgressInvoker = delegate
-                            {
-                                if (iProgressvalue >= 100)
-                                {
-                                    btnStartGasBAdjust.Enabled = true;
-                                }
-                                barControlGasBAdj.Value = iProgressvalue;
-                            };
-                            if (InvokeRequired)
-                            {
-                                BeginInvoke(objProgressInvoker);
-                            }
-                            else
-                            {
-                                objProgressInvoker();
-                            }
+                            barControlGasBAdj.Value = iProgressvalue;
                         }
                         break;
                 }

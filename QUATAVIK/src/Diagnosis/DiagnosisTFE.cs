@@ -164,6 +164,11 @@ namespace QUATAVIK.Src.Diagnosis
                         }
                         break;
                     case "PrimaryCalcs_EPTF_EpAdjustResults_progressTimer":
+                        if (this.InvokeRequired)
+                        {
+                            this.BeginInvoke((MethodInvoker)delegate { NotifyChanged(lAppletItemHandle, bShadowValue, lStateInfo, lUserlong); });
+                            break;
+                        }
                         gcRetVal = _objAppItemManager.GetUInt(lAppletItemHandle, ref progressdata, true);
                         if (gcRetVal != GeneralCodes.Success)
                         {
@@ -183,11 +188,13 @@ namespace QUATAVIK.Src.Diagnosis
                                 {
                                     _objDebugger.DTGTraceMessage(COMPONENT_NAME, Severity.Error, "Not Able to Read Adjust Set Values");
                                 }
+                                btnAdjustTfe.Enabled = true;
+                                btnStartTfeAdjust.Enabled = true;
                             }
                         }
                         // This runs on both branches. If reading the value fails, progressdata
                         // keeps its initial 0 and the bar is reset to 0.
-                        UpdateTfeAdjustProgress(progressdata);
+                        barControlTfeAdj.Value = progressdata;
                         break;
                     default:
                         break;
@@ -289,21 +296,6 @@ namespace QUATAVIK.Src.Diagnosis
             }
             btnAdjustTfe.Enabled = false;
             btnStartTfeAdjust.Enabled = false;
-        }
-
-        private void UpdateTfeAdjustProgress(int progress)
-        {
-            if (InvokeRequired)
-            {
-                BeginInvoke(new Action<int>(UpdateTfeAdjustProgress), progress);
-                return;
-            }
-            if (progress >= 100)
-            {
-                btnAdjustTfe.Enabled = true;
-                btnStartTfeAdjust.Enabled = true;
-            }
-            barControlTfeAdj.Value = progress;
         }
 
         /// <summary>
