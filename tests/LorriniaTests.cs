@@ -36,11 +36,11 @@ namespace Tests
         }
 
         [Fact]
-        public void Without_a_file_the_reader_has_no_tables_and_a_command_listed_twice_stops_it()
+        public void Without_a_file_the_reader_answers_no_text_and_a_command_listed_twice_stops_it()
         {
             string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
             var empty = new ResponseCodesReader(folder + "\\Help.chm", null);
-            Assert.Throws<NullReferenceException>(() => empty.GetDescription(3, 8));
+            Assert.Equal(string.Empty, empty.GetDescription(3, 8));
 
             string twice = WriteResponseCodes("<Codes><ResponseCode command=\"3\"><Code value=\"8\" Description=\"A\"/></ResponseCode>"
                 + "<ResponseCode command=\"3\"><Code value=\"9\" Description=\"B\"/></ResponseCode></Codes>");

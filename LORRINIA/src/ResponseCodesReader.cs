@@ -22,8 +22,7 @@ namespace LORRINIA.Src
 
         public ResponseCodesReader(string fileName, IAlwaysView objectAlwaysView)
         {
-            // Returning early leaves the tables null, so a later GetDescription call would fail on
-            // the null table.
+            // Returning early leaves the tables null; GetDescription then answers no text.
             if (string.IsNullOrEmpty(fileName))
                 return;
 
@@ -100,6 +99,9 @@ namespace LORRINIA.Src
         /// </summary>
         public string GetDescription(int commandNumber, int responseCode)
         {
+            if (_htResponseCodes == null)
+                return string.Empty;
+
             Hashtable tmpRespList = (Hashtable)_htResponseCodes[commandNumber.ToString(_objAlwaysView.CurrentFrameCulture)];
             
             if(tmpRespList == null)
