@@ -2343,9 +2343,9 @@ namespace LORRINIA.Src
                         break;
                 }
 
-                // Advances the sequence after every state except DONE. DONE must not send NEXT,
-                // because the sequence has ended.
-                if (seqState != Sequence.DONE && _objCurrentSequence != null)
+                // Advances the sequence after every state except DONE and NEXT. DONE must not send
+                // NEXT, because the sequence has ended; NEXT has sent it in its case already.
+                if (seqState != Sequence.DONE && seqState != Sequence.NEXT && _objCurrentSequence != null)
                     _objCurrentSequence.DOAction(Sequence.NEXT);
             }
             catch (Exception objEx)
