@@ -1,7 +1,9 @@
 using System;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using DRAVEVIO.DTM500.Library;
+using Jigfdt.Fdt100;
 using QUATAVIK.Src.Diagnosis;
 using Telerik.WinControls.UI;
 using Tests.Support;
@@ -465,6 +467,37 @@ namespace Tests
                 Assert.True(Ui.WaitFor(() => Bar(4).Visible, 5));
                 Bar(4).PerformClick();
                 Assert.NotNull(closed);
+            });
+        }
+
+        [Fact]
+        public void A_communication_release_closes_the_window()
+        {
+            Ui.Run(() =>
+            {
+                Open();
+                string closed = null;
+                _dtm.CloseRequested += id => closed = id;
+                _dtm.Items.SetValue("&&private&&PreparetoReleaseComm", true);
+                Assert.True(Ui.WaitFor(() => closed != null, 5));
+            });
+        }
+
+        [Fact]
+        public void Init_from_another_thread_sets_the_view_up_on_its_own_thread()
+        {
+            Ui.Run(() =>
+            {
+                Dlg.Answer = text => DialogResult.OK;
+                _dtm = Ui.NewDtm();
+                _view = new Diagnosis();
+                _window = new Form { Size = new System.Drawing.Size(1000, 720), Controls = { _view } };
+                _window.Show();
+                bool? started = null;
+                new Thread(() => started = ((IDtmActiveXControl)_view).Init("frame", "Diagnostics", _dtm)).Start();
+                Assert.True(Ui.WaitFor(() => started.HasValue, 10));
+                Assert.True(started.Value);
+                Assert.True(Ui.WaitFor(() => Find<Label>("lblWindowName").Text == "Diagnostics - Overview", 10));
             });
         }
     }

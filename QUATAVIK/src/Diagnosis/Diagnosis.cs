@@ -188,16 +188,18 @@ namespace QUATAVIK.Src.Diagnosis
                 if (this.dtgCtrlItemHandler1 != null)
                     this.dtgCtrlItemHandler1.Register(objAppletItemManager, this);
 
-                // When called from a non-UI thread, the steps below are only queued; UpdateDisplay
-                // and PutItemValue then run directly, before the queued registration, tree and
-                // page setup have run.
+                // When called from a non-UI thread, the steps below are only queued, in this
+                // order; PutItemValue then runs directly, before the queued setup has run.
                 if (this.InvokeRequired)
                     this.BeginInvoke(new MethodInvoker(RegisterSubControls));
                 else
                     RegisterSubControls();
 
 
-                UpdateDisplay();
+                if (this.InvokeRequired)
+                    this.BeginInvoke(new MethodInvoker(UpdateDisplay));
+                else
+                    UpdateDisplay();
 
 
 
@@ -1299,15 +1301,14 @@ namespace QUATAVIK.Src.Diagnosis
                             break;
                         }
 
-                    // Both release items read the value of PreparetoRelease, so a
-                    // PreparetoReleaseComm event closes the window only if PreparetoRelease is
-                    // already true.
+                    // Each release item reads its own value, so either one set true closes the
+                    // window.
                     case "&&private&&PreparetoReleaseComm":
                     case "&&private&&PreparetoRelease":
                         {
                             bool blnValue = false;
 
-                            objSvItems.GetItemCurrentBoolValue("&&private&&PreparetoRelease",
+                            objSvItems.GetItemCurrentBoolValue(objSVItem.ItemName,
                                 ref blnValue);
 
                             #region code for cleanup here
